@@ -1,0 +1,10 @@
+namespace Raltefen.Connector.Domain.Enums
+{
+		public enum CustomerDisplayType
+		{
+			/// <summary>
+			/// Transport used for an external customer display.
+			/// </summary>
+			UsbCOM
+		}
+}

@@ -1,0 +1,13 @@
+namespace Raltefen.Connector.Domain.Enums
+{
+		public enum FiscalizationMode
+		{
+			/// <summary>
+			/// Whether receipts are fiscalized, and the default when it is optional.
+			/// </summary>
+			Always,
+			Never,
+			OptionalYesByDefault,
+			OptionalNoByDefault
+		}
+}

@@ -1,0 +1,14 @@
+namespace Raltefen.Connector.Domain.ValueObjects.Ids
+{
+    using System;
+
+    /// <summary>
+    /// A Guid identifier. A null instance converts implicitly to a null Guid?.
+    /// </summary>
+    public class CompanyId : NullableValueObject<Guid>
+    {
+        public CompanyId(Guid value) : base(value)
+        {
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+using Raltefen.Connector.Infrastructure.Internal.Entities;
+
+/// <summary>
+/// Maps key-value pairs to a single table keyed by Id; both the key and the value columns reject
+/// null.
+/// </summary>
+internal class InternalKeyValueConfiguration : IEntityTypeConfiguration<InternalKeyValue>
+{
+    public void Configure(EntityTypeBuilder<InternalKeyValue> entityTypeBuilder)
+    {
+        entityTypeBuilder.ToTable("InternalKeyValue");
+        entityTypeBuilder.HasKey(ikv => ikv.Id);
+        entityTypeBuilder.Property(ikv => ikv.Key).IsRequired();
+        entityTypeBuilder.Property(ikv => ikv.Value).IsRequired();
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
+{
+    /// <inheritdoc />
+    public partial class AddTicketTemplate : Migration
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Repositories;
+using Raltefen.Connector.Domain.ValueObjects.Ids;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
+using Raltefen.Connector.UseCases.Buyers.ActualizeById;
+using CSharpFunctionalExtensions;
+using FluentValidation;
+
+/// <summary>
+/// Fails with a not-found message when the buyer id is unknown, before the base check runs.
+/// </summary>
+internal class ActualizeByIdPreconditionHandler : AbstractQueryValidator<ActualizeByIdCommand, Buyer>
+{
+	private readonly IBuyersRepository _repository;
+
+	public ActualizeByIdPreconditionHandler(IBuyersRepository repository)
+	{
+		_repository = repository;
+	}
+
+	protected override async Task<Result> ExecuteAsync(ActualizeByIdCommand request, CancellationToken cancellationToken)
+	{
+		var buyer = await _repository.GetById(new BuyerId(request.BuyerId), cancellationToken);
+
+		if (buyer is null)
+			return Result.Failure("Запрошенный покупатель не найден");
+
+		// Delegates to the base only after the buyer is found.
+		return await base.ExecuteAsync(request, cancellationToken);
+	}
+}

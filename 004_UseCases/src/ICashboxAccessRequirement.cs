@@ -1,0 +1,7 @@
+/// <summary>
+/// A request that names the cashboxes it needs access to.
+/// </summary>
+internal interface ICashboxAccessRequirement : IAccessRequirement
+{
+    CashboxAccessBuilder Required { get; }
+}

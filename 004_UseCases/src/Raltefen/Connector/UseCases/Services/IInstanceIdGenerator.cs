@@ -1,0 +1,9 @@
+namespace Raltefen.Connector.UseCases.Services;
+
+/// <summary>
+/// Produces an identifier for this instance.
+/// </summary>
+public interface IInstanceIdGenerator
+{
+    string Generate();
+}

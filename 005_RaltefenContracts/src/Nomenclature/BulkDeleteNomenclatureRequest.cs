@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Raltefen.Contracts.Nomenclature;
+
+public record BulkDeleteNomenclatureRequest
+{
+    /// <summary>
+    /// Required rejects only a null array, so an empty array still passes validation.
+    /// </summary>
+    [Required]
+    public Guid[] NomenclatureIds { get; init; }
+}

@@ -1,0 +1,7 @@
+namespace Raltefen.Contracts.Nomenclature
+{
+    /// <summary>
+    /// Only a name is carried; no validation attribute is applied to it.
+    /// </summary>
+    public record CreateUniversalNameRequest(string Name);
+}

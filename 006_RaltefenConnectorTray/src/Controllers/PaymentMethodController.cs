@@ -1,0 +1,44 @@
+using System.ComponentModel.DataAnnotations;
+using AutoMapper;
+using Raltefen.Connector.Tray.Controllers._Base;
+using Raltefen.Connector.UseCases.PaymentMethods.ListAll;
+using Raltefen.Contracts.Base;
+using Raltefen.Contracts.PaymentMethods;
+using MediatR;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Raltefen.Connector.Tray.Controllers;
+
+[ApiController]
+[Authorize]
+[Route("api/payment-method")]
+[ProducesResponseType(typeof(ApiError), 400)]
+public class PaymentMethodController : RaltefenControllerBase
+{
+	private readonly IMediator _mediator;
+	private readonly IMapper _mapper;
+
+	public PaymentMethodController(IMediator mediator, IMapper mapper)
+	{
+		this._mediator = mediator;
+		this._mapper = mapper;
+	}
+
+	[HttpGet("{cashboxId}/all")]
+	[ProducesResponseType(200, Type = typeof(PaymentMethodShortDto[]))]
+	public async Task<IActionResult> GetAll([Required] Guid cashboxId, CancellationToken ct)
+	{
+		// cashboxId is required by the route, but it is not passed to the query, so every cashbox
+		// gets the same list.
+		var result = await this._mediator.Send(new ListAllPaymentMethodsQuery(), ct);
+
+		// The return value of HandleResult is ignored, so a failed result is still mapped and
+		// returned with status 200.
+		HandleResult(result, out var response);
+
+		var mappedResponse = this._mapper.Map<PaymentMethodShortDto[]>(response);
+
+		return Ok(mappedResponse);
+	}
+}

@@ -1,0 +1,9 @@
+namespace Raltefen.Connector.Tray.CustomerDisplays.Contracts
+{
+    /// <summary>
+    /// Identifies a USB customer display by the COM port it is attached to.
+    /// </summary>
+    public record UsbCustomerDisplayDto(string ComPort)
+    {
+    }
+}

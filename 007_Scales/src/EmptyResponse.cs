@@ -1,0 +1,6 @@
+/// <summary>
+/// Has no members, so any two instances compare equal.
+/// </summary>
+internal record EmptyResponse
+{
+}

@@ -1,0 +1,14 @@
+/// <summary>
+/// This returns the weight only, in a 3-byte reply.
+/// </summary>
+internal class RequestWeightCommand : ScaleCommand<WeightInGramsResponse>
+{
+    public override byte CommandCode => 0x38;
+
+    public override string CommandDescription => "Запрос массы";
+
+    /// <summary>
+    /// Ожидаемая длина ответа
+    /// </summary>
+    public override int? ExpectedResponseLength => 3;
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Drawing.Printing;
+
+/// <summary>
+/// The page handler sums GetPrintHeight results to get the next Draw offset and compares that sum
+/// with the page height.
+/// </summary>
+internal abstract class PrintElement : IDisposable
+{
+    public abstract void Draw(PrintPageEventArgs e, float totalPrintedSoFar);
+    public abstract float GetPrintHeight(Graphics graphics);
+
+    public virtual void Dispose() { }
+}
+
+internal class ImagePrintElement : PrintElement
+{
+    private readonly Bitmap content;
+    private const float MillimetersPerInch = 25.4f;
+
+    public ImagePrintElement(Bitmap content)
+    {
+        this.content = content;
+    }
+
+    public override void Draw(PrintPageEventArgs e, float totalPrintedSoFar)
+    {
+        e.Graphics!.DrawImage(content, new PointF(0, totalPrintedSoFar));
+    }
+
+    public override float GetPrintHeight(Graphics graphics)
+    {
+        // Pixel height to millimetres through the vertical dpi: 406 px at 203 dpi gives 50.8 mm.
+        return content.Height / (float)content.VerticalResolution * MillimetersPerInch; // pixel to milimeter
+    }
+
+    /// <summary>
+    /// The element owns the bitmap, and disposing it releases the bitmap.
+    /// </summary>
+    public override void Dispose()
+    {
+        content.Dispose();
+    }
+}
+
+internal class TextPrintElement : PrintElement
+{
+    private readonly string content;
+    private readonly MeasuredFont font;
+
+    public TextPrintElement(string content, MeasuredFont font)
+    {
+        this.content = content;
+        this.font = font;
+    }
+
+    public override void Draw(PrintPageEventArgs e, float totalPrintedSoFar)
+    {
+        // Drawn at x = 0 with no wrapping width.
+        e.Graphics!.DrawString(content, font.Font, Brushes.Black, new PointF(0, totalPrintedSoFar));
+    }
+
+    public override float GetPrintHeight(Graphics graphics)
+    {
+        // Required in order to measure pixels, not points, those are different units.
+        var prevUnit = graphics.PageUnit;
+        graphics.PageUnit = GraphicsUnit.Pixel;
+        var measured = graphics.MeasureString(content, font.Font);
+        // Restores the caller's unit so measuring leaves the page graphics unchanged.
+        graphics.PageUnit = prevUnit;
+
+        return measured.Height;
+    }
+}

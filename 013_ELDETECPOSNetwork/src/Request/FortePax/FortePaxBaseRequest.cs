@@ -1,0 +1,14 @@
+using System.Text.Json.Serialization;
+
+namespace ELDETEC.POS.Network.Request.FortePax;
+
+internal abstract class FortePaxBaseRequest
+{
+    [JsonPropertyName("task")]
+    public string Task { get; }
+
+    public FortePaxBaseRequest(string task)
+    {
+        Task = task;
+    }
+}

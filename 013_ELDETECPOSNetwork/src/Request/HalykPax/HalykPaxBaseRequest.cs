@@ -1,0 +1,14 @@
+using System.Text.Json.Serialization;
+
+namespace ELDETEC.POS.Network.Request.HalykPax;
+
+internal abstract class HalykPaxBaseRequest
+{
+    [JsonPropertyName("task")]
+    public string Task { get; }
+
+    public HalykPaxBaseRequest(string task)
+    {
+        Task = task;
+    }
+}

@@ -1,0 +1,5 @@
+namespace ELDETEC.POS.Network.Response.FortePax;
+
+internal class FortePaxEchoResponse : FortePaxBaseResponse<FortePaxEchoModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace ELDETEC.POS.Network.Response.HalykPax;
+
+internal class HalykPaxEchoResponse : HalykPaxBaseResponse<HalykPaxEchoModel>
+{
+}

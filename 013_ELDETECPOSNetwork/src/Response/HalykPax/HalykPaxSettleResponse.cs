@@ -1,0 +1,5 @@
+namespace ELDETEC.POS.Network.Response.HalykPax;
+
+internal class HalykPaxSettleResponse : HalykPaxBaseResponse<HalykPaxSettleModel>
+{
+}
