@@ -1,0 +1,8 @@
+namespace Raltefen.Contracts.Base.DataView;
+
+public enum DateGranularity
+{
+    Day,
+    Month,
+    Year,
+}
