@@ -1,7 +1,6 @@
 using CSharpFunctionalExtensions;
 using Raltefen.Connector.Domain.Entities.Base;
 using Raltefen.Connector.Domain.Enums;
-using Raltefen.Connector.Domain.Extensions;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 

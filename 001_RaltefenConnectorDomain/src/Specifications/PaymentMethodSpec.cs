@@ -1,4 +1,5 @@
 using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using NSpecifications;

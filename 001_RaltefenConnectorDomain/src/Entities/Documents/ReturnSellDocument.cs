@@ -65,8 +65,8 @@ public class ReturnSellDocument : BaseDocument
         PriceRoundingType = priceRoundingType;
         Buyer = null;
         FiscalizeDocument = fiscalizeDocument;
-        // Refunds that are to be fiscalized start as Updated, others as None.
-        FiscalizationStatus = FiscalizeDocument ? FiscalizationStatus.Updated : FiscalizationStatus.None;
+        // Refunds that are to be fiscalized start as Unknown, others as NotFiscalized.
+        FiscalizationStatus = FiscalizeDocument ? FiscalizationStatus.Unknown : FiscalizationStatus.NotFiscalized;
         Total = total;
         // Only positions with a VAT rate take part. If none has one, TotalVatAmount stays null
         // rather than zero.
@@ -142,7 +142,7 @@ public class ReturnSellDocument : BaseDocument
     /// </summary>
     public PositiveMoney CalculateChange()
     {
-        return Payments.Sum(x => x.Sum) - Total;
+        return new PositiveMoney((Payments.Sum(x => x.Sum) - Total).Value);
     }
 
     public PaymentMethodId[] GetUsedPaymentMethods()
@@ -161,7 +161,7 @@ public class ReturnSellDocument : BaseDocument
         foreach (var payment in Payments)
         {
             var paymentSum = paymentMethods.Single(x => x.Id == payment.PaymentMethod).AccountType == AccountType.Cash
-                ? payment.Sum - change
+                ? new PositiveMoney((payment.Sum - change).Value)
                 : payment.Sum;
             payments.Add(new Payment(payment.Order, payment.PaymentMethod, paymentSum));
         }

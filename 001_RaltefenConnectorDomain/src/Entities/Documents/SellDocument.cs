@@ -84,7 +84,7 @@ namespace Raltefen.Connector.Domain.Entities.Documents
 				// Change is what was taken plus any debt minus the total. For example, taken 5000,
 				// debt 0, total 4200 gives change 800; a null total follows PositiveMoney's
 				// operator rules.
-				Change = TakenSum + (Debt ?? PositiveMoney.Zero) - Total;
+				Change = new PositiveMoney((TakenSum + (Debt ?? PositiveMoney.Zero) - Total).Value);
 
 				UpdateTotalVatAmount();
 			}
@@ -136,7 +136,7 @@ namespace Raltefen.Connector.Domain.Entities.Documents
 				Debt = debt;
 
 				TakenSum = Payments.Sum(x => x.Sum);
-				Change = TakenSum + (Debt ?? PositiveMoney.Zero) - Total;
+				Change = new PositiveMoney((TakenSum + (Debt ?? PositiveMoney.Zero) - Total).Value);
 
 				UpdateTotalVatAmount();
 			}
@@ -246,7 +246,7 @@ namespace Raltefen.Connector.Domain.Entities.Documents
 					var paymentSum = paymentMethods
 							.Single(x => x.Id == payment.PaymentMethod)
 							.AccountType == AccountType.Cash
-						? payment.Sum - (Change ?? PositiveMoney.Zero)
+						? new PositiveMoney((payment.Sum - (Change ?? PositiveMoney.Zero)).Value)
 						: payment.Sum;
 
 					result.Add(new Payment(payment.Order, payment.PaymentMethod, paymentSum));
@@ -332,7 +332,7 @@ namespace Raltefen.Connector.Domain.Entities.Documents
 				if (VatRate != null)
 				{
 					VatAmount = new PositiveMoney(
-						Math.Round((decimal)Total * (decimal)VatRate / (100 + (decimal)VatRate), 2)
+						Math.Round(Total.Value * VatRate.Value / (100 + VatRate.Value), 2)
 					);
 				}
 			}
@@ -420,7 +420,7 @@ namespace Raltefen.Connector.Domain.Entities.Documents
 					// Total is forced non-null here, so a line with a VAT rate must also carry a
 					// total.
 					VatAmount = new PositiveMoney(
-						Math.Round((decimal)Total! * (decimal)VatRate / (100 + (decimal)VatRate), 2)
+						Math.Round(Total!.Value * VatRate.Value / (100 + VatRate.Value), 2)
 					);
 				}
 			}
