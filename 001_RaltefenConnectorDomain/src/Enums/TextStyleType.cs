@@ -12,5 +12,9 @@ public enum TextStyleType : byte
     DoubleHeight = 0b00010000,
     DoubleWidth = 0b00100000,
     Italic = 0b01000000,
-    Underline = 0b10000000
+    Underline = 0b10000000,
+    /// <summary>
+    /// Double size: double height and double width together.
+    /// </summary>
+    Maxi = DoubleHeight | DoubleWidth
 }

@@ -29,7 +29,7 @@ namespace Raltefen.Connector.Domain.ValueObjects
         /// Host, port, timeout and token are stored without any checks; the token may start out
         /// null.
         /// </summary>
-        public KaspiPosSettings(string host, short port, bool useSecureConnection, int timeout, string connectionName, string refreshToken)
+        public KaspiPosSettings(string host, short port, bool useSecureConnection, int timeout, string connectionName, string refreshToken = null)
         {
             Host = host;
             Port = port;
