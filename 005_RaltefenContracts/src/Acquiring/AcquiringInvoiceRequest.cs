@@ -9,8 +9,8 @@ namespace Raltefen.Contracts.Acquiring;
 public record AcquiringInvoiceRequest(
     [Required]
     Guid Store,
-    StoreLicenseDetail StoreLicense,
-    CashboxLicense[] CashboxLicenses)
+    AcquiringInvoiceRequest.StoreLicenseDetail StoreLicense,
+    AcquiringInvoiceRequest.CashboxLicense[] CashboxLicenses)
 {
     public record StoreLicenseDetail(
         [Required]

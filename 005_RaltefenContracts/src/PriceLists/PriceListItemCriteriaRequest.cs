@@ -1,5 +1,3 @@
-using Raltefen.Contracts.Base.Request;
-
 namespace Raltefen.Contracts.PriceLists
 {
     public record PriceListItemCriteriaRequest

@@ -16,7 +16,7 @@ public record EditAcceptanceDocumentRequest(
     [Required]
     DateTimeOffset Date,
     [Required]
-    Position[] Positions,
+    EditAcceptanceDocumentRequest.Position[] Positions,
     bool? UpdatePurchasePrices,
     string? Comment,
     Guid? AccountId)

@@ -12,7 +12,7 @@ public record CreateOrderDocumentRequest(
 
     [Required] DateTimeOffset Date,
 
-    [Required] Position[] Positions,
+    [Required] CreateOrderDocumentRequest.Position[] Positions,
 
     [Required] decimal Total,
 

@@ -9,7 +9,7 @@ public record EditReturnOrderDocumentRequest(
     [Required] Guid StoreId,
     [Required] Guid WarehouseId,
     [Required] DateTimeOffset Date,
-    [Required] Position[] Positions,
+    [Required] EditReturnOrderDocumentRequest.Position[] Positions,
     [Required] decimal Total,
     [Required] Guid BuyerId,
     string? Comment)

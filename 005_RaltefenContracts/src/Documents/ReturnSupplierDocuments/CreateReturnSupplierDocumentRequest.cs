@@ -11,7 +11,7 @@ public record CreateReturnSupplierDocumentRequest(
     string? InvoiceNumber,
     Guid SupplierId,
     [Required] DateTimeOffset Date,
-    [Required] Position[] Positions,
+    [Required] CreateReturnSupplierDocumentRequest.Position[] Positions,
     string? Comment
 )
 {

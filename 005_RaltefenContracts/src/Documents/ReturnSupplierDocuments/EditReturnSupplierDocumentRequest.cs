@@ -10,7 +10,7 @@ public record EditReturnSupplierDocumentRequest(
     string? InvoiceNumber,
     [Required] Guid SupplierId,
     [Required] DateTimeOffset Date,
-    [Required] Position[] Positions,
+    [Required] EditReturnSupplierDocumentRequest.Position[] Positions,
     string? Comment,
     Guid? AccountId
 )
