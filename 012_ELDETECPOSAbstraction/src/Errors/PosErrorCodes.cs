@@ -7,6 +7,8 @@ namespace ELDETEC.POS.Abstraction.Errors
         /// </summary>
         Unauthorized,
         NotReachable,
-        CannotRegisterOperation
+        CannotRegisterOperation,
+        UnknownError,
+        TerminalIsNotActive
     }
 }

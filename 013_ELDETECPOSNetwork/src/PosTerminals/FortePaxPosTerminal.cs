@@ -52,7 +52,7 @@ public class FortePaxPosTerminal : IPosTerminal
         // caller cannot tell them apart.
         if (result.IsFailure || result.Value.Data.Result != 0)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         // The whole response data is kept as JSON so that Refund and Cancel can later recover the
@@ -67,7 +67,7 @@ public class FortePaxPosTerminal : IPosTerminal
         // An empty stored transaction is rejected before any request is sent.
         if (string.IsNullOrEmpty(refundTransaction))
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         // Expects the JSON produced by Payment; text that is not valid JSON throws here instead of
@@ -75,7 +75,7 @@ public class FortePaxPosTerminal : IPosTerminal
         var purchaseTransaction = JsonSerializer.Deserialize<FortePaxOperationModel>(refundTransaction, _jsonSettings);
         if (purchaseTransaction == null)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         // With no total, the nullable ToString yields an empty string; otherwise the decimal is
         // formatted with the current culture.
@@ -84,7 +84,7 @@ public class FortePaxPosTerminal : IPosTerminal
             .PostAsync<FortePaxRefundRequest, FortePaxOperationResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != 0)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         
         var paymentData = JsonSerializer.Serialize(result.Value.Data, _jsonSettings);
@@ -96,13 +96,13 @@ public class FortePaxPosTerminal : IPosTerminal
         var provider = new PosRequestProvider(_settings.Host, _settings.Port, _settings.Timeout, false);
         if (string.IsNullOrEmpty(cancelTransaction))
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         var purchaseTransaction = JsonSerializer.Deserialize<FortePaxOperationModel>(cancelTransaction, _jsonSettings);
         if (purchaseTransaction == null)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         // Same rules as Refund, but sends a reversal for the stored transaction id.
         var request = new FortePaxReversalRequest(purchaseTransaction.TransactionId, total.ToString());
@@ -110,7 +110,7 @@ public class FortePaxPosTerminal : IPosTerminal
             .PostAsync<FortePaxReversalRequest, FortePaxOperationResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != 0)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         
         var paymentData = JsonSerializer.Serialize(result.Value.Data, _jsonSettings);
@@ -129,7 +129,7 @@ public class FortePaxPosTerminal : IPosTerminal
             .PostAsync<FortePaxSettleRequest, FortePaxSettleResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != 0)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         return UnitResult.Success<PosError>();

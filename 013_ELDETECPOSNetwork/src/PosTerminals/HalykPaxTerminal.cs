@@ -59,7 +59,7 @@ public class HalykPaxTerminal : IPosTerminal
             .PostAsync<HalykPaxPurchaseRequest, HalykPaxOperationResponse>(new HalykPaxPurchaseRequest(amount, _printFirstReceipt), ct);
         if (result.IsFailure || result.Value.Data.Result != HalykPaxResultCodes.TransactionSuccessful)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         var paymentData = JsonSerializer.Serialize(result.Value.Data, _settings);
@@ -83,7 +83,7 @@ public class HalykPaxTerminal : IPosTerminal
         var result = await provider.PostAsync<HalykPaxRefundRequest, HalykPaxOperationResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != HalykPaxResultCodes.TransactionSuccessful)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         
         var paymentData = JsonSerializer.Serialize(result.Value.Data, _settings);
@@ -95,7 +95,7 @@ public class HalykPaxTerminal : IPosTerminal
         var provider = new PosRequestProvider(_host, _port, _timeout, false);
         if (string.IsNullOrEmpty(cancelTransaction))
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
 
         // Unlike CreateRefundRequest, this has no try/catch, so malformed JSON throws to the
@@ -103,7 +103,7 @@ public class HalykPaxTerminal : IPosTerminal
         var purchaseTransaction = JsonSerializer.Deserialize<HalykPaxOperationModel>(cancelTransaction, _settings);
         if (purchaseTransaction == null)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         // The reversal total is formatted with the current culture, or is an empty string when
         // total is null.
@@ -112,7 +112,7 @@ public class HalykPaxTerminal : IPosTerminal
         var result = await provider.PostAsync<HalykPaxReversalRequest, HalykPaxOperationResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != HalykPaxResultCodes.TransactionSuccessful)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         
         var paymentData = JsonSerializer.Serialize(result.Value.Data, _settings);
@@ -126,7 +126,7 @@ public class HalykPaxTerminal : IPosTerminal
         var result = await provider.PostAsync<HalykPaxSettleRequest, HalykPaxSettleResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != HalykPaxResultCodes.TransactionSuccessful)
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
         return UnitResult.Success<PosError>();
     }
@@ -141,12 +141,12 @@ public class HalykPaxTerminal : IPosTerminal
         {
             if (string.IsNullOrEmpty(refundTransaction))
             {
-                return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+                return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
             }
             var purchaseTransaction = JsonSerializer.Deserialize<HalykPaxOperationModel>(refundTransaction, _settings);
             if (purchaseTransaction == null)
             {
-                return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+                return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
             }
             var channel = purchaseTransaction.Channel;
             var tagRrn = purchaseTransaction.TagRRN;
@@ -185,7 +185,7 @@ public class HalykPaxTerminal : IPosTerminal
         }
         catch
         {
-            return new PosError(PosErrorCodes.CANNOT_REGISTER_OPERATION, "Cannot register operation");
+            return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
     }
 

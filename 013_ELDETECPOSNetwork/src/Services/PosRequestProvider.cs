@@ -81,7 +81,7 @@ internal class PosRequestProvider
         }
         catch (Exception)
         {
-            return new PosError(PosErrorCodes.NoConnection, "POS terminal not reacheble");
+            return new PosError(PosErrorCodes.NotReachable, "POS terminal not reacheble");
         }
     }
     public async Task<Result<TResult, PosError>> PostAsync<TRequest, TResult>(TRequest data, CancellationToken ct)
@@ -95,7 +95,7 @@ internal class PosRequestProvider
         }
         catch
         {
-            return new PosError(PosErrorCodes.NoConnection, "POS terminal not reacheble");
+            return new PosError(PosErrorCodes.NotReachable, "POS terminal not reacheble");
         }
     }
 
@@ -118,7 +118,7 @@ internal class PosRequestProvider
             return response.StatusCode switch
             {
                 HttpStatusCode.Unauthorized or HttpStatusCode.Forbidden => new PosError(PosErrorCodes.Unauthorized, "Unauthorized"),
-                HttpStatusCode.RequestTimeout => new PosError(PosErrorCodes.NoConnection, "POS terminal not reacheble"),
+                HttpStatusCode.RequestTimeout => new PosError(PosErrorCodes.NotReachable, "POS terminal not reacheble"),
                 _ => new PosError(PosErrorCodes.UnknownError, "Cannot register operation"),
             };
         }

@@ -12,3 +12,14 @@ internal abstract class FortePaxBaseRequest
         Task = task;
     }
 }
+
+internal abstract class FortePaxBaseRequest<T> : FortePaxBaseRequest
+{
+    [JsonPropertyName("data")]
+    public T Data { get; }
+
+    public FortePaxBaseRequest(string task, T data) : base(task)
+    {
+        Data = data;
+    }
+}

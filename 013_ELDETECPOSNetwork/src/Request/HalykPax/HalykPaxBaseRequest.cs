@@ -12,3 +12,14 @@ internal abstract class HalykPaxBaseRequest
         Task = task;
     }
 }
+
+internal abstract class HalykPaxBaseRequest<T> : HalykPaxBaseRequest
+{
+    [JsonPropertyName("data")]
+    public T Data { get; }
+
+    public HalykPaxBaseRequest(string task, T data) : base(task)
+    {
+        Data = data;
+    }
+}

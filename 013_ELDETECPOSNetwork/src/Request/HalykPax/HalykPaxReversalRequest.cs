@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using ELDETEC.POS.Network.Constants.HalykPax;
 
 namespace ELDETEC.POS.Network.Request.HalykPax;
@@ -6,5 +7,19 @@ internal class HalykPaxReversalRequest : HalykPaxBaseRequest<HalykPaxReversalMod
 {
     public HalykPaxReversalRequest(string transactionId, string amount) : base(HalykPaxTaskConstants.ReversalTask, new HalykPaxReversalModel(transactionId, amount))
     {
+    }
+}
+
+internal class HalykPaxReversalModel
+{
+    [JsonPropertyName("tagRRN")]
+    public string TagRRN { get; set; }
+    [JsonPropertyName("amount")]
+    public string Amount { get; set; }
+
+    public HalykPaxReversalModel(string tagRRN, string amount)
+    {
+        TagRRN = tagRRN;
+        Amount = amount;
     }
 }

@@ -63,3 +63,7 @@ internal class PoolInfoModel
     [JsonPropertyName("redeemed")]
     public string? Redeemed { get; set; }
 }
+
+internal class CampaignDetailsModel
+{
+}
