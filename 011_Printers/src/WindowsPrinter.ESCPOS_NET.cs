@@ -7,10 +7,10 @@ using Raltefen.Connector.Printers.UsbEscPos;
 using ESCPOS_NET.Emitters;
 using ESCPOS_NET;
 
-internal class EncodingEpsonEmitter : EPSON
+internal class EscPos : EPSON
 {
     private readonly Encoding encoding;
-    public EncodingEpsonEmitter(Encoding encoding)
+    public EscPos(Encoding encoding)
     {
         this.encoding = encoding;
     }
@@ -48,7 +48,7 @@ internal class EncodingEpsonEmitter : EPSON
 /// previous tick. A job therefore goes out one to two windows after its last write. The first tick
 /// fires immediately.
 /// </summary>
-internal class BufferedRawPrinter : BasePrinter
+internal class UsbSpooler : BasePrinter
 {
     private readonly string printerName;
     private readonly Timer printingTimer;
@@ -56,7 +56,7 @@ internal class BufferedRawPrinter : BasePrinter
     private readonly List<byte> all_commands = new List<byte>();
     private readonly TimeSpan gracePeriod = TimeSpan.FromMilliseconds(100);
 
-    public BufferedRawPrinter(string printerName, TimeSpan printingWindow) : base(printerName)
+    public UsbSpooler(string printerName, TimeSpan printingWindow) : base(printerName)
     {
         this.printerName = printerName;
         printingTimer = new Timer(PrintAccumulatedData, null, TimeSpan.Zero, printingWindow);

@@ -63,14 +63,14 @@ public class UsbEscPosPrinterDevice : IPrinterDevice, IDisposable
 
     public void PrintText(string text, TextStyleType style)
     {
-        if (style == TextStyleType.None)
+        if (style == TextStyleType.Regular)
         {
             _usbSpooler.Write(_escPosEmitter.PrintLine(text));
         }
         else
         {
             // Styles are reset after the line so the style does not carry into later text printed
-            // with TextStyleType.None.
+            // with TextStyleType.Regular.
             _usbSpooler.Write(
                 _escPosEmitter.SetStyles((PrintStyle)style),
                 _escPosEmitter.PrintLine(text),
@@ -162,16 +162,16 @@ public class UsbEscPosPrinterDevice : IPrinterDevice, IDisposable
         // Cut this fragment
         switch (cutMode)
         {
-            case KnifeCutMode.Full:
+            case KnifeCutMode.FullCut:
                 // Full cut
                 _usbSpooler.Write(_escPosEmitter.FullCutAfterFeed(_lineFeedBeforeCut));
                 break;
-            case KnifeCutMode.Partial:
+            case KnifeCutMode.PartialCut:
                 // Partial cut
                 _usbSpooler.Write(_escPosEmitter.PartialCutAfterFeed(_lineFeedBeforeCut));
                 break;
             default:
-                // Only Full and Partial are handled; any other mode throws before anything is
+                // Only FullCut and PartialCut are handled; any other mode throws before anything is
                 // written.
                 throw new ArgumentOutOfRangeException(nameof(cutMode), cutMode, null);
         }

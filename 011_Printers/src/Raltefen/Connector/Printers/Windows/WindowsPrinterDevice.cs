@@ -383,13 +383,13 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         float printerDimensionInMm = 20; // default for x20 in mm
         switch (qrSize)
         {
-            case QRSize.X15:
+            case QRSize.Small:
                 printerDimensionInMm = 15;
                 break;
-            case QRSize.X20:
+            case QRSize.Medium:
                 printerDimensionInMm = 20;
                 break;
-            case QRSize.X30:
+            case QRSize.Large:
                 printerDimensionInMm = 30;
                 break;
         }
