@@ -31,8 +31,9 @@ internal class ImagePrintElement : PrintElement
 
     public override float GetPrintHeight(Graphics graphics)
     {
-        // Pixel height to millimetres through the vertical dpi: 406 px at 203 dpi gives 50.8 mm.
-        return content.Height / (float)content.VerticalResolution * MillimetersPerInch; // pixel to milimeter
+        // The page is drawn in pixels, and DrawImage keeps the bitmap's physical height: 406 px at
+        // 203 dpi is 2 inches, so 406 px on a 203 dpi page and 600 px on a 300 dpi page.
+        return content.Height / (float)content.VerticalResolution * graphics.DpiY;
     }
 
     /// <summary>
