@@ -40,7 +40,7 @@ class CasScaleProtocol
             return Result.Failure<WeightReading>($"Не удалось отправить ENQ: {result1.Error}");
         // The scale must answer ENQ with a single ACK byte before DC1 is sent; any other byte
         // aborts the read.
-        var resultAck = await _scaleConnection.ReadBytes(expectedLength: 1, cancellationToken: ct);
+        var resultAck = await _scaleConnection.ReadBytes(bytesCount: 1, ct: ct);
         if (resultAck.IsFailure)
             return Result.Failure<WeightReading>($"Не получен ACK: {resultAck.Error}");
         var ackData = resultAck.Value;
@@ -50,7 +50,7 @@ class CasScaleProtocol
         if (result2.IsFailure)
             return Result.Failure<WeightReading>($"Не удалось отправить DC1: {result2.Error}");
         // The weight frame is read as exactly 15 bytes; ProcessResponse rejects anything shorter.
-        var resultResponse = await _scaleConnection.ReadBytes(expectedLength: 15, cancellationToken: ct);
+        var resultResponse = await _scaleConnection.ReadBytes(bytesCount: 15, ct: ct);
         if (resultResponse.IsFailure)
             return Result.Failure<WeightReading>($"Не получен ответ: {resultResponse.Error}");
         var responseData = resultResponse.Value;

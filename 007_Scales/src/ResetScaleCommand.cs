@@ -13,7 +13,7 @@ internal class ResetScaleCommand : ScaleCommand3<VoidResult>
   {
     return new CommandFrame[1]
     {
-      new CommandFrame(this.Code, new UIntValue(this._zero).ToArray())
+      new CommandFrame(this.Code, new UIntValue(this._zero).GetBytes2())
     };
   }
 

@@ -9,7 +9,7 @@ internal abstract class ScaleCommand<T> : ScaleQueryCommandBase<T> where T : Sht
 {
 	/// <summary>
 	/// Starts at a built-in default, so the password is set even when a caller never assigns
-	/// AdminPassword.
+	/// Password.
 	/// </summary>
 	private string _password = "0030";
 
@@ -17,7 +17,7 @@ internal abstract class ScaleCommand<T> : ScaleQueryCommandBase<T> where T : Sht
 	/// Tagged as field 0 with the Password field type.
 	/// </summary>
 	[ShtrihField(0, ShtrihFieldType.Password, Title = "Пароль администратора")]
-	public string AdminPassword
+	public string Password
 	{
 		get
 		{

@@ -145,12 +145,12 @@ internal abstract class ScaleProtocolBase : IShtrihScale, IDisposable
     /// <summary>
     ///     Получить сведения об устройстве
     /// </summary>
-    public async Task<Result<ScaleInfo>> GetDeviceInfo(CancellationToken cancellationToken)
+    public async Task<Result<ShtrihProtocolCapabilities>> GetDeviceInfo(CancellationToken cancellationToken)
     {
         var infoResult = await EnsureProtocolVersion(cancellationToken);
         if (infoResult.IsFailure)
         {
-            return Result.Failure<ScaleInfo>(infoResult.Error);
+            return Result.Failure<ShtrihProtocolCapabilities>(infoResult.Error);
         }
 
         return Result.Success(infoResult.Value.Info);
@@ -180,7 +180,7 @@ internal abstract class ScaleProtocolBase : IShtrihScale, IDisposable
 
         // The factory chooses the protocol-specific behaviour from the version; later PLU writes
         // depend on this choice.
-        var info = ShtrihDeviceInfoFactory.Create(versionResult.Value);
+        var info = ShtrihProtocolFactory.Create(versionResult.Value);
         deviceInfo = info;
         Logger.LogInformation("Определена версия протокола ШТРИХ: {ProtocolVersion}", versionResult.Value);
         return Result.Success(info);
@@ -614,7 +614,7 @@ internal abstract class ScaleProtocolBase : IShtrihScale, IDisposable
     /// <summary>
     ///     Записать PLU
     /// </summary>
-    public async Task<Result> SetBarcodeType(PluData plu, CancellationToken cancellationToken)
+    public async Task<Result> SetBarcodeType(ScaleInfo plu, CancellationToken cancellationToken)
     {
         var infoResult = await EnsureProtocolVersion(cancellationToken);
         if (infoResult.IsFailure)
@@ -633,7 +633,7 @@ internal abstract class ScaleProtocolBase : IShtrihScale, IDisposable
         var result = await SendWithRetry(commandResult.Value, cancellationToken);
         if (result.IsFailure)
         {
-            Logger.LogWarning("Ошибка записи PLU {PluNumber}: {Error}", plu.PluNumber, result.Error);
+            Logger.LogWarning("Ошибка записи PLU {PluNumber}: {Error}", plu.Revision, result.Error);
             return Result.Failure(result.Error);
         }
 

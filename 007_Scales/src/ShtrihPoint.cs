@@ -9,6 +9,10 @@ internal struct ShtrihPoint
 	/// </summary>
 	public static readonly ShtrihPoint Origin = new ShtrihPoint(0, 0);
 
+	public static ShtrihPoint Zero => Origin;
+
+	public static ShtrihPoint Empty => Origin;
+
 	public byte X { readonly get; set; }
 
 	public byte Y { readonly get; set; }

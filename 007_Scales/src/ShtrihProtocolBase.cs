@@ -50,7 +50,7 @@ internal abstract class ShtrihProtocolBase : IShtrihDeviceInfo
         string sourceString,
         ScaleInfo scaleInfo)
     {
-        command.productCode = sourceString;
+        command.Password = sourceString;
         command.PluNumber = scaleInfo.Revision;
         command.ProductCode = scaleInfo.Quantity;
         command.ProductName = scaleInfo.Title;
@@ -78,7 +78,7 @@ internal abstract class ShtrihProtocolBase : IShtrihDeviceInfo
         string sourceString,
         ScaleInfo scaleInfo)
     {
-        command.productCode = sourceString;
+        command.Password = sourceString;
         command.PluNumber = scaleInfo.Revision;
         command.ProductCode = scaleInfo.Quantity;
         command.ProductName = scaleInfo.Title;

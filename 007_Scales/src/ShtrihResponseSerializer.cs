@@ -412,9 +412,9 @@ internal class ShtrihResponseSerializer
 
     private static void WriteBarcodePosition(BinaryWriter writer, ShtrihBarcodePosition value)
     {
-        writer.Write(value.Row);
-        writer.Write(value.Column);
-        writer.Write(value.Size);
+        writer.Write(value.X);
+        writer.Write(value.Y);
+        writer.Write(value.Height);
     }
 
     private static ShtrihBarcodePosition ReadBarcodePosition(BinaryReader reader)

@@ -42,7 +42,7 @@ internal class ShtrihScaleConnector : ScaleProtocolBase
         }
 
         // Шаг 2: Отправка команды → ACK (без повтора)
-        var request = Protocol.CreateRequest(command);
+        var request = Protocol.Serialize(command);
         var frame = BuildFrame(request, command.LongRequest);
 
         var writeResult = await Connection.WriteBytes(frame, ct);
@@ -129,7 +129,7 @@ internal class ShtrihScaleConnector : ScaleProtocolBase
             return Result.Failure<T>($"Несоответствие кода команды: ожидался 0x{requestCode:X2}, получен 0x{code:X2}");
 
         // Создаём ответ
-        var response = Protocol.MapResponse<T>(data, code);
+        var response = Protocol.Deserialize<T>(data, code);
         Logger.LogDebug("RS232: Получен ответ: ErrorCode={ErrorCode} ({ErrorMessage})",
             response.ErrorCode, response.ErrorMessage);
 

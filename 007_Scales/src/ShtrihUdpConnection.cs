@@ -30,7 +30,7 @@ internal class ShtrihProtocolClient : ScaleProtocolBase
     protected override async Task<Result<T>> SendCommand<T>(ScaleQueryCommandBase<T> request, CancellationToken cancellationToken)
     {
         // 1. Send Command
-        var requestData = Protocol.Convert(request);
+        var requestData = Protocol.Serialize(request);
         var packet = WrapCommand(requestData, request.UseNewFormat); // [STX][LEN][Data]
         
         var sendResult = await Connection.WriteBytes(packet, cancellationToken);
@@ -113,7 +113,7 @@ internal class ShtrihProtocolClient : ScaleProtocolBase
             Array.Copy(packet, 1, data, 0, data.Length);
         
         // Десериализуем ответ
-        var result = Protocol.Parse<T>(data, responseCode);
+        var result = Protocol.Deserialize<T>(data, responseCode);
         Logger.LogDebug("UDP: Получен ответ (sync={IsSynchronized}): ErrorCode={ErrorCode} ({ErrorMessage})", 
             isSynchronized, result.ErrorCode, result.ErrorMessage);
         

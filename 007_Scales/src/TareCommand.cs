@@ -13,7 +13,7 @@ internal class TareCommand : ScaleCommand3<VoidResult>
   {
     return new CommandFrame[1]
     {
-      new CommandFrame(this.Code, new UIntValue(this._tare).ToArray())
+      new CommandFrame(this.Code, new UIntValue(this._tare).GetBytes2())
     };
   }
 

@@ -68,7 +68,7 @@ internal interface IShtrihScale : System.IDisposable
 {
     Task<Result<bool>> IsReady(CancellationToken ct);
     Task<Result<ShtrihProtocolVersion>> GetProtocolVersion(CancellationToken ct);
-    Task<Result<DeviceType>> GetDeviceInfo(CancellationToken ct);
+    Task<Result<ShtrihProtocolCapabilities>> GetDeviceInfo(CancellationToken ct);
     Task<Result> SetFunctionKey(FunctionKey key, CancellationToken ct);
     Task<Result> SetDisplayMode(DisplayMode mode, CancellationToken ct);
     Task<Result> SetTextAlignment(TextAlignment alignment, byte line, CancellationToken ct);
@@ -85,7 +85,7 @@ internal interface IShtrihScale : System.IDisposable
     Task<Result> UploadImageBlock(byte fieldNum, byte x, byte y, byte font, byte[] content, CancellationToken ct);
     Task<Result> PrintBitmap(byte fieldNum, Bitmap image, CancellationToken ct);
     Task<Result> Reset(CancellationToken ct);
-    Task<Result> SetBarcodeType(ProgramBarcodeModeData data, CancellationToken ct);
+    Task<Result> SetBarcodeType(ScaleInfo data, CancellationToken ct);
     Task<Result<ushort>> WriteRecords(List<WritePluBlockExtended.PluItem> data, CancellationToken ct);
     Task<Result<ScaleModeResponse>> GetStatusCode(CancellationToken ct);
     Task<Result<ScaleDeviceStatusResponse>> GetCounters(CancellationToken ct);
@@ -209,8 +209,8 @@ internal interface IShtrihDeviceInfo
     bool CanPrint { get; }
     bool SupportsImages { get; }
     ShtrihLabelTemplateSupport TemplateSupport { get; }
-    DeviceType Info { get; }
-    Result<ScaleQueryCommandBase<ShtrihEmptyResponse>> Fetch(string name, ProgramBarcodeModeData data);
+    ShtrihProtocolCapabilities Info { get; }
+    Result<ScaleQueryCommandBase<ShtrihEmptyResponse>> Fetch(string name, ScaleInfo data);
 }
 
 namespace Raltefen.Connector.Scales

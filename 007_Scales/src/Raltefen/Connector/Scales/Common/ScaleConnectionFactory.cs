@@ -13,10 +13,10 @@ public static class ScaleConnectionFactory
         IScaleConnection connection = settings switch
         {
             EthernetScaleSettings ethernetSettings => useUdpForEthernet
-                ? new ScaleUdpConnection(
+                ? new UdpScaleConnection(
                     ethernetSettings.IpAddress,
                     ethernetSettings.Port,
-                    loggerFactory.CreateLogger<ScaleUdpConnection>())
+                    loggerFactory.CreateLogger<UdpScaleConnection>())
                 : new ScaleTcpConnection(
                     ethernetSettings.IpAddress,
                     ethernetSettings.Port,

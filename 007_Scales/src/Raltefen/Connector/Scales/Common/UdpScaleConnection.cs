@@ -94,6 +94,16 @@ public class UdpScaleConnection : IScaleConnection, IDisposable
         }
     }
 
+    /// <summary>
+    /// Drops datagrams still queued from an earlier exchange.
+    /// </summary>
+    public void DiscardInOutBuffers()
+    {
+        var remote = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+        while (_udpClient is { Available: > 0 })
+            _udpClient.Receive(ref remote);
+    }
+
     public async Task<Result<byte[]>> ReadBytes(int bytesCount, CancellationToken ct)
     {
         // ReadBytes and WriteBytes check only that a client exists, not _isConnected, so they

@@ -34,7 +34,7 @@ public class MertechScaleDevice : IWeightScale, IScaleDevice, IDisposable
     {
         if (_protocol == null)
         {
-            _scaleConnection = ScaleConnectionFactory.CreateConnection(_settings!, false, logger: _loggerFactory);
+            _scaleConnection = ScaleConnectionFactory.CreateConnection(_settings!, false, loggerFactory: _loggerFactory);
             _protocol = new CasScaleProtocol(scaleConnection: _scaleConnection, logger: _loggerFactory.CreateLogger<CasScaleProtocol>());
         }
         return _protocol;
