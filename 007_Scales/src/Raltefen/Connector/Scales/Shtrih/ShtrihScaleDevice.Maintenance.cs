@@ -14,7 +14,7 @@ public partial class ShtrihScaleDevice
     {
         _logger.LogDebug("Начало настройки весов ШТРИХ");
 
-        var result = await ResultExtensions.Sequentially(new Func<Task<Result>>[]
+        var result = await Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[]
         {
             () => _scaleProtocol.SetClock(DateTime.Now, ct),
             () => _scaleProtocol.SetTimeout(DateTime.Now.TimeOfDay, ct),

@@ -114,31 +114,31 @@ public partial class ShtrihScaleDevice
     }
 
     /// <summary>
-    /// Конвертация PriceLookUpRecord → ShtrihPluRecord для весов ШТРИХ
+    /// Конвертация PriceLookUpRecord → ScaleInfo для весов ШТРИХ
     /// </summary>
-    private ShtrihPluRecord ToPluRecord(PriceLookUpRecord plu, bool roundTotal)
+    private ScaleInfo ToPluRecord(PriceLookUpRecord plu, bool roundTotal)
     {
         var totalKopecks = (int)plu.Price * (roundTotal ? 1 : 100);
         var (nameMain, nameSecond) = SplitName(plu.Name, MaxNameLength);
 
-        var record = new ShtrihPluRecord
+        var record = new ScaleInfo
         {
-            Plu = (ushort)plu.PluCode,
-            BarCode = plu.Barcode.WithoutPrefix(),
-            TradeName = nameMain,
-            TradeName2 = nameSecond,
-            TotalPrice = totalKopecks,
-            ShelfDaysCount = plu.ShelfDaysCount,
-            StampDate = DateTime.MinValue,
-            CellMass = 0,
-            SubdivisionCode = 0,
-            SalesMethodCode = WeightSalesMethodCode,
-            NameMethodCode = 0,
-            NameParameterValue = 0,
-            DiscountCode = 0,
-            PalletFixedSize = false,
-            PalletSize = 0,
-            ExtendedName = string.Empty,
+            Revision = (ushort)plu.PluCode,
+            Quantity = plu.Barcode.WithoutPrefix(),
+            Title = nameMain,
+            Subtitle = nameSecond,
+            Weight = totalKopecks,
+            Price = plu.ShelfDaysCount,
+            PackDate = DateTime.MinValue,
+            Tare = 0,
+            ShelfLife = 0,
+            Channel = WeightSalesMethodCode,
+            Scale = 0,
+            Mode = 0,
+            Plu = 0,
+            IsActive = false,
+            Level = 0,
+            Message = string.Empty,
         };
 
         return record;
@@ -183,7 +183,7 @@ public partial class ShtrihScaleDevice
     /// </summary>
     private Task<Result> SetupCustomLabelAsync(byte textTemplate, CancellationToken ct)
     {
-        return ResultExtensions.Sequentially(new Func<Task<Result>>[]
+        return Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[]
         {
             () => _scaleProtocol.SetMode(textTemplate, ct),
             () => _scaleProtocol.SetPrintMode(CreateLabelLayout(textTemplate), ct),
@@ -209,7 +209,7 @@ public partial class ShtrihScaleDevice
 
     private Task<Result> SetupLowMemoryLabelAsync(byte textTemplate, CancellationToken ct)
     {
-        return ResultExtensions.Sequentially(new Func<Task<Result>>[]
+        return Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[]
         {
             () => _scaleProtocol.SetMode(textTemplate, ct),
             () => _scaleProtocol.SetPrintMode(CreateLabelLayout(textTemplate), ct),

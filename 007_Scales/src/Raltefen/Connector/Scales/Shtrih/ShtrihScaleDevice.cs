@@ -29,7 +29,7 @@ public partial class ShtrihScaleDevice : IWeightScale, IScaleDevice, IDisposable
     public void UseSettings(ScaleSpecificSettings settings)
     {
         _scaleProtocol?.Dispose();
-        _scaleProtocol = ShtrihConnectionFactory.Create(settings, "0030", _loggerFactory);
+        _scaleProtocol = ScaleServiceFactory.CreateScaleService(settings, "0030", _loggerFactory);
     }
 
 
@@ -62,9 +62,9 @@ public partial class ShtrihScaleDevice : IWeightScale, IScaleDevice, IDisposable
         var capabilities = capabilitiesResult.Value;
         var templateCode = GetTemplateCode(labelTemplate, capabilities);
 
-        var uploadResult = await ResultExtensions.Sequentially(new Func<Task<Result>>[]
+        var uploadResult = await Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[]
         {
-            () => ConfigureScale(templateCode, capabilities.TemplateSupport, ct),
+            () => ConfigureScale(templateCode, capabilities.LabelTemplateSupport, ct),
             () => _scaleProtocol.SetBrightness(clearMode, ct),
             () => ClearDatabase(ct),
             () => UploadPluBatches(records, roundTotal, ct),
@@ -76,23 +76,23 @@ public partial class ShtrihScaleDevice : IWeightScale, IScaleDevice, IDisposable
         return uploadResult;
     }
 
-    internal static Result ValidateCapabilities(ShtrihCapabilities capabilities, ScaleLabelTemplate labelTemplate)
+    internal static Result ValidateCapabilities(ShtrihProtocolCapabilities capabilities, ScaleLabelTemplate labelTemplate)
     {
         if (!capabilities.SupportsExtendedPlu)
-            return Result.Failure("Расширенный формат PLU не поддерживается протоколом ШТРИХ " + ShtrihErrorText.Describe(capabilities.ProtocolVersion));
+            return Result.Failure("Расширенный формат PLU не поддерживается протоколом ШТРИХ " + capabilities.ProtocolVersion.ToVersionString());
 
         if (labelTemplate != default(ScaleLabelTemplate) && !capabilities.SupportsCustomLabel)
-            return Result.Failure("Кастомная этикетка Raltefen не поддерживается протоколом ШТРИХ " + ShtrihErrorText.Describe(capabilities.ProtocolVersion));
+            return Result.Failure("Кастомная этикетка Raltefen не поддерживается протоколом ШТРИХ " + capabilities.ProtocolVersion.ToVersionString());
 
         return Result.Success();
     }
 
-    private static byte GetTemplateCode(ScaleLabelTemplate labelTemplate, ShtrihCapabilities capabilities)
+    private static byte GetTemplateCode(ScaleLabelTemplate labelTemplate, ShtrihProtocolCapabilities capabilities)
     {
         if (labelTemplate == default(ScaleLabelTemplate))
             return 0;
 
-        return capabilities.TemplateSupport == ShtrihLabelTemplateSupport.Full
+        return capabilities.LabelTemplateSupport == ShtrihLabelTemplateSupport.Full
             ? FullTemplateTextMode
             : LowMemoryTemplateTextMode;
     }
