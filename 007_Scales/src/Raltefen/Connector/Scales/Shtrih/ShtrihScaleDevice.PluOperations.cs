@@ -118,7 +118,7 @@ public partial class ShtrihScaleDevice
     /// </summary>
     private ScaleInfo ToPluRecord(PriceLookUpRecord plu, bool roundTotal)
     {
-        var totalKopecks = (int)plu.Price * (roundTotal ? 1 : 100);
+        var totalKopecks = (int)Math.Round(plu.Price * (roundTotal ? 1 : 100));
         var (nameMain, nameSecond) = SplitName(plu.Name, MaxNameLength);
 
         var record = new ScaleInfo
