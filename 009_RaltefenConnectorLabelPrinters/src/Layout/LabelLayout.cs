@@ -1,4 +1,4 @@
-using Raltefen.Connector.Domain.ValueObjects.Barcode;
+using static Raltefen.Connector.Domain.ValueObjects.Barcode;
 using Raltefen.Connector.LabelPrinters.Abstractions;
 using Raltefen.Connector.LabelPrinters.Enums;
 using Raltefen.Connector.LabelPrinters.Geometry;
@@ -19,6 +19,8 @@ public sealed record TextElement(AreaSize Size,
 		) : PlacedElement(Size, Position);
 
 public sealed record BarcodeElement(AreaSize Size, Coordinate Position, string Value, BarCodeType BarcodeType) : PlacedElement(Size, Position);
+
+public sealed record BorderElement(AreaSize Size, Coordinate Position, CellBorders Borders) : PlacedElement(Size, Position);
 
 public static class LabelLayoutEngine
 {

@@ -164,7 +164,7 @@ internal sealed class ElementRasterizer : IDisposable
 
         if (textStyle.HasFlag(TextStyle.Bold))
         {
-            fontStyle |= FontStyle.Strikeout;
+            fontStyle |= FontStyle.Bold;
         }
 
         return fontStyle;

@@ -1,0 +1,9 @@
+namespace Raltefen.Connector.LabelPrinters.Abstractions;
+
+public enum LabelOutput
+{
+    Gdi,
+    Tspl,
+    Ezpl,
+    Zpl
+}

@@ -1,0 +1,7 @@
+namespace Raltefen.Connector.LabelPrinters.Enums;
+
+public enum BarCodeType
+{
+    EAN13,
+    Code128
+}
