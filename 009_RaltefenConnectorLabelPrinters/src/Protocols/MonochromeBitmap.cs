@@ -10,12 +10,23 @@ internal static class MonochromeBitmap
     {
         var rectangle = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
         // Locking as Format1bppIndexed gives rows padded to the stride, a multiple of 4 bytes.
-        var bitmapData = bitmap.LockBits(rectangle, ImageLockMode.ReadOnly, PixelFormat.Format1bppIndexed);
+        // libgdiplus (Linux) cannot convert while locking, so there the same bytes are built from
+        // 32-bit pixels.
+        var bitmapData = OperatingSystem.IsWindows()
+            ? bitmap.LockBits(rectangle, ImageLockMode.ReadOnly, PixelFormat.Format1bppIndexed)
+            : new BitmapData { Stride = (bitmap.Width + 31) / 32 * 4 };
 
         var bits = new byte[bitmapData.Stride * bitmap.Height];
 
-        Marshal.Copy(bitmapData.Scan0, bits, 0, bits.Length);
-        bitmap.UnlockBits(bitmapData);
+        if (OperatingSystem.IsWindows())
+        {
+            Marshal.Copy(bitmapData.Scan0, bits, 0, bits.Length);
+            bitmap.UnlockBits(bitmapData);
+        }
+        else
+        {
+            ToBitsFromArgb(bitmap, rectangle, bits, bitmapData.Stride);
+        }
 
         // Padding bytes after the whole pixel bytes are set to white (0xFF) so they print nothing
         // after inversion; with integer division a width that is not a multiple of 8 loses its
@@ -35,5 +46,30 @@ internal static class MonochromeBitmap
         }
 
         return bits;
+    }
+
+    /// <summary>
+    /// The 1bpp layout GDI+ gives: rows of stride bytes, the leftmost pixel in the high bit, a set
+    /// bit for white (palette entry 1) and a clear bit for black; a pixel of brightness below half
+    /// is black.
+    /// </summary>
+    private static void ToBitsFromArgb(Bitmap bitmap, Rectangle rectangle, byte[] bits, int stride)
+    {
+        var argbData = bitmap.LockBits(rectangle, ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+        var row = new int[bitmap.Width];
+        for (var y = 0; y < bitmap.Height; y++)
+        {
+            Marshal.Copy(argbData.Scan0 + y * argbData.Stride, row, 0, row.Length);
+            for (var x = 0; x < row.Length; x++)
+            {
+                var pixel = Color.FromArgb(row[x]);
+                if (pixel.R + pixel.G + pixel.B >= 3 * 128)
+                {
+                    bits[y * stride + x / 8] |= (byte)(0x80 >> (x % 8));
+                }
+            }
+        }
+
+        bitmap.UnlockBits(argbData);
     }
 }
