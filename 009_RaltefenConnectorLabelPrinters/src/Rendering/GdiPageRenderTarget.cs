@@ -51,6 +51,9 @@ internal sealed class GdiPageRenderTarget : ILabelRenderTarget
             var defaultPageSettings = document.DefaultPageSettings;
             defaultPageSettings.PaperSize = paperSize;
             defaultPageSettings.Margins = new Margins(0, 0, 0, 0);
+            // Page pixels are printer dots only at the resolution the label was rasterized at;
+            // libgdiplus otherwise draws pages at its own default.
+            defaultPageSettings.PrinterResolution = new PrinterResolution { Kind = PrinterResolutionKind.Custom, X = _dpi, Y = _dpi };
 
             // Each page is drawn from pages.Current, and the next one is fetched only after
             // drawing, so HasMorePages reflects whether another page exists.
@@ -128,6 +131,9 @@ internal sealed class GdiPageRenderTarget : ILabelRenderTarget
             foreach (var element in label.Elements)
             {
                 using var child = _rasterizer.Rasterize(element);
+                // Element images are white-filled; white is let through so a cell's content does
+                // not paint over the border drawn before it.
+                child.MakeTransparent(Color.White);
                 graphics.DrawImage(child, element.Position.X, element.Position.Y);
             }
         }
