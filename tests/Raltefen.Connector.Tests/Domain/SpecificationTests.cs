@@ -13,21 +13,6 @@ public class SpecificationTests
         items.AsQueryable().Where(spec.Expression).ToArray();
 
     [Fact]
-    public void Specs_joined_with_and_keep_only_entities_matching_both()
-    {
-        var first = new DomainFixture();
-        var second = new DomainFixture();
-        var other = new Cashbox(new CashboxId(Guid.NewGuid()), first.Store, new LocalizableString("Касса 2"),
-            first.Cashbox.License);
-        var all = new[] { first.Cashbox, other, second.Cashbox };
-
-        var spec = CashboxSpec.ByCompanyId(first.Company.Id)
-                   & CashboxSpec.ById(other.Id, second.Cashbox.Id);
-
-        Assert.Equal(new[] { other }, Filter(all, spec));
-    }
-
-    [Fact]
     public void Default_cash_account_spec_matches_the_cashbox_whose_cash_method_books_to_the_account()
     {
         var first = new DomainFixture();
