@@ -92,4 +92,33 @@ public class SellDocumentTests
         Assert.Equal(refund.Id, Assert.IsType<ReturnSellDocumentCreatedEvent>(raised).DocumentId);
         Assert.Equal(0, events.Count);
     }
+
+    [Fact]
+    public void Returns_make_a_sale_partially_returned_until_every_line_is_given_back()
+    {
+        var f = new DomainFixture();
+        var cash = f.AddPaymentMethod(AccountType.Cash, "Наличные");
+        var milk = new NomenclatureId(Guid.NewGuid());
+        var bread = new NomenclatureId(Guid.NewGuid());
+        SellPosition Line(int order, NomenclatureId item, decimal qty) =>
+            new(order, item, new Quantity(qty), new PositiveMoney(100m), new PositiveMoney(100m * qty), null, null,
+                new PriceId(1), Array.Empty<Mark>());
+        var sell = new SellDocument(f.Shift, f.Employee, new DocumentNumber("K1", 1), new ClientDateTime(DateTimeOffset.Now),
+            new[] { Line(1, milk, 2m), Line(2, bread, 1m) }, Array.Empty<SellUniversalPosition>(),
+            new[] { new Payment(1, cash.Id, new PositiveMoney(300m)) }, new PositiveMoney(300m),
+            PriceRoundingType.WithoutRounding, null, false, null);
+        ReturnSellDocument Refund(params (int Order, NomenclatureId Item, decimal Qty)[] lines) =>
+            new(f.Shift, f.Employee, sell.Id, new DocumentNumber("R", 1), new ClientDateTime(DateTimeOffset.Now),
+                lines.Select(l => new ReturnSellPosition(l.Order, l.Item, new Quantity(l.Qty), new PositiveMoney(100m),
+                    new PositiveMoney(100m * l.Qty), null!, new PriceId(1), Array.Empty<Mark>())).ToArray(),
+                Array.Empty<ReturnSellUniversalPosition>(), Array.Empty<Payment>(), new PositiveMoney(100m),
+                PriceRoundingType.WithoutRounding, false);
+        var first = Refund((1, milk, 1m), (2, bread, 1m));
+
+        sell.ApplyReturns(new[] { first });
+        Assert.Equal(ReturnType.Partial, sell.ReturnType);
+
+        sell.ApplyReturns(new[] { first, Refund((1, milk, 1m)) });
+        Assert.Equal(ReturnType.Full, sell.ReturnType);
+    }
 }
