@@ -72,12 +72,12 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         var pageSettings = printingDocument.DefaultPageSettings;
         pageSettings.Margins = new Margins(0, 0, 0, 0);
 
-        // This only waits and logs, so the measurement below can still throw
-        // InvalidPrinterException on a printer that never became valid.
-        WaitForValidPrinterSettings(printingDocument.PrinterSettings);
-
         try
         {
+            // This only waits and logs; on a printer that never became valid, the logged settings
+            // or the measurement below throw InvalidPrinterException.
+            WaitForValidPrinterSettings(printingDocument.PrinterSettings);
+
             using var g = printingDocument.PrinterSettings.CreateMeasurementGraphics();
             g.PageUnit = GraphicsUnit.Millimeter; // so we can calculate the correct size
 
