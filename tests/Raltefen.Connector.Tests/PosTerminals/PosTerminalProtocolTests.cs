@@ -45,6 +45,23 @@ public class PosTerminalProtocolTests
     }
 
     [Fact]
+    public async Task Kaspi_payment_refused_as_unauthorized_revokes_the_refresh_token_and_retries_with_the_new_access_token()
+    {
+        using var terminal = new TerminalListener(r => r.Url switch
+        {
+            "/v2/payment?amount=10" when r.AccessToken != "A2" => (401, "{}"),
+            "/v2/revoke?name=till&refreshToken=R1" => (200, """{"statusCode":0,"data":{"accessToken":"A2","refreshToken":"R2"}}"""),
+            "/v2/payment?amount=10" => (200, """{"statusCode":0,"data":{"processId":"p1"}}"""),
+            "/v2/status?processId=p1" => (200, """{"statusCode":0,"data":{"processId":"p1","status":"success","transactionId":"T1"}}"""),
+            _ => (404, "{}")
+        });
+        var pos = new KaspiPosTerminal(new KaspiPosTerminalSettings(Guid.NewGuid(), "127.0.0.1", terminal.Port, false, Timeout, Timeout, "till", "R1"));
+
+        Assert.Equal("T1", (await pos.Payment(10m)).Value.RRN);
+        Assert.Equal("R2", pos.GetLastJwt()!.RefreshToken);
+    }
+
+    [Fact]
     public async Task Halyk_payment_posts_purchase_task_and_refund_of_a_qr_payment_uses_method_1_and_parsed_amount()
     {
         using var terminal = new TerminalListener(r =>
