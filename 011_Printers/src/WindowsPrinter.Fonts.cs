@@ -27,7 +27,7 @@ internal class FontStyleCache
         // GenericTypographic with no width limit measures the glyph without MeasureString's
         // default layout padding.
         normalSize = graphics.MeasureString("X", variant, int.MaxValue, StringFormat.GenericTypographic);
-        // This is the 'X' size at double point size. It is used for every double height and width style, bold or not.
+        // This is the 'X' size at double point size. It is used for every Maxi style, bold or not.
         boldSize = graphics.MeasureString("X", new Font(variant.FontFamily, variant.Size * 2), int.MaxValue, StringFormat.GenericTypographic );
 
         fonts.TryAdd(TextStyleType.Regular, new MeasuredFont(variant, normalSize));
@@ -50,8 +50,8 @@ internal class FontStyleCache
 
             var fontSize = variant.Size;
             SizeF referenceSize = normalSize;
-            // Only double height and width together change the size. Bold, italic and underline only change FontStyle.
-            if (style.HasFlag(TextStyleType.DoubleHeight | TextStyleType.DoubleWidth))
+            // Only Maxi changes the size. Bold, italic and underline only change FontStyle.
+            if (style.HasFlag(TextStyleType.Maxi))
             {
                 fontSize = variant.Size * 2;
                 referenceSize = boldSize;
