@@ -72,12 +72,12 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         var pageSettings = printingDocument.DefaultPageSettings;
         pageSettings.Margins = new Margins(0, 0, 0, 0);
 
-        // This only waits and logs, so the measurement below can still throw
-        // InvalidPrinterException on a printer that never became valid.
-        WaitForValidPrinterSettings(printingDocument.PrinterSettings);
-
         try
         {
+            // This only waits and logs; on a printer that never became valid, the logged settings
+            // or the measurement below throw InvalidPrinterException.
+            WaitForValidPrinterSettings(printingDocument.PrinterSettings);
+
             using var g = printingDocument.PrinterSettings.CreateMeasurementGraphics();
             g.PageUnit = GraphicsUnit.Millimeter; // so we can calculate the correct size
 
@@ -383,13 +383,13 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         float printerDimensionInMm = 20; // default for x20 in mm
         switch (qrSize)
         {
-            case QRSize.X15:
+            case QRSize.Small:
                 printerDimensionInMm = 15;
                 break;
-            case QRSize.X20:
+            case QRSize.Medium:
                 printerDimensionInMm = 20;
                 break;
-            case QRSize.X30:
+            case QRSize.Large:
                 printerDimensionInMm = 30;
                 break;
         }

@@ -1,5 +1,5 @@
-// Stand-in for ZXing.Net.Bindings.Windows.Compatibility's BarcodeWriter: ZXing.Net encodes the
-// value into a BitMatrix, and the renderer turns it into a System.Drawing Bitmap.
+// Stand-in for ZXing.Net.Bindings.Windows.Compatibility's BarcodeWriter (package not served here):
+// ZXing.Net encodes, AlternateBitmapRenderer turns the result into a System.Drawing Bitmap.
 using System.Drawing;
 
 namespace ZXing.Windows.Compatibility;
