@@ -35,7 +35,7 @@ internal sealed class RawSpoolerStream : Stream
         try
         {
             var documentInfo = new NativeMethods.DocInfo { DocumentName = DocumentName, DataType = "RAW" };
-            if (!NativeMethods.StartDocPrinter(printer, 1, documentInfo))
+            if (NativeMethods.StartDocPrinter(printer, 1, documentInfo) == 0)
             {
                 throw SpoolerError(printerName, "StartDocPrinter");
             }
@@ -133,27 +133,27 @@ internal sealed class RawSpoolerStream : Stream
 
     private static class NativeMethods
     {
-        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
         public class DocInfo
         {
-            [MarshalAs(UnmanagedType.LPStr)]
+            [MarshalAs(UnmanagedType.LPWStr)]
             public string DocumentName = string.Empty;
 
-            [MarshalAs(UnmanagedType.LPStr)]
+            [MarshalAs(UnmanagedType.LPWStr)]
             public string? OutputFile;
 
-            [MarshalAs(UnmanagedType.LPStr)]
+            [MarshalAs(UnmanagedType.LPWStr)]
             public string DataType = string.Empty;
         }
 
-        [DllImport("winspool.Drv", EntryPoint = "OpenPrinterA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
-        public static extern bool OpenPrinter([MarshalAs(UnmanagedType.LPStr)] string printerName, out IntPtr printer, IntPtr defaults);
+        [DllImport("winspool.Drv", EntryPoint = "OpenPrinterW", SetLastError = true, CharSet = CharSet.Unicode, ExactSpelling = true)]
+        public static extern bool OpenPrinter(string printerName, out IntPtr printer, IntPtr defaults);
 
         [DllImport("winspool.Drv", EntryPoint = "ClosePrinter", SetLastError = true, ExactSpelling = true)]
         public static extern bool ClosePrinter(IntPtr printer);
 
-        [DllImport("winspool.Drv", EntryPoint = "StartDocPrinterA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true)]
-        public static extern bool StartDocPrinter(IntPtr printer, int level, [In, MarshalAs(UnmanagedType.LPStruct)] DocInfo documentInfo);
+        [DllImport("winspool.Drv", EntryPoint = "StartDocPrinterW", SetLastError = true, CharSet = CharSet.Unicode, ExactSpelling = true)]
+        public static extern int StartDocPrinter(IntPtr printer, int level, [In] DocInfo documentInfo);
 
         [DllImport("winspool.Drv", EntryPoint = "EndDocPrinter", SetLastError = true, ExactSpelling = true)]
         public static extern bool EndDocPrinter(IntPtr printer);
