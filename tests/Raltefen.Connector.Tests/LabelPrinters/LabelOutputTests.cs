@@ -57,6 +57,21 @@ public class LabelOutputTests
     }
 
     [Fact]
+    public void Image_bits_are_clear_for_black_and_the_row_padding_is_white()
+    {
+        using var bitmap = new Bitmap(10, 2);
+        using (var graphics = Graphics.FromImage(bitmap))
+        {
+            graphics.Clear(Color.White);
+            graphics.FillRectangle(Brushes.Black, 0, 0, 3, 2);
+        }
+
+        // One whole byte per row (10 / 8), padded to a 4-byte stride; the two pixels of the
+        // partial byte go to padding.
+        Assert.Equal(new byte[] { 0x1F, 0xFF, 0xFF, 0xFF, 0x1F, 0xFF, 0xFF, 0xFF }, MonochromeBitmap.ToBits(bitmap));
+    }
+
+    [Fact]
     public async Task An_unknown_printer_is_refused_before_anything_is_opened()
     {
         var job = new LabelPrintJob("No such printer", LabelFixtures.Paper, LabelOutput.Tspl, 1, [LabelFixtures.TextAndEan13("Milk")]);
