@@ -1,0 +1,5 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Raltefen.Contracts.FiscalShifts;
+
+public record XReportRequest([Required] Guid CashboxId, [Required] Guid CompanyId);
