@@ -6,5 +6,5 @@ namespace Raltefen.Contracts.Auth;
 public record AuthenticationResponse(
     string AccessToken,
     string RefreshToken,
-    DateTime? PasswordExpirationDate
+    DateTime? PasswordExpirationDate = null
     );
