@@ -23,17 +23,17 @@ internal class Protocol100Reader : ScaleClientBase
 
         var data = response.Value;
         Logger.LogDebug("Tare: {Tare}, NetWeight: {NetWeight}, Division: {Division}",
-            data.Tare.Value, data.NetWeight.Value, data.Division.Value);
+            data.Tare.Value, data.Weight.Value, data.Division.Value);
 
         // The device reports the net, stable and zero flags as numbers, and only the value 1
         // counts as set.
         var weightData = new WeightData
         {
-            NetWeight = data.NetWeight.Value,
+            NetWeight = data.Weight.Value,
             Division = data.Division.Value,
-            IsNet = data.IsNet.Value == 1,
-            IsStable = data.IsStable.Value == 1,
-            IsZero = data.IsZero.Value == 1,
+            IsNet = data.Net.Value == 1,
+            IsStable = data.Stable.Value == 1,
+            IsZero = data.Zero.Value == 1,
             Tare = data.Tare.Value
         };
 

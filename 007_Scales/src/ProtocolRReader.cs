@@ -40,7 +40,7 @@ internal class ProtocolRReader : ScaleClientBase
             NetWeight = status.NetWeight.Value,
             Division = status.Division.Value,
             IsNet = true,
-            IsStable = status.IsStable.Value == 1,
+            IsStable = status.Stable.Value == 1,
             IsZero = status.NetWeight.Value == 0,
             Tare = data.TareWeight.Value
         };

@@ -2,12 +2,10 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Raltefen.Connector.Domain.Extensions;
 using Raltefen.Connector.Domain.Services;
 using Raltefen.Connector.Scales.Common;
 using Raltefen.Connector.Scales.MassaK;
 using Raltefen.Connector.Scales.MassaK.DataContracts.Enums;
-using Raltefen.Connector.Scales.MassaK.Extensions;
 using CSharpFunctionalExtensions;
 using Microsoft.Extensions.Logging;
 
@@ -54,7 +52,7 @@ internal abstract class ScaleClientBase : IDisposable
         var requests = fileCommand.BuildFrames();
         foreach (var request in requests)
         {
-            Result requestResult = await connection.WriteBytes(request.Serialize(), cancellationToken);
+            Result requestResult = await connection.WriteBytes(request.ToBytes(), cancellationToken);
             if (requestResult.IsFailure)
             {
                 Logger.LogWarning(requestResult.Error);

@@ -26,11 +26,11 @@ public class MassaKSlScaleDevice : MassaKScaleDevice {
         // prefix goes to the price settings and the product upload.
         var commandPrefix = roundTotal ? DecimalPlaces.Whole : DecimalPlaces.Hundredths;
         // Keyboard layout entries reuse the PLU code as the product number and carry empty text.
-        var productRecords = records.Select(record => new PluEntry {PluCode = (UIntValue)record.PluCode, ProductNumber = (UIntValue)record.PluCode, Text = (PrefixedText)""}).ToArray();
+        var productRecords = records.Select(record => new PluEntry {PluCode = (UIntValue)(uint)record.PluCode, ProductNumber = (UIntValue)(uint)record.PluCode, Text = (PrefixedText)""}).ToArray();
 
         // Steps run in this order, with status checks between the setup commands; a failed step
         // fails the whole upload.
-        return await ResultExtensions.Sequentially(new Func<Task<Result>>[] {
+        return await Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[] {
             () => handler.GetStatus(ct), () => handler.SetPriceSettings(commandPrefix, ct), () => handler.GetStatus(ct), () => handler.RequestFileTypes(new[] {
                 MassaKFileType.Products, MassaKFileType.PluAndBarcodes, MassaKFileType.KeyboardLayout
             }, ct), () => handler.GetStatus(ct), () => handler.UploadSettings(ct), () => handler.GetStatus(ct), () => UploadLabelTemplate(handler, labelTemplate, ct),
