@@ -1,109 +1,109 @@
 using Raltefen.Connector.Scales.Rls.Protocol;
 
 /// <summary>
-/// Fixed-layout record whose fields are ordered by e and sized by g bytes; f picks binary, text or
-/// raw encoding. Raw array fields are expected to hold exactly g bytes, and because this is a
+/// Fixed-layout record whose fields are ordered by Order and sized by Length bytes; SerializerType
+/// picks binary, text or raw encoding. Raw array fields are expected to hold exactly g bytes, and because this is a
 /// struct, copies share those arrays by reference.
 /// </summary>
 internal struct ProtocolRecord
 {
-    [ProtocolFieldAttribute(e = 0, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 0, Length = 1, SerializerType = DataFormat.Binary)]
     public int Day { get; set; }
 
-    [ProtocolFieldAttribute(e = 1, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 1, Length = 1, SerializerType = DataFormat.Binary)]
     public int Month { get; set; }
 
-    [ProtocolFieldAttribute(e = 2, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 2, Length = 1, SerializerType = DataFormat.Binary)]
     public int Year { get; set; }
 
-    [ProtocolFieldAttribute(e = 3, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 3, Length = 1, SerializerType = DataFormat.Binary)]
     public int Hour { get; set; }
 
-    [ProtocolFieldAttribute(e = 4, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 4, Length = 1, SerializerType = DataFormat.Binary)]
     public int Minute { get; set; }
 
-    [ProtocolFieldAttribute(e = 5, g = 2, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 5, Length = 2, SerializerType = DataFormat.Raw)]
     public byte[] Prefix { get; set; }
 
-    [ProtocolFieldAttribute(e = 6, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 6, Length = 1, SerializerType = DataFormat.Text)]
     public bool UseLeadingZero { get; set; }
 
-    [ProtocolFieldAttribute(e = 7, g = 2, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 7, Length = 2, SerializerType = DataFormat.Raw)]
     public byte[] Checksum { get; set; }
 
-    [ProtocolFieldAttribute(e = 8, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 8, Length = 1, SerializerType = DataFormat.Text)]
     public LabelIndexEnum.Settings LabelIndex { get; set; }
 
-    [ProtocolFieldAttribute(e = 9, g = 1, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 9, Length = 1, SerializerType = DataFormat.Raw)]
     public byte[] Sequence { get; set; }
 
-    [ProtocolFieldAttribute(e = 10, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 10, Length = 1, SerializerType = DataFormat.Text)]
     public RlsDateFormat DateFormat { get; set; }
 
-    [ProtocolFieldAttribute(e = 11, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 11, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsTwelveHour { get; set; }
 
-    [ProtocolFieldAttribute(e = 12, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 12, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsUtc { get; set; }
 
-    [ProtocolFieldAttribute(e = 13, g = 2, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 13, Length = 2, SerializerType = DataFormat.Raw)]
     public byte[] Serial { get; set; }
 
-    [ProtocolFieldAttribute(e = 14, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 14, Length = 1, SerializerType = DataFormat.Binary)]
     public byte Status { get; set; }
 
-    [ProtocolFieldAttribute(e = 15, g = 7, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 15, Length = 7, SerializerType = DataFormat.Raw)]
     public byte[] Reserved { get; set; }
 
-    [ProtocolFieldAttribute(e = 16, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 16, Length = 1, SerializerType = DataFormat.Binary)]
     public byte Version { get; set; }
 
-    [ProtocolFieldAttribute(e = 17, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 17, Length = 1, SerializerType = DataFormat.Text)]
     public byte Flags { get; set; }
 
-    [ProtocolFieldAttribute(e = 18, g = 8, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 18, Length = 8, SerializerType = DataFormat.Raw)]
     public byte[] Label { get; set; }
 
-    [ProtocolFieldAttribute(e = 19, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 19, Length = 1, SerializerType = DataFormat.Binary)]
     public bool IsValid { get; set; }
 
-    [ProtocolFieldAttribute(e = 20, g = 1, f = DataFormat.Binary)]
+    [ProtocolFieldAttribute(Order = 20, Length = 1, SerializerType = DataFormat.Binary)]
     public byte Channel { get; set; }
 
-    [ProtocolFieldAttribute(e = 21, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 21, Length = 1, SerializerType = DataFormat.Text)]
     public RlsYearFormat YearFormat { get; set; }
 
-    [ProtocolFieldAttribute(e = 22, g = 6, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 22, Length = 6, SerializerType = DataFormat.Raw)]
     public byte[] Code { get; set; }
 
-    [ProtocolFieldAttribute(e = 23, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 23, Length = 1, SerializerType = DataFormat.Text)]
     public bool HasDecimal { get; set; }
 
-    [ProtocolFieldAttribute(e = 24, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 24, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsNegative { get; set; }
 
-    [ProtocolFieldAttribute(e = 25, g = 13, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 25, Length = 13, SerializerType = DataFormat.Raw)]
     public byte[] Description { get; set; }
 
-    [ProtocolFieldAttribute(e = 26, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 26, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsTared { get; set; }
 
-    [ProtocolFieldAttribute(e = 27, g = 30, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 27, Length = 30, SerializerType = DataFormat.Raw)]
     public byte[] Name { get; set; }
 
-    [ProtocolFieldAttribute(e = 28, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 28, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsStable { get; set; }
 
-    [ProtocolFieldAttribute(e = 29, g = 8, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 29, Length = 8, SerializerType = DataFormat.Raw)]
     public byte[] Unit { get; set; }
 
-    [ProtocolFieldAttribute(e = 30, g = 1, f = DataFormat.Text)]
+    [ProtocolFieldAttribute(Order = 30, Length = 1, SerializerType = DataFormat.Text)]
     public bool IsOverload { get; set; }
 
     /// <summary>
     /// Largest field at 156 bytes.
     /// </summary>
-    [ProtocolFieldAttribute(e = 31, g = 156, f = DataFormat.Raw)]
+    [ProtocolFieldAttribute(Order = 31, Length = 156, SerializerType = DataFormat.Raw)]
     public byte[] Payload { get; set; }
 
     /// <summary>

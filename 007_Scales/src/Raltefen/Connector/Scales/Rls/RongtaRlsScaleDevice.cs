@@ -8,6 +8,7 @@ using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Scales.Common;
 using Raltefen.Connector.Scales.Rls.Protocol;
+using Raltefen.Connector.Scales.Rls.Protocol.Commands;
 using Raltefen.Connector.Scales.Rls.Protocol.Payload;
 using Microsoft.Extensions.Logging;
 
@@ -142,7 +143,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
     private async Task<Result<byte[]>> SendPacket(OutgoingPacket packet, CancellationToken ct)
     {
         IScaleConnection connection = GetConnection();
-        Result writeResult = await connection.WriteBytes(packet.GetBytes(), ct);
+        Result writeResult = await connection.WriteBytes(packet.ToBytes(), ct);
         if (writeResult.IsFailure)
             return writeResult.ConvertFailure<byte[]>();
 
@@ -254,7 +255,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
             .TapError(WarnD1TemplateFailed);
 
         // Template D1 is always sent. D0 is sent only when a template was chosen.
-        if (template != ScaleLabelTemplate.NotSet)
+        if (template != ScaleLabelTemplate.None)
             await SendSimpleCommand(session,
                                     new PrintLabelCommand(Resources.RlsLabel(56, 40, RlsLabelItem.LFCode, RlsLabelItem.Code), LabelIndexEnum.Template.Delta0),
                                     ct)

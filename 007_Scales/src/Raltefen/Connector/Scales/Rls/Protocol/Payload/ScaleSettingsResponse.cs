@@ -1,5 +1,3 @@
-using Raltefen.Connector.Scales.Rls.Service.Settings;
-
 namespace Raltefen.Connector.Scales.Rls.Protocol.Payload;
 
 // This class aims to map the bytes returned by the RLS scales command
