@@ -42,7 +42,7 @@ internal abstract class ShtrihProtocolBase : IShtrihDeviceInfo
         ScaleInfo scaleInfo);
 
     /// <summary>
-    /// Assigns every listed scaleInfo field onto the command, and sourceString goes to productCode.
+    /// Assigns every listed scaleInfo field onto the command, and sourceString (the password) goes to Password.
     /// Values the command already held are overwritten.
     /// </summary>
     protected static void MapToFullTemplate(
