@@ -3,6 +3,8 @@ using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Microsoft.EntityFrameworkCore;
 
+namespace Raltefen.Connector.Infrastructure.DataAccess;
+
 /// <summary>
 /// Бд контекст для клиента
 /// </summary>

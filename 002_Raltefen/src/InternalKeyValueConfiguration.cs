@@ -13,7 +13,7 @@ internal class InternalKeyValueConfiguration : IEntityTypeConfiguration<Internal
     {
         entityTypeBuilder.ToTable("InternalKeyValue");
         entityTypeBuilder.HasKey(ikv => ikv.Id);
-        entityTypeBuilder.Property(ikv => ikv.Key).IsRequired();
+        entityTypeBuilder.Property(ikv => ikv.Name).IsRequired();
         entityTypeBuilder.Property(ikv => ikv.Value).IsRequired();
     }
 }
