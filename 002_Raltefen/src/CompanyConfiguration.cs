@@ -31,7 +31,8 @@ internal class CompanyConfiguration : IEntityTypeConfiguration<Company>
         builder.OwnsOne(x => x.Settings, ConfigureSettings);
     }
 
-    private void ConfigureAddress(OwnedNavigationBuilder<Company, Address> obj) => obj.ConfigureName(x => x.Text);
+    // The address has no column of its own besides its text, so it is kept as one JSON column.
+    private void ConfigureAddress(OwnedNavigationBuilder<Company, Address> obj) => obj.ToJson().ConfigureName(x => x.Text);
     
     private void ConfigureSettings(OwnedNavigationBuilder<Company, CompanySettings> obj)
     {

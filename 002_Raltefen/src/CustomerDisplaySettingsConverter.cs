@@ -20,7 +20,7 @@ internal class CustomerDisplaySettingsConverter
     /// </summary>
     private record TempCustomerDisplaySpecificSettings
     {
-        public CustomerDisplayType CustomerDisplayType { get; init; }
+        public CustomerDisplayType Type { get; init; }
     }
 
     private static CustomerDisplaySpecificSettings? ToModel(string? jsonModel)
@@ -29,13 +29,13 @@ internal class CustomerDisplaySettingsConverter
             return null;
 
         var type = JsonSerializer.Deserialize<TempCustomerDisplaySpecificSettings>(jsonModel)
-            !.CustomerDisplayType;
+            !.Type;
 
         // Only the USB type is mapped; any other stored type throws, so each new settings type
         // needs a case here.
         return type switch
         {
-            CustomerDisplayType.Usb 
+            CustomerDisplayType.UsbCOM 
                 => JsonSerializer.Deserialize<UsbCustomerDisplaySettings>(jsonModel),
             _ => throw new ArgumentOutOfRangeException()
         };

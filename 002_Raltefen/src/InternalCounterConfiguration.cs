@@ -13,11 +13,11 @@ internal class InternalCounterConfiguration : IEntityTypeConfiguration<InternalC
     {
         entityTypeBuilder.ToTable("InternalCounter");
         entityTypeBuilder.HasKey(ic => ic.Id);
-        entityTypeBuilder.Property(ic => ic.Name).IsRequired();
+        entityTypeBuilder.Property(ic => ic.Prefix).IsRequired();
         entityTypeBuilder.Property(ic => ic.Value).IsRequired();
         // WithMany() without a navigation means Company holds no collection of counters; a counter
         // row cannot exist without its CompanyId.
-        entityTypeBuilder.HasOne<Company>(ic => ic.Company).WithMany()
+        entityTypeBuilder.HasOne<Company>().WithMany()
             .HasForeignKey(ic => ic.CompanyId)
             .IsRequired();
     }

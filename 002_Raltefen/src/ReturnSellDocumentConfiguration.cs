@@ -50,6 +50,6 @@ internal class ReturnSellDocumentConfiguration : IEntityTypeConfiguration<Return
         builder.Property(d => d.Buyer).IsRequired(false);
         builder.Property(d => d.PosTerminalTransactions).HasConversion<PosTerminalTransactionArrayConverter, ArrayStructuralComparer<PosTerminalTransaction>>();
         // Rows inserted without a status get None from the database default.
-        builder.Property(d => d.FiscalizationStatus).IsRequired().HasDefaultValue(FiscalizationStatus.None);
+        builder.Property(d => d.FiscalizationStatus).IsRequired().HasDefaultValue(FiscalizationStatus.NotFiscalized);
     }
 }

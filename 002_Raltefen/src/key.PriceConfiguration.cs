@@ -11,7 +11,7 @@ internal class PriceConfiguration : IEntityTypeConfiguration<Price>
 
         builder.HasKey(m => m.Id);
         // Price ids are supplied by the caller.
-        builder.Property(c => c.Id).HasConversion<PriceIdConverter>().ValueGeneratedNever().IsRequired();
+        builder.Property(c => c.Id).HasConversion<PriceIdValueConverter>().ValueGeneratedNever().IsRequired();
 
         LocalizableStringConfiguration.ConfigureName(builder, c => c.Name);
 

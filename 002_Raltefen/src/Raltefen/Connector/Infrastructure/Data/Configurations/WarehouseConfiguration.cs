@@ -29,7 +29,7 @@ internal class WarehouseConfiguration : IEntityTypeConfiguration<Warehouse>
         builder
             .OwnsOne(x => x.Address, x =>
             {
-                x.ConfigureLocalizableString(x => x.Text);
+                x.ToJson().ConfigureName(x => x.Text);
             });
 
         // The link collection is reached through a field name rather than a property, and each

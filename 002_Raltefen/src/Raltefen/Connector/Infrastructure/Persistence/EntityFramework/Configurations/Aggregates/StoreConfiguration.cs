@@ -21,15 +21,15 @@ internal class StoreConfiguration : IEntityTypeConfiguration<Store>
         builder.HasOne(store => store.Company).WithMany().IsRequired().OnDelete(DeleteBehavior.ClientCascade);
         builder.OwnsOne(store => store.Address, address =>
         {
-            address.HasLocalizationKeyProperty(a => a.Text);
+            address.ToJson().ConfigureName(a => a.Text);
         });
         builder.HasMandatoryValueObjectProperty(store => store.License);
         builder.HasOne(store => store.DefaultPrice).WithMany().IsRequired(false);
         // Configured by member name so EF reaches the collection without a public navigation
         // property.
-        builder.HasMany<WarehouseForStore>(nameof(Store.WarehousesForStore)).WithOne(wfs => wfs.Store).IsRequired()
+        builder.HasMany<WarehouseForStore>(FieldNames.Store.WarehousesForStore).WithOne(wfs => wfs.Store).IsRequired()
             .OnDelete(DeleteBehavior.ClientCascade);
-        builder.HasMany<Cashbox>(nameof(Store.Cashboxes)).WithOne(cashbox => cashbox.Store).IsRequired().OnDelete(DeleteBehavior.ClientCascade);
+        builder.HasMany<Cashbox>(FieldNames.Store.Cashboxes).WithOne(cashbox => cashbox.Store).IsRequired().OnDelete(DeleteBehavior.ClientCascade);
         builder.Property(store => store.LastSuccessSync).IsRequired(false);
         var pricesBuilder = builder.HasMany(store => store.AvailablePrices).WithMany(price => price.UsedInStores);
         // The join table has no entity class; its rows key on PriceId and StoreId, and deleting
