@@ -1,6 +1,5 @@
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Infrastructure.DataAccess;
-using Raltefen.Connector.Infrastructure.DataAccess.Repositories;
 using Raltefen.Connector.Infrastructure.DataAccess.Sql;
 using Raltefen.Connector.UseCases.Services;
 using Microsoft.Data.Sqlite;
@@ -30,7 +29,11 @@ public static class DataAccessExtensions
         services.AddScoped<ISession, Session>();
         services.AddScoped<IUnitOfWorkService, UnitOfWorkService>();
 
-        services.AddScoped<ISettingsRepository, SettingsRepository>();
+        // Every class here that implements a domain repository interface serves it.
+        var repositoryInterfaces = typeof(ISettingsRepository).Namespace;
+        foreach (var type in typeof(ConfigurationMarker).Assembly.GetTypes().Where(t => t is { IsClass: true, IsAbstract: false }))
+        foreach (var contract in type.GetInterfaces().Where(i => i.Namespace == repositoryInterfaces))
+            services.AddScoped(contract, type);
 
         return services;
     }

@@ -13,6 +13,8 @@ public interface ISession
     /// </summary>
     ValueTask<T> GetAsync<T>(object id, CancellationToken ct) where T : class;
 
+    T Get<T>(object id) where T : class;
+
     Task SaveAsync<T>(T entity, CancellationToken ct) where T : class;
 
     Task SaveAsync<T>(T[] entities, CancellationToken ct) where T : class;

@@ -9,6 +9,8 @@ internal class Session(ConnectorDbContext context) : ISession
     public ValueTask<T> GetAsync<T>(object id, CancellationToken ct) where T : class
         => context.FindAsync<T>([id], ct)!;
 
+    public T Get<T>(object id) where T : class => context.Find<T>(id)!;
+
     public Task SaveAsync<T>(T entity, CancellationToken ct) where T : class
     {
         context.Add(entity);
