@@ -28,7 +28,7 @@ internal static class TransientFaultDetector
     public static bool IsTransientException(this Exception ex) => ex is HttpRequestException
                                                                || ex is TaskCanceledException
                                                                || ex is SocketException
-                                                               || ex is CircuitBreaker.BrokenCircuitException
+                                                               || ex is Polly.CircuitBreaker.BrokenCircuitException
                                                                || ex.InnerException is SocketException
                                                                || ex.InnerException is TaskCanceledException;
 }
