@@ -20,20 +20,25 @@ internal static class Program
 
         var arguments = new ArgumentsCollection { { WorkingDirectoryArg, workingDirectory } };
 
+#if WINDOWS
         // Registers a command line for Windows to use on restart that carries the current working
         // directory, so a restarted process starts in the same folder.
         Kernel32.RegisterApplicationRestart(arguments.ToCommandLineString(), Kernel32.ApplicationRestartFlags.NONE);
+#endif
 
         var webServer = new WebServer(args);
+#if WINDOWS
         // Stops the web server when the system events thread shuts down.
         SystemEvents.EventsThreadShutdown += async (_, _) => await webServer.Stop();
+#endif
 
         await webServer.Start();
     }
 
     private static void SetWorkingDirectoryIfNeed(string[] args)
     {
-        var path = CommandLineParser.GetCommandLineArgumentValue(WorkingDirectoryArg, args);
+        // The parser puts the leading "--" in front of the name itself.
+        var path = CommandLineParser.GetCommandLineArgumentValue(WorkingDirectoryArg.TrimStart('-'), args);
         if (path != null)
             Directory.SetCurrentDirectory(path);
     }

@@ -46,7 +46,7 @@ internal class TrayContext : ApplicationContext, IUserNotificator
 
         _trayIcon = new NotifyIcon
         {
-            Icon = Resources.icon,
+            Icon = Properties.Resources.icon,
             ContextMenuStrip = new ContextMenuStrip(),
             Visible = true,
             Text = $"Raltefen Desktop {ProductInfo.Version.ToString(3)}"

@@ -214,7 +214,8 @@ internal class WebServer
     {
         // When launched with --wait-process, first waits for that process to exit, so a replacing
         // instance can take the mutex it holds.
-        int waitProcessId = _app.Configuration.GetValue("--wait-process", 0);
+        // The command-line provider stores "--wait-process=<pid>" under the key without dashes.
+        int waitProcessId = _app.Configuration.GetValue("wait-process", 0);
         if (waitProcessId != 0)
         {
             try

@@ -87,7 +87,7 @@ class ForcedUpdatePromptForm : Form
 
         AutoScaleMode = AutoScaleMode.Font;
         DoubleBuffered = true;
-        Icon = Resources.icon;
+        Icon = Properties.Resources.icon;
         Text = "Обновление Raltefen Desktop";
         FormBorderStyle = FormBorderStyle.FixedDialog;
         StartPosition = FormStartPosition.CenterScreen;

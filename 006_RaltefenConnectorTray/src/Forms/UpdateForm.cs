@@ -47,7 +47,7 @@ class UpdateForm : Form
         ILogger<UpdateForm> logger)
     {
         InitializeComponent();
-        this.Icon = Resources.icon;
+        this.Icon = Properties.Resources.icon;
 
         Load += UpdateForm_Load;
         _updatesManager = updatesManager;

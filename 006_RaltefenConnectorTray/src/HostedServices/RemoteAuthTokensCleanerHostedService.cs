@@ -9,20 +9,21 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
+using ISession = Raltefen.Connector.Infrastructure.DataAccess.Sql.ISession;
 
 namespace Raltefen.Connector.Tray.HostedServices;
 
 /// <summary>
-/// Every hour removes expired remote auth tokens, in a fresh scope and transaction per pass.
+/// Every hour removes expired refresh tokens, in a fresh scope and transaction per pass.
 /// </summary>
-internal class RemoteAuthTokensCleanerHostedService : BackgroundService
+internal class RefreshTokensCleanerHostedService : BackgroundService
 {
     private readonly IServiceProvider _serviceProvider;
-    private readonly ILogger<RemoteAuthTokensCleanerHostedService> _logger;
+    private readonly ILogger<RefreshTokensCleanerHostedService> _logger;
 
-    public RemoteAuthTokensCleanerHostedService(
+    public RefreshTokensCleanerHostedService(
         IServiceProvider serviceProvider, 
-        ILogger<RemoteAuthTokensCleanerHostedService> logger)
+        ILogger<RefreshTokensCleanerHostedService> logger)
     {
         _serviceProvider = serviceProvider;
         _logger = logger;
@@ -59,13 +60,13 @@ internal class RemoteAuthTokensCleanerHostedService : BackgroundService
                 // goes on at once.
                 if (ct.IsCancellationRequested)
                 {
-                    _logger.LogWarning("Запрошена остановка удаления RemoveAuthToken");
+                    _logger.LogWarning("Запрошена остановка удаления RefreshToken");
                     break;
                 }
             }
             catch (Exception e)
             {
-                _logger.LogError(e, "Ошибка удаления RemoveAuthToken. Повторная попытка через 5 минут");
+                _logger.LogError(e, "Ошибка удаления RefreshToken. Повторная попытка через 5 минут");
                 // Cancelling during this wait is not caught and ends the service.
                 await Task.Delay(TimeSpan.FromMinutes(5), ct).ConfigureAwait(false);
             }
@@ -91,12 +92,12 @@ internal class RemoteAuthTokensCleanerHostedService : BackgroundService
         public async Task RemoveOld(CancellationToken ct)
         {
             // Compares with local time, so ExpiredAt has to be stored in local time too.
-            var removingTokensQuery = _session.Query<RemoteAuthToken>()
+            var removingTokensQuery = _session.Query<RefreshToken>()
                 .Where(x => x.ExpiredAt < DateTime.Now);
             
             var count = await removingTokensQuery.CountAsync(ct);
 
-            _logger.LogInformation($"Удаление RemoveAuthToken. Количество: {count}");
+            _logger.LogInformation($"Удаление RefreshToken. Количество: {count}");
 
             if (count > 0)
             {

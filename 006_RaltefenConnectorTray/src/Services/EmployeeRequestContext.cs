@@ -1,25 +1,31 @@
 using System;
 using System.Linq;
 using System.Security.Claims;
+using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.Tray.Configurations;
 using Raltefen.Connector.Tray.Exceptions;
+using Raltefen.Connector.Tray.Services.Base;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Contracts.Base;
 using Microsoft.AspNetCore.Http;
+using Microsoft.IdentityModel.JsonWebTokens;
 
 namespace Raltefen.Connector.Tray.Services;
 
 /// <summary>
-/// Контекст запроса, в котором авторизован сотрудник.
+/// Контекст запроса, в котором авторизован сотрудник. The claims of the request's token give the
+/// user and employee; SetContext puts an employee in their place for the rest of the request.
 /// </summary>
-internal class EmployeeRequestContext : IEmployeeContext
+internal class HttpAuthContext : IEmployeeContext, IUserContext
 {
     private readonly IHttpContextAccessor _httpContextAccessor;
     private readonly Lazy<EmployeeId> _employeeIdLazy;
     private readonly Lazy<CompanyId> _companyIdLazy;
+    private Employee? _employee;
 
-    public EmployeeRequestContext(IHttpContextAccessor httpContextAccessor)
+    public HttpAuthContext(IHttpContextAccessor httpContextAccessor)
     {
         _httpContextAccessor = httpContextAccessor;
 
@@ -53,6 +59,11 @@ internal class EmployeeRequestContext : IEmployeeContext
     {
         get
         {
+            if (_employee != null)
+            {
+                return true;
+            }
+
             if (_httpContextAccessor.HttpContext is null)
             {
                 return false;
@@ -71,8 +82,23 @@ internal class EmployeeRequestContext : IEmployeeContext
         }
     }
 
-    public EmployeeId EmployeeId => _employeeIdLazy.Value;
-    public CompanyId CompanyId => _companyIdLazy.Value;
+    public EmployeeId EmployeeId => _employee?.Id ?? _employeeIdLazy.Value;
+    public CompanyId CompanyId => _employee?.Company.Id ?? _companyIdLazy.Value;
+
+    /// <summary>
+    /// The token's name claim ("sub") holds the phone login.
+    /// </summary>
+    public Phone Login => _employee?.User.Login ?? new Phone(TryReadAuthenticatedClaim(JwtRegisteredClaimNames.Sub).Value);
+
+    public void SetContext(Employee employee)
+    {
+        _employee = employee;
+    }
+
+    /// <summary>
+    /// Null when the request is not made by an employee.
+    /// </summary>
+    public EmployeeId? TryGetEmployeeId() => IsAuthorized ? EmployeeId : null;
 
     private Claim TryReadAuthenticatedClaim(string claimName)
     {

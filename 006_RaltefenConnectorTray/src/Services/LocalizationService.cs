@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Windows.Forms;
 using Raltefen.Connector.Tray.Resources;
 using Raltefen.Connector.UseCases.Services;
 

@@ -23,6 +23,6 @@ namespace Raltefen.Connector.Tray.Services.Modules
         void Stop();
         void PrepareToInstall(bool ensureStopped);
 
-        (string, string?)[]? LastRunArgs { get; }
+        (string Key, string Value)[] LastRunArgs { get; }
     }
 }
