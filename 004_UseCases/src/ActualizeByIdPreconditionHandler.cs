@@ -18,7 +18,7 @@ internal class ActualizeByIdPreconditionHandler : AbstractQueryValidator<Actuali
 		_repository = repository;
 	}
 
-	protected override async Task<Result> ExecuteAsync(ActualizeByIdCommand request, CancellationToken cancellationToken)
+	protected override async Task<Result> ProceedAsync(ActualizeByIdCommand request, CancellationToken cancellationToken)
 	{
 		var buyer = await _repository.GetById(new BuyerId(request.BuyerId), cancellationToken);
 
@@ -26,6 +26,6 @@ internal class ActualizeByIdPreconditionHandler : AbstractQueryValidator<Actuali
 			return Result.Failure("Запрошенный покупатель не найден");
 
 		// Delegates to the base only after the buyer is found.
-		return await base.ExecuteAsync(request, cancellationToken);
+		return await base.ProceedAsync(request, cancellationToken);
 	}
 }

@@ -24,7 +24,7 @@ internal class AuthorizeEmployeeHandler2 : AbstractQueryValidator<AuthorizeEmplo
         RuleFor(x => x.CompanyId).NotEmpty();
     }
 
-    protected override async Task<CSharpFunctionalExtensions.Result> AuthorizeAsync(AuthorizeEmployeeCommand command, CancellationToken cancellationToken)
+    protected override async Task<CSharpFunctionalExtensions.Result> ProceedAsync(AuthorizeEmployeeCommand command, CancellationToken cancellationToken)
     {
         // A missing user throws instead of returning a failure, because it means the current
         // context is broken rather than the request.

@@ -18,7 +18,7 @@ internal class GetCashboxStateQueryHandler : AbstractQueryValidator<GetCashboxSt
            .NotNull();
     }
 
-    protected override async Task<Result> Handle( GetCashboxStateQuery request,
+    protected override async Task<Result> ProceedAsync( GetCashboxStateQuery request,
                                                   CancellationToken     cancellationToken )
     {
         var cashbox = await _cashboxesRepository.GetById( request.CashboxId, cancellationToken );
@@ -27,6 +27,6 @@ internal class GetCashboxStateQueryHandler : AbstractQueryValidator<GetCashboxSt
         // matching register.
         if ( cashbox == null ) return Result.Failure( "Запрошенная касса не найдена" );
 
-        return await base.Handle( request, cancellationToken );
+        return await base.ProceedAsync( request, cancellationToken );
     }
 }

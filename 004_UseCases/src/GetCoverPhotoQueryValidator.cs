@@ -20,7 +20,7 @@ internal class GetCoverPhotoQueryValidator : AbstractQueryValidator<GetCoverPhot
     /// Fails with a readable message for an unknown product or a blank photo URL, which is the case
     /// the handler's null-forgiving access relies on.
     /// </summary>
-    protected override async Task<Result> ValidateAsync(
+    protected override async Task<Result> ProceedAsync(
         GetCoverPhotoQuery instance,
         CancellationToken cancellationToken)
     {

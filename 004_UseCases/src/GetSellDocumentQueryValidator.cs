@@ -28,7 +28,7 @@ internal class
         RuleFor(x => x.DocumentId).NotEmpty();
     }
 
-    protected override async Task<Result> Handle(GetSellDocumentQuery query, CancellationToken cancellationToken)
+    protected override async Task<Result> ProceedAsync(GetSellDocumentQuery query, CancellationToken cancellationToken)
     {
         var employee = await _employeesRepository.GetById(_employeeContext.EmployeeId, cancellationToken);
 

@@ -62,20 +62,20 @@ internal class PermissionAccessBehavior<TRequest, TResponse> :
 
         if (request is IStoreAccessRequirement accessRequireRequest)
         {
-            var accessRequireType = accessRequireRequest.Required.AccessType;
+            var accessRequireType = accessRequireRequest.Required.RequireType;
 
             // Store ids are checked as given, duplicates included; with All an empty id list
             // passes, with Any it fails.
             if (accessRequireType == AccessRequireType.All)
             {
-                var haveAccessesToAllItems = accessRequireRequest.Required.GetIds().All(resource.HasAccessTo);
+                var haveAccessesToAllItems = accessRequireRequest.Required.Items().All(resource.HasAccessTo);
 
                 if (!haveAccessesToAllItems)
                     ThrowErrorForInsufficientHierarchyAccess();
             }
             else if (accessRequireType == AccessRequireType.Any)
             {
-                var haveAccessesToAnyItems = accessRequireRequest.Required.GetIds().Any(resource.HasAccessTo);
+                var haveAccessesToAnyItems = accessRequireRequest.Required.Items().Any(resource.HasAccessTo);
 
                 if (!haveAccessesToAnyItems)
                     ThrowErrorForInsufficientHierarchyAccess();
@@ -92,7 +92,7 @@ internal class PermissionAccessBehavior<TRequest, TResponse> :
         {
             // Ids are deduplicated so the count of accessible warehouses can be compared against
             // the number of distinct ids requested.
-            var requestedWarehouseIds = warehouseAccessRequireRequest.Required.GetIds().Distinct().ToArray();
+            var requestedWarehouseIds = warehouseAccessRequireRequest.Required.Items().Distinct().ToArray();
 
             var warehousesSearch = await _warehousesRepository.GetBy(
                 WarehouseSpec.ById(requestedWarehouseIds), cancellationToken);
@@ -104,7 +104,7 @@ internal class PermissionAccessBehavior<TRequest, TResponse> :
                     .Select(s => s.Store.Id)
                     .Any(resource.HasAccessTo));
 
-            if (warehouseAccessRequireRequest.Required.AccessType == AccessRequireType.All)
+            if (warehouseAccessRequireRequest.Required.RequireType == AccessRequireType.All)
             {
                 // An id with no matching warehouse is never counted, so with All an unknown id
                 // fails the check. Example: three distinct ids, two found and accessible, gives 2
@@ -112,7 +112,7 @@ internal class PermissionAccessBehavior<TRequest, TResponse> :
                 if (accessibleWarehousesCount < requestedWarehouseIds.Length)
                     ThrowErrorForInsufficientHierarchyAccess();
             }
-            else if (warehouseAccessRequireRequest.Required.AccessType == AccessRequireType.Any)
+            else if (warehouseAccessRequireRequest.Required.RequireType == AccessRequireType.Any)
             {
                 // With Any, one accessible warehouse is enough; an empty id list gives a count of
                 // 0 and fails.
@@ -127,20 +127,20 @@ internal class PermissionAccessBehavior<TRequest, TResponse> :
 
         if (request is ICashboxAccessRequirement cashAccessRequireRequest)
         {
-            var accessRequireType = cashAccessRequireRequest.Required.AccessType;
+            var accessRequireType = cashAccessRequireRequest.Required.RequireType;
 
             if (accessRequireType == AccessRequireType.All)
             {
                 // Same All/Any rule as for stores, applied to cashbox ids through the same
                 // HasAccessTo check.
-                var haveAccessesToAllItems = cashAccessRequireRequest.Required.GetIds().All(resource.HasAccessTo);
+                var haveAccessesToAllItems = cashAccessRequireRequest.Required.Items().All(resource.HasAccessTo);
 
                 if (!haveAccessesToAllItems)
                     ThrowErrorForInsufficientHierarchyAccess();
             }
             else if (accessRequireType == AccessRequireType.Any)
             {
-                var haveAccessesToAnyItems = cashAccessRequireRequest.Required.GetIds().Any(resource.HasAccessTo);
+                var haveAccessesToAnyItems = cashAccessRequireRequest.Required.Items().Any(resource.HasAccessTo);
 
                 if (!haveAccessesToAnyItems)
                     ThrowErrorForInsufficientHierarchyAccess();

@@ -28,7 +28,7 @@ internal class PosTerminalPaymentValidator : AbstractQueryValidator<PosTerminalP
         RuleFor(x => x.Amount).GreaterThan(Money.Zero);
     }
 
-    protected override async Task<Result> ValidateAsync(PosTerminalPaymentQuery request,
+    protected override async Task<Result> ProceedAsync(PosTerminalPaymentQuery request,
         CancellationToken cancellationToken)
     {
         // A missing terminal becomes a failed Result with a localized message, so the handler can

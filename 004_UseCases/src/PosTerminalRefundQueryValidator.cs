@@ -33,7 +33,7 @@ internal class PosTerminalRefundQueryValidator : AbstractQueryValidator<PosTermi
     /// <summary>
     /// Returns a localized failure when the repository has no terminal for the id.
     /// </summary>
-    protected override async Task<Result> CheckPosTerminalExists(PosTerminalRefundQuery request,
+    protected override async Task<Result> ProceedAsync(PosTerminalRefundQuery request,
         CancellationToken cancellationToken)
     {
         var posTerminal = await _posTerminalsRepository.GetById(request.Id, cancellationToken);

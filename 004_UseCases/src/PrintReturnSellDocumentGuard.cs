@@ -17,7 +17,7 @@ internal class PrintReturnSellDocumentGuard : AbstractQueryValidator<PrintReturn
     /// Fails with a "not found" message when the repository returns null for the id; otherwise the
     /// base validation decides.
     /// </summary>
-    protected override async Task<Result> ExecuteAsync(PrintReturnSellQuery request, CancellationToken cancellationToken)
+    protected override async Task<Result> ProceedAsync(PrintReturnSellQuery request, CancellationToken cancellationToken)
     {
         // The id is wrapped again in a new DocumentId rather than passed as it came in the
         // request.
@@ -25,6 +25,6 @@ internal class PrintReturnSellDocumentGuard : AbstractQueryValidator<PrintReturn
         if (document is null)
             return Result.Failure("Запрошенный документ не найден");
 
-        return await base.ExecuteAsync(request, cancellationToken);
+        return await base.ProceedAsync(request, cancellationToken);
     }
 }

@@ -3,8 +3,8 @@ using Microsoft.Extensions.DependencyInjection;
 
 /// <summary>
 /// Can be applied several times to one class. ImplementationType is the single
-/// IPipelineBehavior&lt;,&gt; interface of the given type; construction throws if it has none or
-/// more than one.
+/// IPipelineBehavior&lt;,&gt; interface of the given type; construction throws if it has more than
+/// one. A handler has none, and its IRequestHandler&lt;,&gt; interface is taken instead.
 /// </summary>
 [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 internal class ServiceRegistrationAttribute : Attribute
@@ -25,7 +25,9 @@ internal class ServiceRegistrationAttribute : Attribute
         Order = order;
         ImplementationType = mappingType
             .GetInterfaces()
-            .Single(x => x.IsGenericType &&
-                         x.GetGenericTypeDefinition() == typeof(IPipelineBehavior<,>));
+            .SingleOrDefault(x => x.IsGenericType &&
+                         x.GetGenericTypeDefinition() == typeof(IPipelineBehavior<,>))
+            ?? mappingType.GetInterfaces().First(x => x.IsGenericType &&
+                         x.GetGenericTypeDefinition() == typeof(IRequestHandler<,>));
     }
 }

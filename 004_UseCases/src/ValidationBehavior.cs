@@ -21,7 +21,7 @@ internal abstract class ValidationBehavior<TRequest> : AbstractValidator<TReques
     }
 
     /// <summary>
-    /// Sealed so subclasses express checks as rules or in ValidateAdditional rather than by
+    /// Sealed so subclasses express checks as rules or in ProceedAsync rather than by
     /// replacing validation itself.
     /// </summary>
     public sealed override FluentValidation.Results.ValidationResult Validate(ValidationContext<TRequest> context)
@@ -38,14 +38,14 @@ internal abstract class ValidationBehavior<TRequest> : AbstractValidator<TReques
     public async Task<Result> Handle(TRequest request, RequestHandlerDelegate<Result> next,
         CancellationToken cancellationToken)
     {
-        // Rule-based validation runs first; ValidateAdditional is reached only when every rule
+        // Rule-based validation runs first; ProceedAsync is reached only when every rule
         // passes, so it may assume well-formed input.
         var validationResult = await ValidateAsync(request, cancellationToken);
 
         if (!validationResult.IsValid)
             return Result.Failure(string.Join(Environment.NewLine, validationResult.Errors.Select(x => x.ErrorMessage ?? "")));
 
-        var additionalValidation = await ValidateAdditional(request, cancellationToken);
+        var additionalValidation = await ProceedAsync(request, cancellationToken);
 
         if (additionalValidation.IsFailure)
             return Result.Failure(additionalValidation.Error);
@@ -53,7 +53,7 @@ internal abstract class ValidationBehavior<TRequest> : AbstractValidator<TReques
         return await next(cancellationToken);
     }
 
-    protected virtual Task<Result> ValidateAdditional(TRequest request, CancellationToken cancellationToken)
+    protected virtual Task<Result> ProceedAsync(TRequest request, CancellationToken cancellationToken)
     {
         return Task.FromResult(Result.Success());
     }

@@ -2,8 +2,8 @@ using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Entities.Documents;
 using Raltefen.Connector.Domain.Errors;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
-using Raltefen.Connector.UseCases._base;
-using Raltefen.Connector.UseCases.Sells.Create.Dtos;
+using Raltefen.Connector.UseCases.Services.Printing;
+using Raltefen.Connector.UseCases.Sells.Create;
 using CSharpFunctionalExtensions;
 
 namespace Raltefen.Connector.UseCases.Services;

@@ -1,8 +1,8 @@
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Errors;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
-using Raltefen.Connector.UseCases._base;
-using Raltefen.Connector.UseCases.FiscalShifts.Close;
+using Raltefen.Connector.UseCases.Services.Printing;
+using Raltefen.Connector.UseCases.Shifts.CloseFiscalShift;
 using CSharpFunctionalExtensions;
 
 namespace Raltefen.Connector.UseCases.Services;

@@ -4,8 +4,9 @@ using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Errors;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
-using Raltefen.Connector.UseCases._base;
-using Raltefen.Connector.UseCases.Sells.Create.Dtos;
+using Raltefen.Connector.UseCases.Services.Printing;
+using Raltefen.Connector.UseCases.Sells.Create;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
 using CSharpFunctionalExtensions;
 
 namespace Raltefen.Connector.UseCases.Services;
@@ -61,7 +62,7 @@ public interface IOperationsService
     /// <summary>
     /// Sends the queued offline operations of one company and reports how far syncing got.
     /// </summary>
-    Task<OfflineOperationsSyncState> GoToOnline(Company company, CancellationToken ct);
+    Task<OfflineEventsUploadState> GoToOnline(Company company, CancellationToken ct);
 
     Task<Result<Buyer, ErrorData>> CreateBuyer(Buyer buyer, Employee employee, CancellationToken ct);
 

@@ -38,7 +38,7 @@ internal class GetAccountQueryValidator : AbstractQueryValidator<GetAccountQuery
     /// Runs after the field rules: the account must exist and must belong to the employee's
     /// company, otherwise the query fails before any handler runs.
     /// </summary>
-    protected override async Task<Result> ValidateBusiness(GetAccountQuery value, CancellationToken cancellationToken)
+    protected override async Task<Result> ProceedAsync(GetAccountQuery value, CancellationToken cancellationToken)
     {
         Account? account = await _accountsRepository.GetById(value.AccountId, cancellationToken);
         if (account == null)

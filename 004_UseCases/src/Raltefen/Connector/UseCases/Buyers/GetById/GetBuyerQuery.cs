@@ -34,7 +34,7 @@ internal class GetBuyerQueryValidator : AbstractQueryValidator<GetBuyerQuery, Bu
     /// Runs before the handler: fails when the buyer does not exist or belongs to a company other
     /// than the employee's, so the handler only ever sees an accessible id.
     /// </summary>
-    protected override async Task<Result> CheckBuyerAccessAsync(GetBuyerQuery q, CancellationToken ct)
+    protected override async Task<Result> ProceedAsync(GetBuyerQuery q, CancellationToken ct)
     {
         var buyer = await _buyersRepository.GetById(q.BuyerId, ct);
         if (buyer is null)

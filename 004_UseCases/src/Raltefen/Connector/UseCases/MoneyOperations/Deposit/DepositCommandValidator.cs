@@ -30,7 +30,7 @@ internal class DepositCommandValidator : AbstractQueryValidator<DepositCommand, 
         RuleFor(x => x.OperationDate).NotNull();
     }
 
-    protected override async Task<Result> ExecuteAsync(DepositCommand model, CancellationToken token)
+    protected override async Task<Result> ProceedAsync(DepositCommand model, CancellationToken token)
     {
         var employee = await _employeesRepository.GetById(_employeeContext.EmployeeId, token);
         var account = await _accountsRepository.GetById(model.AccountId, token);
@@ -54,6 +54,6 @@ internal class DepositCommandValidator : AbstractQueryValidator<DepositCommand, 
             return Result.Failure("Операция по счёту не может быть выполнена с данным типом основания");
 
         // The base rules are run only after all of the lookups above pass.
-        return await base.ExecuteAsync(model, token);
+        return await base.ProceedAsync(model, token);
     }
 }

@@ -30,14 +30,14 @@ internal class
         _employeeContext = employeeContext;
         _employeeRepository = employeeRepository;
 
-        // Only presence is checked here; the lookups in HandleAsync depend on these values.
+        // Only presence is checked here; the lookups in ProceedAsync depend on these values.
         RuleFor(x => x.Sum).NotNull();
         RuleFor(x => x.AccountId).NotNull();
         RuleFor(x => x.AccountOperationBasisId).NotNull();
         RuleFor(x => x.OperationDate).NotNull();
     }
 
-    protected override async Task<Result> HandleAsync(
+    protected override async Task<Result> ProceedAsync(
         WithdrawCommand command,
         CancellationToken cancellationToken)
     {
@@ -69,6 +69,6 @@ internal class
             return Result.Failure("Невозможно выполнить изъятие со счёта. Отрицательный баланc не разрешен");
 
         // Reached only when every check has passed.
-        return await base.HandleAsync(command, cancellationToken);
+        return await base.ProceedAsync(command, cancellationToken);
     }
 }

@@ -15,7 +15,7 @@ namespace Raltefen.Connector.UseCases.ReturnSells.PrintView;
 /// A separate record type, so requests with the same values as the sale query never compare equal
 /// to it and go to their own handler.
 /// </summary>
-[Injectable(typeof(GetReturnSellDocumentPrintViewQueryHandler), ServiceLifetime.Scoped)]
+[ServiceRegistration(typeof(GetReturnSellDocumentPrintViewQueryHandler), ServiceLifetime.Scoped)]
 public record GetReturnSellDocumentPrintViewQuery : IQuery<DocumentPrintDto>
 {
     public CompanyId CompanyId { get; init; }

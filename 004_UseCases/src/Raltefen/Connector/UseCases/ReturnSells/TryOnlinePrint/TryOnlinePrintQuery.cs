@@ -15,7 +15,7 @@ namespace Raltefen.Connector.UseCases.ReturnSells.TryOnlinePrint;
 /// <summary>
 /// Names the handler type that serves this query and gives it a scoped service lifetime.
 /// </summary>
-[Injectable(typeof(TryOnlinePrintQueryHandler), ServiceLifetime.Scoped)]
+[ServiceRegistration(typeof(TryOnlinePrintQueryHandler), ServiceLifetime.Scoped)]
 public record TryOnlinePrintQuery : IQuery<(DocumentPrintLineDto[] Print, bool NeedToBeIssued)>
 {
     /// <summary>

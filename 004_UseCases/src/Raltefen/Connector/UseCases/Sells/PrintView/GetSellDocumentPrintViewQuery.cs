@@ -13,7 +13,7 @@ namespace Raltefen.Connector.UseCases.Sells.PrintView;
 /// <summary>
 /// Names the handler type that serves this query and gives it a scoped service lifetime.
 /// </summary>
-[Injectable(typeof(GetSellDocumentPrintViewQueryHandler), ServiceLifetime.Scoped)]
+[ServiceRegistration(typeof(GetSellDocumentPrintViewQueryHandler), ServiceLifetime.Scoped)]
 public record GetSellDocumentPrintViewQuery : IQuery<DocumentPrintDto>
 {
     public CompanyId CompanyId { get; init; }

@@ -17,10 +17,10 @@ public record DocumentPrintLineDto
     }
 
     /// <summary>
-    /// Type defaults to Line and Style to Normal when omitted, so callers pass only order and text
+    /// Type defaults to Text and Style to Regular when omitted, so callers pass only order and text
     /// for plain lines.
     /// </summary>
-    public DocumentPrintLineDto(int order, string value, PrintContentType type = PrintContentType.Line, TextStyleType textStyle = TextStyleType.Normal)
+    public DocumentPrintLineDto(int order, string value, PrintContentType type = PrintContentType.Text, TextStyleType textStyle = TextStyleType.Regular)
     {
         Order = order;
         Type = type;

@@ -1,3 +1,6 @@
+using Raltefen.Connector.Domain.Enums;
+using Raltefen.Connector.Domain.ValueObjects.Ids;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.UseCases.Abstractions.Permissions;
 using Microsoft.Extensions.DependencyInjection;
@@ -5,18 +8,18 @@ using Microsoft.Extensions.DependencyInjection;
 #pragma warning disable CS8618
 namespace Raltefen.Connector.UseCases.Shifts.Close
 {
-	[DI(typeof(CloseShiftCommandHandler), ServiceLifetime.Scoped, 0)]
+	[ServiceRegistration(typeof(CloseShiftCommandHandler), ServiceLifetime.Scoped, 0)]
 	public record CloseShiftCommand
 	(
 		CashboxId CashboxId,
 		ClientDateTime Date,
 		PositiveMoney AccountActualBalance
-	) : ICommand, IRequireCashboxAccess, IRequireAccess, IRequirePermissions, IRequireAuthorization
+	) : ICommand, ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
 	{
 		/// <summary>
 		/// Matches OpenShiftCommand, so whoever may open a shift may also close it.
 		/// </summary>
-		public EmployeePermissions Required => EmployeePermissionsFactory.Create(
+		public EmployeePermissions Required => EmployeePermissionFactory.Require(
 			PermissionRequireType.Any, 
 			PermissionCode.AvansTips, 
 			PermissionCode.Casiere);
@@ -24,6 +27,6 @@ namespace Raltefen.Connector.UseCases.Shifts.Close
 		/// <summary>
 		/// Explicit because two implemented interfaces both declare a Required member.
 		/// </summary>
-		AccessRequirement IRequireCashboxAccess.Required => AccessRequirements.Cashbox(CashboxId);
+		CashboxAccessBuilder ICashboxAccessRequirement.Required => AccessBuilders.ForCashbox(CashboxId);
 	}
 }

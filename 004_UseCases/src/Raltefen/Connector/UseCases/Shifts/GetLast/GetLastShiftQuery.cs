@@ -1,18 +1,22 @@
+using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Enums;
+using Raltefen.Connector.Domain.ValueObjects.Ids;
+using Raltefen.Connector.UseCases.Abstractions.Queries;
 using Raltefen.Connector.UseCases.Abstractions.Permissions;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Raltefen.Connector.UseCases.Shifts.GetLast
 {
-	[DI(typeof(GetLastShiftQueryHandler), ServiceLifetime.Scoped, 0)]
+	[ServiceRegistration(typeof(GetLastShiftQueryHandler), ServiceLifetime.Scoped, 0)]
 	public record GetLastShiftQuery
 	(
 		CashboxId CashboxId
-	) : IQuery<Shift>, IRequireCashboxAccess, IRequireAccess, IRequirePermissions, IRequireAuthorization
+	) : IQuery<Shift>, ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
 	{
 		/// <summary>
 		/// Same Any rule as opening a shift: holding one of the two codes suffices.
 		/// </summary>
-		public EmployeePermissions Required => EmployeePermissionsFactory.Create(
+		public EmployeePermissions Required => EmployeePermissionFactory.Require(
 			PermissionRequireType.Any, 
 			PermissionCode.AvansTips, 
 			PermissionCode.Casiere);
@@ -20,6 +24,6 @@ namespace Raltefen.Connector.UseCases.Shifts.GetLast
 		/// <summary>
 		/// Explicit to avoid clashing with the permissions Required.
 		/// </summary>
-		AccessRequirement IRequireCashboxAccess.Required => AccessRequirements.Cashbox(CashboxId);
+		CashboxAccessBuilder ICashboxAccessRequirement.Required => AccessBuilders.ForCashbox(CashboxId);
 	}
 }

@@ -9,5 +9,5 @@ namespace Raltefen.Connector.UseCases.SyncRemoteData.SyncNomenclature;
 /// <summary>
 /// Sync runs for one store. The handler is tied here with a scoped lifetime.
 /// </summary>
-[ScopedLifetime(typeof(SyncNomenclatureCommandHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(SyncNomenclatureCommandHandler), ServiceLifetime.Scoped, 0)]
 public record SyncNomenclatureCommand(StoreId StoreId) : ICommand;

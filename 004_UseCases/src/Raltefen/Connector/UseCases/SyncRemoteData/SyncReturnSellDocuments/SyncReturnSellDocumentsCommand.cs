@@ -9,5 +9,5 @@ namespace Raltefen.Connector.UseCases.SyncRemoteData.SyncReturnSellDocuments;
 /// <summary>
 /// Limited to one cashbox, like the sales sync. Its handler is tied here with a scoped lifetime.
 /// </summary>
-[ScopedLifetime(typeof(SyncReturnSellDocumentsCommandHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(SyncReturnSellDocumentsCommandHandler), ServiceLifetime.Scoped, 0)]
 public record SyncReturnSellDocumentsCommand(CashboxId CashboxId) : ICommand;

@@ -9,5 +9,5 @@ namespace Raltefen.Connector.UseCases.SyncRemoteData.SyncSellDocuments;
 /// <summary>
 /// Sync is limited to one cashbox. The handler is tied here with a scoped lifetime.
 /// </summary>
-[ScopedLifetime(typeof(SyncSellDocumentsCommandHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(SyncSellDocumentsCommandHandler), ServiceLifetime.Scoped, 0)]
 public record SyncSellDocumentsCommand(CashboxId CashboxId) : ICommand;

@@ -8,5 +8,5 @@ namespace Raltefen.Connector.UseCases.Users.RemoteRefreshToken;
 /// <summary>
 /// Ties this command to its handler with a scoped lifetime. Both tokens travel as plain strings.
 /// </summary>
-[ScopedLifetime(typeof(RemoteRefreshTokenCommandHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(RemoteRefreshTokenCommandHandler), ServiceLifetime.Scoped, 0)]
 public record RemoteRefreshTokenCommand(string AccessToken, string RefreshToken) : ICommand;

@@ -1,0 +1,6 @@
+/// <summary>
+/// A request whose sending is worth an audit record.
+/// </summary>
+internal interface IAuditableRequest
+{
+}
