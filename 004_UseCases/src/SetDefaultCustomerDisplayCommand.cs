@@ -1,4 +1,7 @@
-using Raltefen.Connector.UseCases.Abstractions.Commands;using CSharpFunctionalExtensions;using Microsoft.Extensions.DependencyInjection;namespace Raltefen.Connector.UseCases.CustomerDisplays.SetDefault;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
+using CSharpFunctionalExtensions;
+using Microsoft.Extensions.DependencyInjection;
+namespace Raltefen.Connector.UseCases.CustomerDisplays.SetDefault;
 
 /// <summary>
 /// Carries only the Id of the display to make the default; the registration names the handler type.

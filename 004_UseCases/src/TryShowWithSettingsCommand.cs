@@ -1,4 +1,7 @@
-using Raltefen.Connector.Domain.Enums;using Raltefen.Connector.Domain.ValueObjects;using Raltefen.Connector.UseCases.Abstractions.Commands;namespace Raltefen.Connector.UseCases.CustomerDisplays.TryShowWithSettings;
+using Raltefen.Connector.Domain.Enums;
+using Raltefen.Connector.Domain.ValueObjects;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
+namespace Raltefen.Connector.UseCases.CustomerDisplays.TryShowWithSettings;
 
 /// <summary>
 /// Settings are used for one show only; the handler initializes the device provider with them,

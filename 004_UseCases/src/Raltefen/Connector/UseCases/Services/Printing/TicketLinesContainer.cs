@@ -34,7 +34,7 @@ namespace Raltefen.Connector.UseCases.Services.Printing
             _lineCount++;
             // QR and image lines always carry Regular style; only text lines use the caller's
             // style.
-            _lines.Add(new DocumentPrintLineDto(_lineCount, value, PrintContentType.Barcode, TextStyleType.Regular));
+            _lines.Add(new DocumentPrintLineDto(_lineCount, value, PrintContentType.QrCode, TextStyleType.Regular));
         }
         
         public void AddImage(string base64Value)
