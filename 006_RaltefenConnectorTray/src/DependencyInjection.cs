@@ -1,7 +1,9 @@
 using AutoMapper;
 using Raltefen.Connector.Infrastructure.Services;
 using Raltefen.Connector.Tray.HostedServices;
+#if WINDOWS
 using Raltefen.Connector.Tray.Forms;
+#endif
 using Raltefen.Connector.Tray.Mappings;
 using Raltefen.Connector.Tray.Services;
 using Raltefen.Connector.Tray.Services.Modules;
@@ -10,7 +12,6 @@ using Raltefen.Connector.Tray.Services.Updater;
 using Raltefen.Connector.UseCases.Services;
 using Microsoft.Extensions.DependencyInjection;
 using Raltefen.Connector.Tray.Services.Base;
-using Raltefen.Connector.UseCases.Services.Labels;
 using Microsoft.AspNetCore.StaticFiles;
 using Raltefen.Connector.Tray.Services.Config;
 using Microsoft.Extensions.Configuration;
@@ -38,12 +39,17 @@ public static class DependencyInjection
         services.AddScoped<ILocalAuthenticationService, LocalAuthenticationService>();
         services.AddScoped<ITracingService, SentryTracingService>();
        
+#if WINDOWS
         services.AddHostedService<WinFormApplicationHostedService>();
+#endif
         services.AddHostedService<RefreshTokensCleanerHostedService>();
+        services.AddScoped<RefreshTokensCleanerHostedService.Executor>();
         services.AddHostedService<GoToOnlineHostedService>();
         services.AddHostedService<ModulesAutoupdaterHostedService>();
         services.AddHostedService<BackgroundJobsProcessor>();
+#if WINDOWS
         services.AddHostedService<ForcedUpdateHostedService>();
+#endif
 
         // Open generic registration, so any IPasswordHasher<TUser> resolves to the ASP.NET Core
         // PasswordHasher for that type.
@@ -58,16 +64,22 @@ public static class DependencyInjection
         services.AddSingleton<TrayModule>();
 
         services.AddSingleton<UpdatesManager>();
+#if WINDOWS
         services.AddSingleton<UpdateForm>();
+#endif
         
         // TrayContext is a singleton and is also exposed as IUserNotificator, so notifications and
         // the tray menu use the same NotifyIcon.
+#if WINDOWS
         services.AddSingleton<TrayContext>();
         services.AddSingleton<IUserNotificator>(x => x.GetRequiredService<TrayContext>());
         services.AddSingleton<IUserIdleTimeProvider, UserIdleTimeProvider>();
+#endif
         services.AddSingleton<ILastActivityTracker, LastActivityTracker>();
+#if WINDOWS
         // Transient, so each forced-update prompt gets a new form instance.
         services.AddTransient<ForcedUpdatePromptForm>();
+#endif
         
         services.AddSingleton<ApplicationStartupConfig>(x =>
         {

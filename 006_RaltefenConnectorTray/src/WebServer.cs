@@ -8,18 +8,14 @@ using AutoMapper;
 using Raltefen.Connector.Infrastructure;
 using Raltefen.Connector.Infrastructure.DI;
 using Raltefen.Connector.Tray.Configurations;
-using Raltefen.Connector.Tray.Constants;
 using Raltefen.Connector.Tray.Software;
 using Raltefen.Connector.Tray.Middlewares;
 using Raltefen.Connector.Tray.Services;
 using Raltefen.Connector.Tray.Services.Base;
 using Raltefen.Connector.Tray.Services.Config;
 using Raltefen.Connector.Tray.Services.Config.Base;
-using Raltefen.Connector.Tray.Utilities;
 using Raltefen.Connector.UseCases;
-using Raltefen.Connector.UseCases.Exceptions;
 using Raltefen.Connector.Infrastructure.Helpers;
-using Raltefen.Connector.Infrastructure.Models;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Cors.Infrastructure;
 using Microsoft.AspNetCore.Hosting;
@@ -67,6 +63,10 @@ internal class WebServer
         CrossApplicationConfigurator crossApplicationConfigurator = new();
 
         WebApplicationBuilder builder = WebApplication.CreateBuilder();
+
+        // The database file lies in the data folder unless the configuration names another one.
+        builder.Configuration[$"ConnectionStrings:{DataAccessExtensions.ConnectionStringName}"] ??=
+            $"Data Source={Path.Combine(ProductInfo.CommonAppDataDirectory, "connector.db")}";
 
         // https://github.com/aspnet/Announcements/issues/476?WT.mc_id=DT-MVP-5003978
         builder.Host.UseDefaultServiceProvider(options =>
@@ -173,7 +173,7 @@ internal class WebServer
             _app.UseCors(x => x.AllowAnyOrigin().AllowAnyMethod().AllowAnyHeader().DisallowCredentials());
             _app.UseAuthentication();
             _app.UseAuthorization();
-            _app.UseSentry();
+            _app.UseSentryTracing();
             _app.UseRaltefenSwaggerInDev();
             _app.MapControllers();
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
-using Raltefen.Connector.Domain.Enumerations;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;

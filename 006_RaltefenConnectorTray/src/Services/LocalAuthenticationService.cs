@@ -14,6 +14,7 @@ using CSharpFunctionalExtensions;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Options;
+using ISession = Raltefen.Connector.Infrastructure.DataAccess.Sql.ISession;
 using Microsoft.IdentityModel.Tokens;
 
 namespace Raltefen.Connector.Tray.Services;
