@@ -22,7 +22,7 @@ namespace Raltefen.Connector.UseCases.MoneyOperations.Withdraw
         private readonly IAccountsRepository _accountsRepository;
         private readonly IAccountOperationBasesRepository _accountOperationBasesRepository;
 
-        public WithdrawCommandHandler(IAccountsRepository accountsRepository, IAccountOperationBasesRepository accountOperationBasesRepository, IEmployeesRepository employeesRepository, IMoneyOperationsRepository moneyOperationsRepository, ReturnSellPostingService returnSellPostingService, IDocumentNumberService numberService, IOffline<IMoneyOperationsService> offline, IEmployeeContext employeeContext)
+        public WithdrawCommandHandler(IAccountsRepository accountsRepository, IAccountOperationBasesRepository accountOperationBasesRepository, IEmployeesRepository employeesRepository, IMoneyOperationsRepository moneyOperationsRepository, IDocumentNumberService numberService, IOffline<IMoneyOperationsService> offline, IEmployeeContext employeeContext)
         {
             _accountsRepository = accountsRepository;
             _accountOperationBasesRepository = accountOperationBasesRepository;
@@ -48,7 +48,7 @@ namespace Raltefen.Connector.UseCases.MoneyOperations.Withdraw
                 basis,
                 request.OperationDate,
                 number,
-                AccountOperationType.Income,
+                AccountOperationType.Withdrawal,
                 employee,
                 request.Sum,
                 request.Comment);
