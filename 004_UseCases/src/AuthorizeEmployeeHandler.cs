@@ -124,7 +124,7 @@ internal class AuthorizeEmployeeHandler : ICommandHandler<AuthorizeEmployeeComma
 
         // Syncs run one after another in list order; the first failure is returned and store and
         // cashbox access is left as it was before this call.
-        var syncResult = await new Func<Task<Result>>[]
+        var syncResult = await ResultExtensions.Sequentially(new Func<Task<Result>>[]
             {
                 () => _mediator.Send(new SyncUnitsCommand(firstSync), cancellationToken),
                 () => _mediator.Send(new SyncUnitsCommand(firstSync), cancellationToken),
@@ -143,8 +143,7 @@ internal class AuthorizeEmployeeHandler : ICommandHandler<AuthorizeEmployeeComma
 
                 () => _mediator
                     .Send(new SyncEmployeesCommand(employee.Company.Id, firstSync), cancellationToken)
-            }
-            .Sequentially();
+            });
 
         if (syncResult.IsFailure)
         {

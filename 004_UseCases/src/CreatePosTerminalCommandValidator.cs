@@ -1,4 +1,4 @@
-using Raltefen.Connector.Domain.Specifications.Restrictions;
+using static Raltefen.Connector.Domain.Specifications.Restrictions;
 using Raltefen.Connector.UseCases.PosTerminals.Create;
 
 using FluentValidation;
@@ -16,7 +16,7 @@ internal sealed class CreatePosTerminalCommandValidator : ValidationBehavior<Cre
 
         // Wlan settings are checked only for wireless connections; otherwise a null Wlan passes.
         When(
-            x => x.ConnectionType == Raltefen.Connector.Domain.Enums.ConnectionType.Wlan,
+            x => x.ConnectionType == Raltefen.Connector.Domain.Enums.ConnectionType.WLAN,
             () =>
             {
                 RuleFor(x => x.Wlan).NotNull();

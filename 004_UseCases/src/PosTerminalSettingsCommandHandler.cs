@@ -33,7 +33,7 @@ internal class PosTerminalSettingsCommandHandler : ICommandHandler<UpdatePosTerm
             PaymentSystem.Kaspi =>
                 command.ConnectionType switch
                 {
-                    ConnectionType.Wlan => new KaspiPosSettings(
+                    ConnectionType.WLAN => new KaspiPosSettings(
                         command.Wlan.IpAddress,
                         command.Wlan.Port,
                         command.Wlan.UseSecureConnection,
@@ -44,7 +44,7 @@ internal class PosTerminalSettingsCommandHandler : ICommandHandler<UpdatePosTerm
             PaymentSystem.Halyk =>
                 command.ConnectionType switch
                 {
-                    ConnectionType.Wlan => new HalykPosSettings(
+                    ConnectionType.WLAN => new HalykPosSettings(
                         command.Wlan.IpAddress,
                         command.Wlan.Port,
                         command.Timeout,
@@ -55,7 +55,7 @@ internal class PosTerminalSettingsCommandHandler : ICommandHandler<UpdatePosTerm
             PaymentSystem.Forte =>
                 command.ConnectionType switch
                 {
-                    ConnectionType.Wlan => new FortePaxPosSettings(
+                    ConnectionType.WLAN => new FortePaxPosSettings(
                         command.Wlan.IpAddress,
                         command.Wlan.Port,
                         command.Timeout,

@@ -42,7 +42,7 @@ internal class UpdatePosTerminalSettingsValidator : ValidationBehavior<UpdatePos
         // may be null.
         RuleFor(x => x.Wlan)
             .NotNull()
-            .When(x=>x.ConnectionType == ConnectionType.Wlan);
+            .When(x=>x.ConnectionType == ConnectionType.WLAN);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace Raltefen.Connector.UseCases.Audit.Track
     /// Audit record of the items cancelled at one register by one employee at the given client
     /// time.
     /// </summary>
-    public record TrackCanceledPositionsCommand(CashboxId CashboxId, EmployeeId EmployeeId, ClientDateTime OperationDate, CanceledPosition[] CanceledPositions) : ICommand
+    public record TrackCanceledPositionsCommand(CashboxId CashboxId, EmployeeId EmployeeId, ClientDateTime OperationDate, TrackCanceledPositionsCommand.CanceledPosition[] CanceledPositions) : ICommand
     {
         public record CanceledPosition(NomenclatureId NomenclatureId, Quantity Quantity);    
     }

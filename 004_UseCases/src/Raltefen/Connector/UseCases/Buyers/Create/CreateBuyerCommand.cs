@@ -1,4 +1,3 @@
-using Raltefen.Connector.Domain.Entities.Enums;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;

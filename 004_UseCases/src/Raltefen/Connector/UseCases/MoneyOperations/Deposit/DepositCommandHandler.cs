@@ -51,7 +51,7 @@ internal class DepositCommandHandler : ICommandHandler<DepositCommand, DocumentI
         var basis = await _accountOperationBasesRepository.GetById(command.AccountOperationBasisId, token);
         // The number comes from the account's company sequence. It is taken before anything can
         // fail, so a later failure still uses up a number.
-        var documentNumber = await _documentNumberService.NextNumber(account.Company, DocumentType.MoneyOperationDocument, token);
+        var documentNumber = await _documentNumberService.NextNumber(account.Company, DocumentType.MoneyOperation, token);
 
         var operationDocument = new MoneyOperationDocument(
             employee: employee,

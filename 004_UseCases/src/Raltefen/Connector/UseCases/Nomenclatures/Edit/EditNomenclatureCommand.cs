@@ -5,7 +5,6 @@ using AutoMapper;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.UseCases.Abstractions.Commands;
-using Raltefen.Connector.UseCases.Abstractions.Infrastructure;
 using Raltefen.Connector.UseCases.Abstractions.Licenses;
 using Raltefen.Connector.UseCases.Services;
 
@@ -22,6 +21,7 @@ namespace Raltefen.Connector.UseCases.Nomenclatures.Edit
     /// whole scope.
     /// </summary>
     [ServiceRegistration(typeof(EditNomenclatureCommandHandler), ServiceLifetime.Scoped, 0)]
+    [ServiceRegistration(typeof(EditNomenclatureValidator), ServiceLifetime.Scoped, 0)]
     public record EditNomenclatureCommand(
         NomenclatureId NomenclatureId,
         string NameRu,

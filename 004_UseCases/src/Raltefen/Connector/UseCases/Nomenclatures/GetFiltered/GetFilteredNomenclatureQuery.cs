@@ -11,8 +11,6 @@ using AutoMapper.QueryableExtensions;
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities.SellRestrictions;
 using Raltefen.Connector.Domain.ValueObjects;
-using Raltefen.Connector.Domain.ValueObjects.PluType;
-using Raltefen.Connector.Domain.Specifications.Base;
 
 namespace Raltefen.Connector.UseCases.Nomenclatures.GetFiltered
 {

@@ -1,5 +1,5 @@
 using Raltefen.Connector.Domain.Enums;
-using Raltefen.Connector.Domain.Specifications.Restrictions;
+using static Raltefen.Connector.Domain.Specifications.Restrictions;
 using Raltefen.Connector.UseCases.Abstractions.Commands;
 
 using CSharpFunctionalExtensions;

@@ -32,15 +32,15 @@ internal class CreatePrinterCommandHandler : ICommandHandler<CreatePrinterComman
         // chosen one may still be null if the caller omitted it.
         PrinterSpecificSettings printerSettings = request.PrinterType switch
         {
-            PrinterType.Windows => request.WindowsPrinter,
-            PrinterType.UsbEscPos => request.UsbEscPosPrinter,
+            PrinterType.WindowsPrinter => request.WindowsPrinter,
+            PrinterType.UsbEscPosPrinter => request.UsbEscPosPrinter,
             _ => throw new ArgumentOutOfRangeException()
         };
 
         var knownPrinter = new KnownPrinter(
             name: request.Name,
             qrSize: request.QrSize,
-            settings: printerSettings);
+            specificSettings: printerSettings);
 
         // The first printer registered becomes the default; later ones keep the constructor's
         // value. The check and the save are separate calls, so two concurrent creates could both

@@ -39,11 +39,11 @@ class OpenCashDrawerQueryHandler : IQueryHandler<OpenCashDrawerQuery>
         // Device errors are not caught here and propagate to the caller.
         await _deviceHost.Execute(
             descriptor: printer.ToDescriptor(),
-            act: x =>
+            action: x =>
             {
                 x.OpenCashDrawer();
             },
-            token: cancellationToken);
+            ct: cancellationToken);
         return Result.Success();
     }
 }

@@ -12,13 +12,6 @@ using System.Linq;
 
 namespace Raltefen.Connector.UseCases.Printers.PrintOnDefault;
 /// <summary>
-/// Печать на принтере по умолчанию
-/// </summary>
-public class PrintOnDefaultPrinterQuery : IQuery
-{
-    public PrintLine[] Lines { get; set; }
-}
-/// <summary>
 /// Prints the lines in ascending Order on the default printer and always ends with a normal knife
 /// cut; fails only when no default printer is known.
 /// </summary>
@@ -40,7 +33,7 @@ class PrintOnDefaultPrinterQueryHandler : IQueryHandler<PrintOnDefaultPrinterQue
         }
         await _deviceHost.Execute(
             descriptor: printer.ToDescriptor(),
-            act: x =>
+            action: x =>
             {
                 // Sorting by Order makes the array order irrelevant; lines with equal Order keep
                 // their array order because OrderBy is stable.
@@ -56,7 +49,7 @@ class PrintOnDefaultPrinterQueryHandler : IQueryHandler<PrintOnDefaultPrinterQue
                             // out of Handle rather than returning a failed Result.
                             x.PrintImage(Convert.FromBase64String(line.Value));
                             break;
-                        case PrintContentType.Qr:
+                        case PrintContentType.QrCode:
                             x.PrintQrCode(line.Value);
                             break;
                         // Unknown content types print nothing and are skipped silently.
@@ -65,9 +58,9 @@ class PrintOnDefaultPrinterQueryHandler : IQueryHandler<PrintOnDefaultPrinterQue
                     }
                 }
                 // The cut runs even when Lines is empty, so an empty request still cuts paper.
-                x.KnifeCut(KnifeCutMode.Normal);
+                x.KnifeCut(KnifeCutMode.FullCut);
             },
-            token: cancellationToken);
+            ct: cancellationToken);
         return Result.Success();
     }
 }

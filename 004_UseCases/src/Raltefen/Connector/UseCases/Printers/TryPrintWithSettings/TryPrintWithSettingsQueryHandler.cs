@@ -24,7 +24,7 @@ internal class TryPrintWithSettingsQueryHandler: IQueryHandler<TryPrintWithSetti
                 switch (line.Type)
                 {
                     // Line types not listed in this switch are skipped silently.
-                    case Domain.Enums.PrintContentType.Qr: 
+                    case Domain.Enums.PrintContentType.QrCode: 
                         printer.PrintQrCode(line.Value); 
                         break;
                     case Domain.Enums.PrintContentType.Text: 
@@ -38,7 +38,7 @@ internal class TryPrintWithSettingsQueryHandler: IQueryHandler<TryPrintWithSetti
                 }
             }
 
-            printer.KnifeCut(Domain.Enums.KnifeCutMode.Partial);
+            printer.KnifeCut(Domain.Enums.KnifeCutMode.PartialCut);
         };
         
         var printerSettings = request.PrinterSettings;
@@ -47,8 +47,8 @@ internal class TryPrintWithSettingsQueryHandler: IQueryHandler<TryPrintWithSetti
         // outside Windows and UsbEscPos throws.
         Domain.ValueObjects.PrinterSpecificSettings? printerModel = printerSettings.PrinterType switch
         {
-            Domain.Enums.PrinterType.Windows => printerSettings.WindowsPrinter,
-            Domain.Enums.PrinterType.UsbEscPos => printerSettings.UsbEscPosPrinter,
+            Domain.Enums.PrinterType.WindowsPrinter => printerSettings.WindowsPrinter,
+            Domain.Enums.PrinterType.UsbEscPosPrinter => printerSettings.UsbEscPosPrinter,
             _ => throw new ArgumentOutOfRangeException()
         };
         

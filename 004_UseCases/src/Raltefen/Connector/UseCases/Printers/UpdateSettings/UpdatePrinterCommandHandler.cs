@@ -22,7 +22,7 @@ internal class UpdatePrinterCommandHandler : ICommandHandler<UpdatePrinterComman
         PrinterSpecificSettings? printerSettings = request.PrinterType switch
         {
             Domain.Enums.PrinterType.WindowsPrinter => request.WindowsPrinter,
-            Domain.Enums.PrinterType.UsbEscPos => request.UsbEscPosPrinter,
+            Domain.Enums.PrinterType.UsbEscPosPrinter => request.UsbEscPosPrinter,
             _ => throw new ArgumentOutOfRangeException()
         };
         

@@ -70,14 +70,14 @@ internal class AuthenticateUserCommandHandler : ICommandHandler<AuthenticateUser
             string encryptedPassword = _passwordEncryptor.Encrypt(password);
 
             User user = new(userProfile.UserId, login, encryptedPassword, userProfile.Name);
-            await _users.Save(user, cancellationToken: cancellationToken);
+            await _users.Save(user, ct: cancellationToken);
             return user;
         }
 
         // For an existing user only the password is refreshed; the stored identifier and name stay
         // as they are, even if the profile returned different ones.
         existingUser.SetPassword(_passwordEncryptor.Encrypt(password));
-        await _users.Update(existingUser, cancellationToken: cancellationToken);
+        await _users.Update(existingUser, ct: cancellationToken);
         return existingUser;
     }
 }

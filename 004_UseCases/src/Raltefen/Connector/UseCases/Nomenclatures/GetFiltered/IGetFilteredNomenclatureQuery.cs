@@ -1,0 +1,9 @@
+namespace Raltefen.Connector.UseCases.Nomenclatures.GetFiltered
+{
+    /// <summary>
+    /// Marks the filtered nomenclature query.
+    /// </summary>
+    public interface IGetFilteredNomenclatureQuery
+    {
+    }
+}
