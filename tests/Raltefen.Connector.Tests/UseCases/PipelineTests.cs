@@ -10,6 +10,7 @@ using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.UseCases;
 using Raltefen.Connector.UseCases.Abstractions.Commands;
 using Raltefen.Connector.UseCases.Accounts.GetAll;
+using Raltefen.Connector.UseCases.Nomenclatures.Edit;
 using Raltefen.Connector.UseCases.PosTerminals.Delete;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Users.Authenticate;
@@ -33,6 +34,10 @@ public class PipelineTests
     {
     }
 
+    private class UnlicensedStore : Store
+    {
+    }
+
     private IServiceProvider BuildProvider(bool signedIn)
     {
         var services = new ServiceCollection();
@@ -53,12 +58,15 @@ public class PipelineTests
         services.AddSingleton(Fake.Of<IMutexService>(_log,
             ("LockAsync", args => ((Delegate)args[1]!).DynamicInvoke())));
         services.AddSingleton(Fake.Of<IDomainEventsProvider>(_log, ("Pop", _ => null)));
-        services.AddSingleton(Fake.Of<IStoresRepository>(_log));
+        services.AddSingleton(Fake.Of<IStoresRepository>(_log,
+            ("GetAll", _ => Task.FromResult(new Store[] { new UnlicensedStore() }))));
         services.AddSingleton(Fake.Of<IWarehousesRepository>(_log));
         services.AddSingleton(Fake.Of<ITracingService>(_log));
         services.AddSingleton(Fake.Of<IUnitOfWorkService>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
         services.AddSingleton(Fake.Of<ILocalizationService>(_log));
+        services.AddSingleton(Fake.Of<ICategoryRepository>(_log));
+        services.AddSingleton(Fake.Of<INomenclatureRepository>(_log));
 
         return services.BuildServiceProvider().CreateScope().ServiceProvider;
     }
@@ -129,15 +137,20 @@ public class PipelineTests
     }
 
     [Fact]
-    public async Task A_request_needing_a_cashbox_licence_is_refused_without_one()
+    public async Task A_request_needing_a_store_or_cashbox_licence_is_refused_without_one()
     {
         var provider = BuildProvider(signedIn: true);
+        var mediator = provider.GetRequiredService<IMediator>();
         _employee = SignedInEmployee();
         _cashbox = new UnlicensedCashbox();
 
-        var error = await Assert.ThrowsAsync<DomainException>(() =>
-            provider.GetRequiredService<IMediator>().Send(new CashboxLicensedCommand(new CashboxId(Guid.NewGuid()))));
+        var store = await Assert.ThrowsAsync<DomainException>(() => mediator.Send(
+            new EditNomenclatureCommand(new NomenclatureId(Guid.NewGuid()), "Name", "Name", null!, null!, [], null)));
+        var cashbox = await Assert.ThrowsAsync<DomainException>(() =>
+            mediator.Send(new CashboxLicensedCommand(new CashboxId(Guid.NewGuid()))));
 
-        Assert.Equal("Для совершения операции нужна лицензия на данную кассу", error.Message);
+        Assert.Equal("Для совершения операции нужна хотя бы одна активная лицензия на торговую точку", store.Message);
+        Assert.Equal("Для совершения операции нужна лицензия на данную кассу", cashbox.Message);
+        Assert.DoesNotContain("NomenclatureRepository.GetById", _log);
     }
 }
