@@ -124,7 +124,7 @@ internal class AuthorizeEmployeeHandler : ICommandHandler<AuthorizeEmployeeComma
 
         // Syncs run one after another in list order; the first failure is returned and store and
         // cashbox access is left as it was before this call.
-        var syncResult = await ResultExtensions.Sequentially(new Func<Task<Result>>[]
+        var syncResult = await Raltefen.Connector.Domain.ResultExtensions.Sequentially(new Func<Task<Result>>[]
             {
                 () => _mediator.Send(new SyncUnitsCommand(firstSync), cancellationToken),
                 () => _mediator.Send(new SyncUnitsCommand(firstSync), cancellationToken),

@@ -29,10 +29,8 @@ namespace Raltefen.Connector.UseCases.Employees.GetByCompany
         /// </summary>
         public async Task<Result<EmployeeListItemDto[]>> Handle(GetFilteredEmployeeQuery request, CancellationToken cancellationToken)
         {
-            // fetchFull loads role, user and resource access, which the projection below reads on
-            // every employee.
             var employees = await _repository.GetBy(
-                  EmployeeSpec.ByCompany(_context.CompanyId, fetchFull: true)
+                  EmployeeSpec.ByCompany(_context.CompanyId, includeArchive: true)
                 , cancellationToken);
                 
             var result = employees

@@ -7,7 +7,6 @@ using CSharpFunctionalExtensions;
 using MediatR;
 using Microsoft.Extensions.DependencyInjection;
 using NSpecifications;
-using FDocument = Raltefen.Connector.Domain.Entities.Fiscalizations.Document;
 
 namespace Raltefen.Connector.UseCases.ReturnSells.PrintView;
 

@@ -19,7 +19,7 @@ public record DocumentPrintDto
     /// Recomputed on every read from Payments, so Payments must be set before reading it; e.g.
     /// payments 500 and 200 against a Total of 650 give 50.
     /// </summary>
-    public PositiveMoney Change => Payments.Sum(x => x.Sum) - Total;
+    public Money Change => Payments.Sum(x => x.Sum) - Total;
 
     /// <summary>
     /// These four have setters, unlike the init-only members, so they can be filled in after the
