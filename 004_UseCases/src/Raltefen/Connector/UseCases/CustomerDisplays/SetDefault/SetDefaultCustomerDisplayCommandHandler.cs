@@ -1,0 +1,38 @@
+using Raltefen.Connector.Domain.Repositories;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
+using CSharpFunctionalExtensions;
+
+namespace Raltefen.Connector.UseCases.CustomerDisplays.SetDefault;
+
+/// <summary>
+/// Makes the saved display the only default one, clearing the flag on the display that had it.
+/// </summary>
+internal class SetDefaultCustomerDisplayCommandHandler : ICommandHandler<SetDefaultCustomerDisplayCommand>
+{
+    private readonly IKnownCustomerDisplaysRepository _repository;
+
+    public SetDefaultCustomerDisplayCommandHandler(IKnownCustomerDisplaysRepository repository)
+    {
+        _repository = repository;
+    }
+
+    public async Task<Result> Handle(SetDefaultCustomerDisplayCommand request, CancellationToken cancellationToken)
+    {
+        var display = await _repository.GetById(request.Id, cancellationToken);
+        if ((object)display == null)
+            return Result.Failure("Дисплей покупателя не найден");
+
+        var oldDefault = (await _repository.GetAll(cancellationToken))
+            .SingleOrDefault(x => (object)x != display && x.IsDefault);
+        if ((object)oldDefault != null)
+        {
+            oldDefault.IsDefault = false;
+            await _repository.Update(oldDefault, cancellationToken);
+        }
+
+        display.IsDefault = true;
+        await _repository.Update(display, cancellationToken);
+
+        return Result.Success();
+    }
+}
