@@ -16,7 +16,7 @@ public class ContractsEnumTests
         { typeof(PriceRoundingTypeEnum), typeof(DomainEnums.PriceRoundingType) },
         { typeof(ReturnTypeEnum), typeof(DomainEnums.ReturnType) },
         { typeof(LegalFormEnum), typeof(DomainEnums.LegalForm) },
-        { typeof(Raltefen.Contracts.OfflineEvents.EventName), typeof(UseCases.Services.OfflineSync.EventName) },
+        { typeof(Raltefen.Contracts.OfflineEvents.EventName), typeof(global::Raltefen.Connector.UseCases.Services.OfflineSync.EventName) },
     };
 
     // The connector casts between a contract enum and its Domain (or use case) twin by number, so
