@@ -1,10 +1,16 @@
 using System.Diagnostics;
 using System.Text;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Enums;
+using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
+using Raltefen.Connector.Tests.UseCases;
+using Raltefen.Connector.UseCases.CustomerDisplays.Clear;
+using Raltefen.Connector.UseCases.CustomerDisplays.Show;
+using Raltefen.Connector.UseCases.CustomerDisplays.TryShowWithSettings;
 using Raltefen.Connector.UseCases.Services;
 
 namespace Raltefen.Connector.Tests.CustomerDisplays;
@@ -19,6 +25,7 @@ public sealed class CustomerDisplayTests : IDisposable
     private readonly Process _socat;
     private readonly FileStream _otherEnd;
     private readonly ICustomerDisplayDeviceProvider _provider;
+    private readonly List<string> _log = new();
 
     public CustomerDisplayTests()
     {
@@ -43,14 +50,36 @@ public sealed class CustomerDisplayTests : IDisposable
     }
 
     [Fact]
-    public void Show_then_clear_writes_home_two_padded_lines_in_cp866_then_clear()
+    public async Task Show_then_clear_on_the_default_display_writes_home_two_padded_lines_in_cp866_then_clear()
     {
-        _provider.Initialize(Display($"{_dir}/display")).Show("Молоко\n1 шт x 450.00 = 450.00");
-        _provider.GetCurrent().Clear();
+        var repository = Fake.Of<IKnownCustomerDisplaysRepository>(_log,
+            ("GetSingle", _ => Task.FromResult(Display($"{_dir}/display"))));
+
+        await new ShowOnCustomerDisplayQueryHandler(repository, _provider)
+            .Handle(new ShowOnCustomerDisplayQuery("Молоко\n1 шт x 450.00 = 450.00"), default);
+        await new ClearCustomerDisplayQueryHandler(repository, _provider)
+            .Handle(new ClearOnCustomerDisplayQuery(), default);
 
         var cp866 = CodePagesEncodingProvider.Instance.GetEncoding(866)!;
         byte[] expected = [0x0B, .. cp866.GetBytes("Молоко              1 шт x 450.00 = 450."), 0x0C];
         Assert.Equal(expected, Read(expected.Length));
+        Assert.Equal(["KnownCustomerDisplaysRepository.GetSingle"], _log);
+    }
+
+    [Fact]
+    public async Task Try_show_writes_the_text_and_releases_the_port()
+    {
+        var settings = new TryShowWithSettingsCommand.CustomerDisplayTemporarySettings("Касса", CustomerDisplayModel.Embedded)
+        {
+            UsbCustomerDisplaySettings = new UsbCustomerDisplaySettings($"{_dir}/display")
+        };
+
+        await new TryShowWithSettingsCommandHandler(_provider, NullLogger<TryShowWithSettingsCommandHandler>.Instance)
+            .Handle(new TryShowWithSettingsCommand("Test", settings), default);
+
+        byte[] expected = [0x0B, .. Encoding.ASCII.GetBytes("Test".PadRight(40))];
+        Assert.Equal(expected, Read(expected.Length));
+        Assert.False(_provider.Initialized);
     }
 
     [Fact]
