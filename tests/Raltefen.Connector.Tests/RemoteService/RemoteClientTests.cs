@@ -14,6 +14,7 @@ using Raltefen.Contracts.Cashboxes;
 using Raltefen.Contracts.Nomenclature;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
 using Refit;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
 
@@ -132,5 +133,21 @@ public sealed class RemoteClientTests : IAsyncLifetime
             await scope.ServiceProvider.GetRequiredService<ISession>().UpdateAsync(token, default);
         var refused = await Assert.ThrowsAsync<ApiException>(() => api.GetBanks(default));
         Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
+    }
+    [Fact]
+    public async Task A_back_end_out_of_reach_is_a_transient_failure_and_a_refusal_is_not()
+    {
+        using var listener = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var unreachable = new SafeApi<IRaltefenApi>(RestService.For<IRaltefenApi>($"http://127.0.0.1:{closedPort}"), NullLogger<SafeApi<IRaltefenApi>>.Instance);
+        var unsigned = new SafeApi<IRaltefenApi>(RestService.For<IRaltefenApi>(_baseAddress), NullLogger<SafeApi<IRaltefenApi>>.Instance);
+
+        var offline = await unreachable.Execute(x => x.GetAllUnits(default));
+        var refused = await unsigned.Execute(x => x.GetAllUnits(default));
+
+        Assert.True(offline.IsFailure && offline.Error.IsTransient);
+        Assert.True(refused.IsFailure && !refused.Error.IsTransient);
     }
 }

@@ -5,6 +5,10 @@ using Refit;
 
 namespace Raltefen.Connector.Infrastructure.Services.RemoteService;
 
+/// <summary>
+/// A cancellation the caller asked for is let through; an HttpClient timeout is a failure that
+/// leaves the back end unreached, like a refused connection.
+/// </summary>
 internal class SafeApi<TApi> : ISafeApi<TApi>
 {
     private readonly TApi _api;
@@ -22,7 +26,7 @@ internal class SafeApi<TApi> : ISafeApi<TApi>
         {
             return await call(_api);
         }
-        catch (Exception e) when (e is not OperationCanceledException || e is TaskCanceledException { CancellationToken.IsCancellationRequested: false })
+        catch (Exception e) when (Cause(e) is not OperationCanceledException || Cause(e).InnerException is TimeoutException)
         {
             return ToError(e);
         }
@@ -35,7 +39,7 @@ internal class SafeApi<TApi> : ISafeApi<TApi>
             await call(_api);
             return UnitResult.Success<OperationError>();
         }
-        catch (Exception e) when (e is not OperationCanceledException || e is TaskCanceledException { CancellationToken.IsCancellationRequested: false })
+        catch (Exception e) when (Cause(e) is not OperationCanceledException || Cause(e).InnerException is TimeoutException)
         {
             return ToError(e);
         }
@@ -53,6 +57,12 @@ internal class SafeApi<TApi> : ISafeApi<TApi>
             return new OperationError(string.IsNullOrEmpty(apiException.Content) ? apiException.Message : apiException.Content,
                 apiException.StatusCode.IsRetryableStatus());
 
-        return new OperationError(e.Message, e.IsTransientException());
+        return new OperationError(Cause(e).Message, Cause(e).IsTransientException());
     }
+
+    /// <summary>
+    /// Refit wraps what HttpClient throws before an answer comes (no connection, timeout) in an
+    /// ApiRequestException; the wrapped exception tells what happened.
+    /// </summary>
+    private static Exception Cause(Exception e) => e is ApiRequestException { InnerException: { } inner } ? inner : e;
 }
