@@ -1,7 +1,8 @@
 // Stand-in for the company's remote back end (sign-in, reference data, documents, reports, module
 // updates), which cannot be had here. It serves the routes of the connector's IRaltefenApi,
 // IRaltefenAuthApi and IRaltefenOfflineEventsApi on the address given on its command line, e.g.
-//   dotnet run --project stubs/RemoteService -- --urls http://127.0.0.1:5199
+//   dotnet run --project stubs/RemoteService -- --urls http://127.0.0.1:5290
+// (the port that RemoteService:BaseAddress in 006's appsettings.json names).
 // Data comes from seed.json beside it (or --seed <path>); what is posted is kept in memory.
 // It is a licence source that always refuses: no store or cashbox it hands out has a valid licence.
 using System.IO.Compression;
