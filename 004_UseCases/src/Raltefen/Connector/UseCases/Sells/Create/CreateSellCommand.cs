@@ -30,7 +30,7 @@ public record CreateSellCommand : IIdempotentCommand<SellDocumentCreatedDto>, IC
     /// <summary>
     /// Requires every listed permission; the only one listed is sale creation.
     /// </summary>
-    public EmployeePermissions               Required            => EmployeePermissionFactory.RequireAll(new[] { PermissionCode.SellCreate });
+    public EmployeePermissions               Required            => EmployeePermissionFactory.RequireAll(new[] { PermissionCode.CreateSell });
     /// <summary>
     /// Explicit implementation, because the register-access requirement also exposes a member named
     /// Required that clashes with the permission property above.
