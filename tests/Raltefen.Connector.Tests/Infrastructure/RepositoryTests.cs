@@ -3,6 +3,8 @@ using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.Repositories.Criteria;
 using Raltefen.Connector.Domain.Repositories.PagingView;
+using Raltefen.Connector.Domain.Services;
+using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Microsoft.Extensions.DependencyInjection;
@@ -85,5 +87,22 @@ public class RepositoryTests
 
             Assert.Equal(["Глеб Петров"], byPhone.Data.Select(x => x.Name));
         }
+    }
+
+    [Fact]
+    public async Task Document_numbers_count_up_per_module_prefix()
+    {
+        await using var db = await Database.Create();
+        var company = NewCompany("123456789012");
+
+        await using var scope = db.Scope();
+        await scope.ServiceProvider.GetRequiredService<ICompaniesRepository>().Save(company, default);
+        var numbers = scope.ServiceProvider.GetRequiredService<IDocumentNumberService>();
+
+        Assert.Equal("1", (await numbers.NextNumber(company, DocumentType.MoneyOperation, default)).Value);
+
+        await scope.ServiceProvider.GetRequiredService<ISettingsRepository>().Set(SettingsSpecs.ModulePrefix(company.Id), "K7", default);
+        Assert.Equal("K7-1", (await numbers.NextNumber(company, DocumentType.MoneyOperation, default)).Value);
+        Assert.Equal("K7-2", (await numbers.NextNumber(company, DocumentType.MoneyOperation, default)).Value);
     }
 }

@@ -1,4 +1,6 @@
 using Raltefen.Connector.Domain.Repositories;
+using Raltefen.Connector.Domain.Services;
+using Raltefen.Connector.Infrastructure.Services;
 using Raltefen.Connector.Infrastructure.DataAccess;
 using Raltefen.Connector.Infrastructure.DataAccess.Sql;
 using Raltefen.Connector.UseCases.Services;
@@ -28,6 +30,8 @@ public static class DataAccessExtensions
 
         services.AddScoped<ISession, Session>();
         services.AddScoped<IUnitOfWorkService, UnitOfWorkService>();
+
+        services.AddScoped<IDocumentNumberService, DocumentNumberService>();
 
         // Every class here that implements a domain repository interface serves it.
         var repositoryInterfaces = typeof(ISettingsRepository).Namespace;
