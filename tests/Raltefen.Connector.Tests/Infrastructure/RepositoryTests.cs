@@ -1,3 +1,4 @@
+using System.Globalization;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Repositories;
@@ -104,5 +105,40 @@ public class RepositoryTests
         await scope.ServiceProvider.GetRequiredService<ISettingsRepository>().Set(SettingsSpecs.ModulePrefix(company.Id), "K7", default);
         Assert.Equal("K7-1", (await numbers.NextNumber(company, DocumentType.MoneyOperation, default)).Value);
         Assert.Equal("K7-2", (await numbers.NextNumber(company, DocumentType.MoneyOperation, default)).Value);
+    }
+
+    [Fact]
+    public async Task Nomenclature_is_searched_by_name_in_any_case_through_its_lowered_copy()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await using var db = await Database.Create();
+        var company = NewCompany("123456789012");
+        var unit = new Unit(new UnitId(Guid.NewGuid()), new LocalizableString("шт"), false, 796, 1);
+        Nomenclature NewItem(string name, string barcode) =>
+            new(new NomenclatureId(Guid.NewGuid()), company, new LocalizableString(name), new Barcode(barcode), unit,
+                new ArticleNumber("A-1"), null, null, null, new Percent(12), new PositiveMoney(80),
+                [new PriceInstance(new PriceId(1), new PositiveMoney(99.90m))], false, false, null);
+
+        await using (var scope = db.Scope())
+        {
+            await scope.ServiceProvider.GetRequiredService<ICompaniesRepository>().Save(company, default);
+            await scope.ServiceProvider.GetRequiredService<IUnitsRepository>().Save(unit, default);
+            await scope.ServiceProvider.GetRequiredService<INomenclatureRepository>().Save(
+                [NewItem("Молоко Простоквашино", "4601234567893"), NewItem("Хлеб белый", "96385074")], default);
+        }
+
+        await using (var scope = db.Scope())
+        {
+            var found = await scope.ServiceProvider.GetRequiredService<INomenclatureRepository>().GetByFilter(company.Id,
+                new PagingViewQuery<NomenclatureItemCriteria>(
+                    new NomenclatureItemCriteria { Search = new NomenclatureItemCriteria.SearchCriteria { Name = "МОЛОКО" } }, 0, 10, null!, true),
+                default);
+
+            var item = Assert.Single(found.Data);
+            Assert.Equal("Молоко Простоквашино", item.Name.Ru);
+            Assert.Equal(new Barcode("4601234567893"), item.Barcode);
+            Assert.Equal(new PositiveMoney(99.90m), item.GetPrice(new PriceId(1)));
+            Assert.Equal(796, item.Unit.Code);
+        }
     }
 }
