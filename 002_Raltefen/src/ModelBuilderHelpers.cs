@@ -64,10 +64,11 @@ internal static class EntityTypeBuilderExtensions
     {
         builder.OwnsOne(property, date =>
         {
-            date.Property(x => x.Utc).IsRequired();
-            date.Property(x => x.TimeZone).IsRequired().HasConversion(
+            // Optional dates (an open shift's ClosedDate) leave both columns null.
+            date.Property(x => x.Utc);
+            date.Property(x => x.TimeZone).HasConversion<int?>(
                 zone => OffsetToMinutes(zone),
-                minutes => MinutesToOffset(minutes));
+                minutes => MinutesToOffset(minutes!.Value));
         });
     }
 

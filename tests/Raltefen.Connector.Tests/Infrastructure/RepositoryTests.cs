@@ -1,5 +1,6 @@
 using System.Globalization;
 using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Entities.Documents;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.Repositories.Criteria;
@@ -139,6 +140,59 @@ public class RepositoryTests
             Assert.Equal(new Barcode("4601234567893"), item.Barcode);
             Assert.Equal(new PositiveMoney(99.90m), item.GetPrice(new PriceId(1)));
             Assert.Equal(796, item.Unit.Code);
+        }
+    }
+
+    [Fact]
+    public async Task An_open_shift_and_its_receipt_are_read_back_with_dates_positions_and_list_item()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await using var db = await Database.Create();
+        var company = NewCompany("123456789012");
+        var license = new License("Тариф", LicenseStatus.Active, DateTime.Now.AddDays(3), null, null, [TariffFeature.SellMode]);
+        var store = new Store(new StoreId(Guid.NewGuid()), company, new LocalizableString("Магазин"), new Address(new LocalizableString("ул.")),
+            license, new InvariablePrice(new PriceId(7), company, new LocalizableString("Розница")));
+        var warehouse = new Warehouse(new WarehouseId(Guid.NewGuid()), company, new LocalizableString("Склад"), new Address(new LocalizableString("ул.")));
+        store.AddAccess(warehouse);
+        store.SetMain(warehouse);
+        var cashbox = new Cashbox(new CashboxId(Guid.NewGuid()), store, new LocalizableString("Касса"), license);
+        var employee = new Employee(new EmployeeId(Guid.NewGuid()), new User(new UserId(Guid.NewGuid()), new Phone("77011234567"), "-", "Иван"), company);
+        var opened = new ClientDateTime(new DateTimeOffset(2024, 5, 1, 9, 0, 0, TimeSpan.FromHours(5)));
+        var shift = new Shift(cashbox, new ShiftNumber(3), opened, Money.Zero, employee);
+        var receipt = new SellDocument(shift, employee, new DocumentNumber("K1", 5), opened,
+            [new SellPosition(1, new NomenclatureId(Guid.NewGuid()), new Quantity(2), new PositiveMoney(10), new PositiveMoney(20), null, new Percent(12), new PriceId(7), [])],
+            [], [new Payment(1, new PaymentMethodId(Guid.NewGuid()), new PositiveMoney(20))], new PositiveMoney(20),
+            PriceRoundingType.WithoutRounding, null, false, null);
+
+        await using (var scope = db.Scope())
+        {
+            await scope.ServiceProvider.GetRequiredService<ICompaniesRepository>().Save(company, default);
+            await scope.ServiceProvider.GetRequiredService<ICashboxesRepository>().Save(cashbox, default);
+            await scope.ServiceProvider.GetRequiredService<IEmployeesRepository>().Save(employee, default);
+            await scope.ServiceProvider.GetRequiredService<IShiftsRepository>().Save(shift, default);
+            await scope.ServiceProvider.GetRequiredService<ISellDocumentsRepository>().Save(receipt, default);
+        }
+
+        await using (var scope = db.Scope())
+        {
+            var open = await scope.ServiceProvider.GetRequiredService<IShiftsRepository>().GetOneBy(ShiftSpecs.LastOpened(cashbox.Id), default);
+            Assert.Equal(opened, open.OpenedDate);
+            Assert.Equal("+05:00", open.OpenedDate.TimeZone);
+            Assert.Equal(warehouse.Id, open.Cashbox.Store.GetMainWarehouse().Id);
+
+            var read = await scope.ServiceProvider.GetRequiredService<ISellDocumentsRepository>().GetDocument(receipt.Id, default);
+            Assert.Equal("K1-5", read.Number.Value);
+            Assert.Equal(opened, read.OperationDate);
+            Assert.Equal(new PositiveMoney(2.14m), read.Positions.Single().VatAmount);
+
+            var page = await scope.ServiceProvider.GetRequiredService<ISellDocumentsRepository>().GetByCriteria(company,
+                new PagingViewQuery<SellDocumentItemCriteria>(new SellDocumentItemCriteria
+                {
+                    Filter = new SellDocumentItemCriteria.FilterCriteria { OperationDateFrom = opened, CashboxId = [cashbox.Id] }
+                }, 0, 10, null!, true), null!, default);
+            var item = Assert.Single(page.Data);
+            Assert.Equal("Иван", item.EmployeeName);
+            Assert.Equal(1, item.PositionsCount);
         }
     }
 }
