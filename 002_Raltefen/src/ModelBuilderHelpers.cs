@@ -64,12 +64,14 @@ internal static class EntityTypeBuilderExtensions
     {
         builder.OwnsOne(property, date =>
         {
-            // Optional dates (an open shift's ClosedDate) leave both columns null.
             date.Property(x => x.Utc);
             date.Property(x => x.TimeZone).HasConversion<int?>(
                 zone => OffsetToMinutes(zone),
                 minutes => MinutesToOffset(minutes!.Value));
         });
+        // A date not set (an open shift's ClosedDate, a money operation's UpdatedAt) leaves both
+        // columns null; a configuration marks the navigation required where the date always exists.
+        builder.Navigation(property!).IsRequired(false);
     }
 
     /// <summary>
