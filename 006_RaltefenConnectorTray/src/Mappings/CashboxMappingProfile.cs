@@ -9,7 +9,6 @@ using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Cashboxes;
 using Raltefen.Contracts.Enums;
 using Raltefen.Connector.Tray.DataContracts.Cashboxes;
-using Raltefen.Connector.UseCases.Cashboxes.Bind;
 using Raltefen.Connector.UseCases.Cashboxes.GetState;
 
 namespace Raltefen.Connector.Tray.Mappings
