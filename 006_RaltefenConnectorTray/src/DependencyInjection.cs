@@ -11,6 +11,8 @@ using Microsoft.AspNetCore.Identity;
 using Raltefen.Connector.Tray.Services.Updater;
 using Raltefen.Connector.UseCases.Services;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using Raltefen.Connector.UseCases.Services.BackgroundJobs;
 using Raltefen.Connector.Tray.Services.Base;
 using Microsoft.AspNetCore.StaticFiles;
 using Raltefen.Connector.Tray.Services.Config;
@@ -46,6 +48,8 @@ public static class DependencyInjection
         services.AddScoped<RefreshTokensCleanerHostedService.Executor>();
         services.AddHostedService<GoToOnlineHostedService>();
         services.AddHostedService<ModulesAutoupdaterHostedService>();
+        // The queue the processor reads, unless another part has registered one.
+        services.TryAddSingleton<IBackgroundJobsQueue, BackgroundJobsQueue>();
         services.AddHostedService<BackgroundJobsProcessor>();
 #if WINDOWS
         services.AddHostedService<ForcedUpdateHostedService>();

@@ -6,7 +6,6 @@ using Raltefen.Connector.Tray.Services.Config;
 using Raltefen.Connector.Tray.Services.Modules;
 using Raltefen.Connector.Tray.Services.PInvoke;
 using Raltefen.Connector.Tray.Properties;
-using Raltefen.Connector.UseCases.Services.Labels;
 using Microsoft.Extensions.Hosting;
 using System.Diagnostics;
 using Application = System.Windows.Forms.Application;
@@ -198,8 +197,8 @@ internal class TrayContext : ApplicationContext, IUserNotificator
         // ShowUpdater returns.
         menuItem.Enabled = false;
 
-        updateForm.ShowUpdater(isOpen: false,
-            launchArguments: new ArgumentsCollection { { "--mode", StartupMode.RaltefenBrowser.ToString() } });
+        updateForm.ShowUpdater(forceInstall: false,
+            runAfterUpdateArgs: new ArgumentsCollection { { "--mode", StartupMode.RaltefenBrowser.ToString() } });
 
         menuItem.Enabled = true;
     }

@@ -3,7 +3,7 @@ namespace Raltefen.Connector.Tray.Services.Updater;
 /// <summary>
 /// A module version the update server offers.
 /// </summary>
-internal record ModuleUpdate
+public record ModuleUpdate
 {
     public string Name { get; init; } = null!;
     public Version Version { get; init; } = null!;
@@ -15,6 +15,6 @@ internal record ModuleUpdate
 /// <summary>
 /// An update whose file has been downloaded and waits to be installed.
 /// </summary>
-internal record DownloadedModuleUpdate(ModuleUpdate Update, string UpdateFile);
+public record DownloadedModuleUpdate(ModuleUpdate Update, string UpdateFile);
 
-internal record ModuleDownloadProgress(ModuleUpdate Module, int ProgressPercentage);
+public record ModuleDownloadProgress(ModuleUpdate Module, int ProgressPercentage);
