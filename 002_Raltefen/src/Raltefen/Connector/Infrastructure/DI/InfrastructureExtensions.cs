@@ -13,6 +13,7 @@ public static class InfrastructureExtensions
     {
         services.AddDataAccess();
         services.AddSingleton<IMutexService, KeyedMutexService>();
+        services.AddScoped<Raltefen.Connector.Domain.Services.Pricing.ReturnSellPostingService>();
 
         return services;
     }

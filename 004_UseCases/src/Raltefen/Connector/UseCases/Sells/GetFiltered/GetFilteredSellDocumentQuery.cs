@@ -18,7 +18,7 @@ public record GetFilteredSellDocumentQuery(
     /// <inheritdoc />
     public EmployeePermissions Required => EmployeePermissionFactory.Require(
         PermissionRequireType.Any,
-        new[] { PermissionCode.CashboxError, PermissionCode.StoreManager });
+        new[] { PermissionCode.CreateSell, PermissionCode.ViewSellList });
 
     /// <summary>
     /// Access is checked for the cashboxes named in the filter, and all of them must be allowed; a
