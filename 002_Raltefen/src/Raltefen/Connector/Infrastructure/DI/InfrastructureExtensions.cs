@@ -1,19 +1,51 @@
+using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
+using Raltefen.Connector.Infrastructure.Services.Devices;
+using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Refit;
 
 namespace Raltefen.Connector.Infrastructure.DI;
 
 public static class InfrastructureExtensions
 {
     /// <summary>
-    /// Registers what 002 serves so far: the database access (context, session, unit of work,
-    /// repositories, document numbers) and the keyed mutex, one for the whole program.
+    /// Registers what 002 serves: the database access (context, session, unit of work,
+    /// repositories, document numbers), the keyed mutex, one for the whole program, the back end's
+    /// clients and the device hosts.
     /// </summary>
     public static IServiceCollection AddInfrastructure(this IServiceCollection services, ICrossApplicationConfigurator configurator)
     {
         services.AddDataAccess();
         services.AddSingleton<IMutexService, KeyedMutexService>();
 
+        services.AddRemoteService();
+        services.AddDevices();
+        services.AddCustomerDisplays();
+
         return services;
     }
+
+    /// <summary>
+    /// The Refit clients at RemoteService:BaseAddress. The auth API goes out without the stored
+    /// token (sign-in produces it); the others send it through RemoteAuthTokenHandler.
+    /// </summary>
+    private static IServiceCollection AddRemoteService(this IServiceCollection services)
+    {
+        services.AddTransient<RemoteAuthTokenHandler>();
+
+        services.AddRefitClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
+        services.AddRefitClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
+            .AddHttpMessageHandler<RemoteAuthTokenHandler>();
+        services.AddRefitClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
+            .AddHttpMessageHandler<RemoteAuthTokenHandler>();
+
+        services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
+
+        return services;
+    }
+
+    private static void SetBaseAddress(IServiceProvider provider, HttpClient client) =>
+        client.BaseAddress = new Uri(provider.GetRequiredService<IConfiguration>()[$"RemoteService:{nameof(RemoteServiceOptions.BaseAddress)}"]!);
 }
