@@ -1,7 +1,11 @@
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
 using Raltefen.Connector.Infrastructure.Services.Devices;
+using Raltefen.Connector.Infrastructure.Services.OfflineSupport;
+using Raltefen.Connector.Infrastructure.Services.OfflineSync;
 using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.OfflineSupport;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Refit;
@@ -21,6 +25,7 @@ public static class InfrastructureExtensions
         services.AddSingleton<IMutexService, KeyedMutexService>();
 
         services.AddRemoteService();
+        services.AddOfflineSupport();
         services.AddDevices();
         services.AddCustomerDisplays();
 
@@ -44,6 +49,33 @@ public static class InfrastructureExtensions
         services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
 
         return services;
+    }
+
+    /// <summary>
+    /// The offline queue and each operation service twice: IOffline&lt;TService&gt; runs the online
+    /// implementation and falls back to the offline one, which queues the operation.
+    /// </summary>
+    private static IServiceCollection AddOfflineSupport(this IServiceCollection services)
+    {
+        services.AddScoped<OfflineExecutionContext>();
+        services.AddScoped<IOfflineExecutionContext>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineExecutionContextAccessor>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineQueueRepository, OfflineQueueRepository>();
+        services.AddScoped<ISyncQueueService, SyncQueueService>();
+        services.AddScoped(typeof(IOffline<>), typeof(Offline<>));
+
+        services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
+        services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
+        services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+
+        return services;
+    }
+
+    private static void AddOperations<TService, TOnline, TOffline>(this IServiceCollection services)
+        where TService : class where TOnline : class, TService where TOffline : class, TService
+    {
+        services.AddKeyedScoped<TService, TOnline>(OfflineMode.Online);
+        services.AddKeyedScoped<TService, TOffline>(OfflineMode.Offline);
     }
 
     private static void SetBaseAddress(IServiceProvider provider, HttpClient client) =>
