@@ -1,13 +1,23 @@
+using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
+using Raltefen.Connector.Infrastructure.Services.Devices;
+using Raltefen.Connector.Infrastructure.Services.OfflineSupport;
+using Raltefen.Connector.Infrastructure.Services.OfflineSync;
+using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.OfflineSupport;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Refit;
 
 namespace Raltefen.Connector.Infrastructure.DI;
 
 public static class InfrastructureExtensions
 {
     /// <summary>
-    /// Registers what 002 serves so far: the database access (context, session, unit of work,
-    /// repositories, document numbers) and the keyed mutex, one for the whole program.
+    /// Registers what 002 serves: the database access (context, session, unit of work,
+    /// repositories, document numbers), the keyed mutex, one for the whole program, the back end's
+    /// clients and the device hosts.
     /// </summary>
     public static IServiceCollection AddInfrastructure(this IServiceCollection services, ICrossApplicationConfigurator configurator)
     {
@@ -15,6 +25,60 @@ public static class InfrastructureExtensions
         services.AddSingleton<IMutexService, KeyedMutexService>();
         services.AddScoped<Raltefen.Connector.Domain.Services.Pricing.ReturnSellPostingService>();
 
+        services.AddRemoteService();
+        services.AddOfflineSupport();
+        services.AddDevices();
+        services.AddCustomerDisplays();
+
         return services;
     }
+
+    /// <summary>
+    /// The Refit clients at RemoteService:BaseAddress. The auth API goes out without the stored
+    /// token (sign-in produces it); the others send it through RemoteAuthTokenHandler.
+    /// </summary>
+    private static IServiceCollection AddRemoteService(this IServiceCollection services)
+    {
+        services.AddTransient<RemoteAuthTokenHandler>();
+
+        services.AddRefitClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
+        services.AddRefitClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
+            .AddHttpMessageHandler<RemoteAuthTokenHandler>();
+        services.AddRefitClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
+            .AddHttpMessageHandler<RemoteAuthTokenHandler>();
+
+        services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
+
+        return services;
+    }
+
+    /// <summary>
+    /// The offline queue and each operation service twice: IOffline&lt;TService&gt; runs the online
+    /// implementation and falls back to the offline one, which queues the operation.
+    /// </summary>
+    private static IServiceCollection AddOfflineSupport(this IServiceCollection services)
+    {
+        services.AddScoped<OfflineExecutionContext>();
+        services.AddScoped<IOfflineExecutionContext>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineExecutionContextAccessor>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineQueueRepository, OfflineQueueRepository>();
+        services.AddScoped<ISyncQueueService, SyncQueueService>();
+        services.AddScoped(typeof(IOffline<>), typeof(Offline<>));
+
+        services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
+        services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
+        services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+
+        return services;
+    }
+
+    private static void AddOperations<TService, TOnline, TOffline>(this IServiceCollection services)
+        where TService : class where TOnline : class, TService where TOffline : class, TService
+    {
+        services.AddKeyedScoped<TService, TOnline>(OfflineMode.Online);
+        services.AddKeyedScoped<TService, TOffline>(OfflineMode.Offline);
+    }
+
+    private static void SetBaseAddress(IServiceProvider provider, HttpClient client) =>
+        client.BaseAddress = new Uri(provider.GetRequiredService<IConfiguration>()[$"RemoteService:{nameof(RemoteServiceOptions.BaseAddress)}"]!);
 }
