@@ -20,6 +20,7 @@ using Raltefen.Connector.Tests.UseCases;
 using Raltefen.Connector.UseCases;
 using Raltefen.Connector.UseCases.ReturnSells.PrintView;
 using Raltefen.Connector.UseCases.Sells.Create;
+using Raltefen.Connector.UseCases.Sells.FindForReturn;
 using Raltefen.Connector.UseCases.Sells.GetById;
 using Raltefen.Connector.UseCases.Sells.GetFiltered;
 using Raltefen.Connector.UseCases.Services;
@@ -155,7 +156,7 @@ public sealed class SellJobsTests : IAsyncDisposable
     }
 
     [Fact]
-    public async Task A_return_against_a_sell_prints_the_returned_lines()
+    public async Task A_sell_is_found_for_return_and_a_return_against_it_prints_the_returned_lines()
     {
         var sell = await SyncedSell();
         var refund = new ReturnSellDocument(_shift, _employee, sell.Id, new DocumentNumber("K1", 6),
@@ -166,7 +167,12 @@ public sealed class SellJobsTests : IAsyncDisposable
         await using (var scope = _services.CreateAsyncScope())
             await scope.ServiceProvider.GetRequiredService<IReturnSellDocumentsRepository>().Save(refund, default);
 
+        var found = await Send(new FindSellDocumentForReturnQuery(new DocumentNumber("K1", 5), _cashbox.Id));
         var view = await Send(new GetReturnSellDocumentPrintViewQuery { DocumentId = refund.Id, CompanyId = _company.Id });
+
+        Assert.True(found.IsSuccess, found.IsFailure ? found.Error : null);
+        Assert.Equal(sell.Id, found.Value.Id);
+        Assert.Equal(new Quantity(1), Assert.Single(found.Value.Positions).Left);
 
         Assert.True(view.IsSuccess, view.IsFailure ? view.Error : null);
         var line = Assert.Single(view.Value.Positions);
