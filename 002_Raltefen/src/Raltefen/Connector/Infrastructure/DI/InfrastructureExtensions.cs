@@ -1,9 +1,11 @@
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
 using Raltefen.Connector.Infrastructure.Services.Devices;
+using Raltefen.Connector.Infrastructure.Services.Downloaders;
 using Raltefen.Connector.Infrastructure.Services.OfflineSupport;
 using Raltefen.Connector.Infrastructure.Services.OfflineSync;
 using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.Downloaders;
 using Raltefen.Connector.UseCases.Services.OfflineSupport;
 using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Microsoft.Extensions.Configuration;
@@ -26,6 +28,7 @@ public static class InfrastructureExtensions
 
         services.AddRemoteService();
         services.AddOfflineSupport();
+        services.AddDownloaders();
         services.AddDevices();
         services.AddCustomerDisplays();
 
@@ -33,17 +36,18 @@ public static class InfrastructureExtensions
     }
 
     /// <summary>
-    /// The Refit clients at RemoteService:BaseAddress. The auth API goes out without the stored
+    /// The Refit clients (generated at build; Refit 16 builds no client by reflection without
+    /// Refit.Reflection) at RemoteService:BaseAddress. The auth API goes out without the stored
     /// token (sign-in produces it); the others send it through RemoteAuthTokenHandler.
     /// </summary>
     private static IServiceCollection AddRemoteService(this IServiceCollection services)
     {
         services.AddTransient<RemoteAuthTokenHandler>();
 
-        services.AddRefitClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
-        services.AddRefitClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
+        services.AddRefitGeneratedClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
+        services.AddRefitGeneratedClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
             .AddHttpMessageHandler<RemoteAuthTokenHandler>();
-        services.AddRefitClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
+        services.AddRefitGeneratedClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
             .AddHttpMessageHandler<RemoteAuthTokenHandler>();
 
         services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
@@ -67,6 +71,16 @@ public static class InfrastructureExtensions
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+
+        return services;
+    }
+
+    /// <summary>
+    /// The jobs that copy the back end's data into the local tables.
+    /// </summary>
+    private static IServiceCollection AddDownloaders(this IServiceCollection services)
+    {
+        services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
 
         return services;
     }
