@@ -1,3 +1,4 @@
+using Raltefen.Connector.Infrastructure.Services;
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
 using Raltefen.Connector.Infrastructure.Services.Devices;
 using Raltefen.Connector.Infrastructure.Services.Downloaders;
@@ -29,6 +30,11 @@ public static class InfrastructureExtensions
         services.AddRemoteService();
         services.AddOfflineSupport();
         services.AddDownloaders();
+        services.AddScoped<IDomainEventsProvider, DomainEventsProvider>();
+        services.AddScoped<IDomainEventsDispatcher, DomainEventsDispatcher>();
+        services.AddScoped<IAuditService, AuditService>();
+        services.AddScoped<IRefreshTokensCleanupService, RefreshTokensCleanupService>();
+        services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
 

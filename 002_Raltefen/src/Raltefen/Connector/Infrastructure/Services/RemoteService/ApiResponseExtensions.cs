@@ -10,4 +10,10 @@ internal static class ApiResponseExtensions
     /// </summary>
     public static T Content<T>(this IApiResponse<T> response) =>
         response.Error is { } error ? throw error : response.Content!;
+
+    public static void EnsureSuccess(this IApiResponse response)
+    {
+        if (response.Error is { } error)
+            throw error;
+    }
 }
