@@ -66,12 +66,13 @@ public sealed class SyncTests : IAsyncLifetime
     /// <summary>
     /// Signs in as the seeded user; the remote token it keeps signs the calls that follow.
     /// </summary>
-    private async Task SignIn()
+    private async Task<UserId> SignIn()
     {
         await using var scope = _services.CreateAsyncScope();
         var signIn = await scope.ServiceProvider.GetRequiredService<IOffline<IAuthenticationService>>()
             .Execute(x => x.Authenticate(new Phone("77010000001"), "secret-1", default), default);
         Assert.False(signIn.Value.IsOffline);
+        return signIn.Value.Data.UserId;
     }
 
     private async Task<T> InScope<T>(Func<IServiceProvider, Task<T>> action)
@@ -84,12 +85,16 @@ public sealed class SyncTests : IAsyncLifetime
     public async Task A_download_fills_the_local_tables()
     {
         await StartBackEnd();
-        await SignIn();
+        var userId = await SignIn();
 
+        var companies = await InScope(async x => await x.GetRequiredService<ICompaniesDownloader>().SyncAllAvailable(userId, default));
+        var warehouses = await InScope(async x => await x.GetRequiredService<IWarehousesDownloader>().SyncAvailableWarehouses(
+            (await x.GetRequiredService<IUsersRepository>().GetById(userId, default)).GetAvailableCompanies().Single(), default));
         var units = await InScope(async x => await x.GetRequiredService<IReferencesDownloader>().SyncUnits(default));
         var banks = await InScope(async x => await x.GetRequiredService<IReferencesDownloader>().SyncBanks(default));
 
-        Assert.True(units.IsSuccess && banks.IsSuccess);
+        Assert.True(companies.IsSuccess && warehouses.IsSuccess && units.IsSuccess && banks.IsSuccess);
+        Assert.Equal("Склад на Абая", (await InScope(x => x.GetRequiredService<IWarehousesRepository>().GetByCompany(new CompanyId(Guid.Parse("1a2b3c4d-0000-4000-8000-000000000001")), default))).Single().Name.Ru);
         Assert.Equal(["кг", "шт"], (await InScope(x => x.GetRequiredService<IUnitsRepository>().GetAll(default))).Select(x => x.Name.Ru).Order());
         Assert.Equal(2, (await InScope(x => x.GetRequiredService<IBanksRepository>().GetAll(default))).Length);
     }

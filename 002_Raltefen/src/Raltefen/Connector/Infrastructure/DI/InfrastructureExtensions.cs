@@ -87,6 +87,8 @@ public static class InfrastructureExtensions
     private static IServiceCollection AddDownloaders(this IServiceCollection services)
     {
         services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
+        services.AddScoped<ICompaniesDownloader, CompaniesDownloader>();
+        services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
 
         return services;
     }
