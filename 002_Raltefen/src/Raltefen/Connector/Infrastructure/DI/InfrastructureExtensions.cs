@@ -77,6 +77,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+        services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
 
         return services;
     }
