@@ -58,6 +58,7 @@ public static class InfrastructureExtensions
             .AddHttpMessageHandler<RemoteAuthTokenHandler>();
 
         services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
+        services.AddScoped<IModulesUpdatesSource, ModulesUpdatesSource>();
 
         return services;
     }
