@@ -7,7 +7,8 @@ using Raltefen.Connector.UseCases.PosTerminals.CloseShift;
 using Raltefen.Connector.UseCases.PosTerminals.Create;
 using Raltefen.Connector.UseCases.PosTerminals.Delete;
 using Raltefen.Connector.UseCases.PosTerminals.Payment;
-using Raltefen.Connector.UseCases.PosTerminals.Queries;
+using Raltefen.Connector.UseCases.PosTerminals.GetAll;
+using Raltefen.Connector.UseCases.PosTerminals.GetById;
 using Raltefen.Connector.UseCases.PosTerminals.Refund;
 using Raltefen.Connector.UseCases.PosTerminals.UpdateSettings;
 using CSharpFunctionalExtensions;
@@ -46,7 +47,7 @@ public class PosTerminalController : RaltefenControllerBase
     [Produces(typeof(PosTerminalDto))]
     public async Task<IActionResult> GetPosTerminal(Guid id, CancellationToken ct)
     {
-        var posTerminal = await _mediator.Send(new PosTerminalQuery(id), ct);
+        var posTerminal = await _mediator.Send(new GetPosTerminalQuery(id), ct);
 
         return HandleResult(posTerminal.Map(x => _mapper.Map<PosTerminalDto>(x)));
     }
@@ -59,7 +60,7 @@ public class PosTerminalController : RaltefenControllerBase
 
         // Wlan settings are passed on only for a Lan connection; for any other type they are
         // dropped even if the request sends them, and a Lan request without them passes null.
-        if (request.ConnectionType == (int)ConnectionType.Lan && request.Wlan != null)
+        if (request.ConnectionType == (int)ConnectionType.WLAN && request.Wlan != null)
         {
             wlanSettings = new CreatePosTerminalCommand.WlanDto(
                 request.Wlan.IpAddress,
@@ -87,7 +88,7 @@ public class PosTerminalController : RaltefenControllerBase
         UpdatePosTerminalSettingsCommand.WlanDto? wlanSettings = default;
 
         // Same rule as on create: Wlan settings count only with a Lan connection.
-        if (request.ConnectionType == (int)ConnectionType.Lan && request.Wlan != null)
+        if (request.ConnectionType == (int)ConnectionType.WLAN && request.Wlan != null)
         {
             wlanSettings = new UpdatePosTerminalSettingsCommand.WlanDto(
                 request.Wlan.IpAddress,

@@ -30,7 +30,7 @@ public class PosTerminalMapping : Profile
                 })
             )
             .ForMember(d => d.Wlan, m => m.MapFrom((s, _) =>
-                s.ConnectionType == ConnectionType.IP
+                s.ConnectionType == ConnectionType.WLAN
                     ? s.SpecificSettings switch
                     {
                         HalykPosSettings halyk => new PosTerminalDto.WlanDto(halyk.Host, halyk.Port, false,

@@ -11,7 +11,6 @@ using Raltefen.Connector.UseCases.Printers.GetDefault;
 using Raltefen.Connector.UseCases.Printers.GetInstalledInSystem;
 using Raltefen.Connector.UseCases.Printers.OpenCashDrawer;
 using Raltefen.Connector.UseCases.Printers._SharedDto;
-using Raltefen.Connector.UseCases.Printers.Print;
 using Raltefen.Connector.UseCases.Printers.PrintOnDefault;
 using Raltefen.Connector.UseCases.Printers.SetDefault;
 using Raltefen.Connector.UseCases.Printers.TryPrintWithSettings;
@@ -91,12 +90,12 @@ namespace Raltefen.Connector.Tray.Printers
             // before anything is sent or committed.
             CreatePrinterCommand? command = request.PrinterType switch
             {
-                PrinterType.Windows => new CreatePrinterCommand(request.Name, request.PrinterType, request.QrSize)
+                PrinterType.WindowsPrinter => new CreatePrinterCommand(request.Name, request.PrinterType, request.QrSize)
                 {
                     WindowsPrinter = _mapper.Map<Domain.ValueObjects.WindowsPrinterSettings>(request.WindowsPrinter)
                 },
 
-                PrinterType.UsbEscPos => new CreatePrinterCommand(request.Name, request.PrinterType, request.QrSize)
+                PrinterType.UsbEscPosPrinter => new CreatePrinterCommand(request.Name, request.PrinterType, request.QrSize)
                 {
                     UsbEscPosPrinter = _mapper.Map<Domain.ValueObjects.UsbEscPosPrinterSettings>(request.UsbEscPosPrinter)
                 },
@@ -123,11 +122,11 @@ namespace Raltefen.Connector.Tray.Printers
             // with no commit.
             UpdatePrinterCommand? command = request.PrinterType switch
             {
-                PrinterType.Windows => new UpdatePrinterCommand(id, request.Name, request.PrinterType, request.QrSize)
+                PrinterType.WindowsPrinter => new UpdatePrinterCommand(id, request.Name, request.PrinterType, request.QrSize)
                 {
                     WindowsPrinter = _mapper.Map<Domain.ValueObjects.WindowsPrinterSettings>(request.WindowsPrinter)
                 },
-                PrinterType.UsbEscPos => new UpdatePrinterCommand(id, request.Name, request.PrinterType, request.QrSize)
+                PrinterType.UsbEscPosPrinter => new UpdatePrinterCommand(id, request.Name, request.PrinterType, request.QrSize)
                 {
                     UsbEscPosPrinter = _mapper.Map<Domain.ValueObjects.UsbEscPosPrinterSettings>(request.UsbEscPosPrinter)
                 },

@@ -1,7 +1,5 @@
 using System;
 using Raltefen.Connector.Domain.Enums;
-using UsbEscPosPrinterDto = Raltefen.Connector.Tray.Printers.Contracts.Usb.EscPosPrinterDto;
-using WindowsPrinterDto = Raltefen.Connector.Tray.Printers.Contracts.Windows.PrinterDto;
 
 namespace Raltefen.Connector.Tray.Printers.Contracts
 {

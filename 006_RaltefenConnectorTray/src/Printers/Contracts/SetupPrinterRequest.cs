@@ -1,6 +1,4 @@
 using Raltefen.Connector.Domain.Enums;
-using UsbEscPosPrinterDto = Raltefen.Connector.Tray.Printers.Contracts.Usb.EscPosPrinterDto;
-using WindowsPrinterDto = Raltefen.Connector.Tray.Printers.Contracts.Windows.PrinterDto;
 
 namespace Raltefen.Connector.Tray.Printers.Contracts
 {
