@@ -78,7 +78,7 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
             // or the measurement below throw InvalidPrinterException.
             WaitForValidPrinterSettings(printingDocument.PrinterSettings);
 
-            using var g = printingDocument.PrinterSettings.CreateMeasurementGraphics();
+            using var g = CreateMeasurementGraphics(pageSettings);
             g.PageUnit = GraphicsUnit.Millimeter; // so we can calculate the correct size
 
             resolution = GetPrinterResolution(pageSettings);
@@ -152,6 +152,25 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
     /// Guarantees both axes are positive. It uses 203 dpi when neither axis is reported and copies
     /// the known axis when only one is.
     /// </summary>
+    /// <summary>
+    /// Off Windows (libgdiplus) CreateMeasurementGraphics is not implemented; a bitmap at the
+    /// printer's resolution then measures in its place.
+    /// </summary>
+    private Graphics CreateMeasurementGraphics(PageSettings pageSettings)
+    {
+        try
+        {
+            return pageSettings.PrinterSettings.CreateMeasurementGraphics();
+        }
+        catch (NotImplementedException)
+        {
+            var printerResolution = GetPrinterResolution(pageSettings);
+            var bitmap = new Bitmap(1, 1);
+            bitmap.SetResolution(printerResolution.X, printerResolution.Y);
+            return Graphics.FromImage(bitmap);
+        }
+    }
+
     private PrinterResolution GetPrinterResolution(PageSettings pageSettings)
     {
         WaitForValidPrinterSettings(pageSettings.PrinterSettings);
