@@ -1,0 +1,181 @@
+using System.Text;
+using System.Text.Json;
+using MediatR;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Data.Sqlite;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using Microsoft.Extensions.Logging;
+using Raltefen.Connector.Domain.Enums;
+using Raltefen.Connector.Domain.Services;
+using Raltefen.Connector.Infrastructure.DI;
+using Raltefen.Connector.LabelPrinters.Abstractions;
+using Raltefen.Connector.Tests.PosTerminals;
+using Raltefen.Connector.Tests.UseCases;
+using Raltefen.Connector.Tray.LabelPrinters;
+using Raltefen.Connector.Tray.LabelPrinters.Contracts;
+using Raltefen.Connector.Tray.PosTerminals;
+using Raltefen.Connector.Tray.PosTerminals.Contracts;
+using Raltefen.Connector.Tray.Printers;
+using Raltefen.Connector.Tray.Printers.Contracts;
+using Raltefen.Connector.UseCases;
+using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.Devices;
+
+namespace Raltefen.Connector.Tests.DeviceJobs;
+
+/// <summary>
+/// The device controllers' jobs as the program joins them: controller, AutoMapper profile, mediator
+/// pipeline and handler (AddUseCases), database and device hosts (AddInfrastructure) on a
+/// temporary SQLite file, and the spooler or terminal stand-ins.
+/// </summary>
+public sealed class DeviceJobsTests : IAsyncLifetime
+{
+    private readonly string _folder = Path.Combine(Path.GetTempPath(), "connector-jobs-" + Guid.NewGuid().ToString("N"));
+    private readonly List<string> _log = new();
+    private ServiceProvider _services = null!;
+    private AsyncServiceScope _scope;
+
+    public async Task InitializeAsync()
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        var configuration = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string?>
+            {
+                ["ConnectionStrings:" + DataAccessExtensions.ConnectionStringName] = $"Data Source={Path.Combine(_folder, "connector.db")}",
+                ["RemoteService:BaseAddress"] = "http://127.0.0.1:9/"
+            })
+            .Build();
+
+        var services = new ServiceCollection()
+            .AddSingleton<IConfiguration>(configuration)
+            .AddLogging()
+            .AddUseCases(new CrossApplicationConfigurator())
+            .AddInfrastructure(new CrossApplicationConfigurator())
+            .AddAutoMapper(x =>
+            {
+                x.AddProfile<PrintersMapping>();
+                x.AddProfile<LabelPrintersMapping>();
+                x.AddProfile<PosTerminalMapping>();
+            });
+        // What the tray serves: nobody is signed in (the device endpoints are anonymous).
+        services.TryAddSingleton(Fake.Of<IEmployeeContext>(_log, ("get_IsAuthorized", _ => false)));
+        services.TryAddSingleton(Fake.Of<ITracingService>(_log));
+        services.TryAddSingleton(Fake.Of<IDomainEventsProvider>(_log, ("Pop", _ => null)));
+        services.TryAddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
+        services.TryAddSingleton(Fake.Of<ILocalizationService>(_log));
+        _services = services.BuildServiceProvider();
+        await _services.ExecuteInfrastructureMigrationsAsync();
+        _scope = _services.CreateAsyncScope();
+    }
+
+    public async Task DisposeAsync()
+    {
+        await _scope.DisposeAsync();
+        await _services.DisposeAsync();
+        SqliteConnection.ClearAllPools();
+        Directory.Delete(_folder, true);
+    }
+
+    private T Get<T>() where T : notnull => _scope.ServiceProvider.GetRequiredService<T>();
+
+    private static byte[] SpoolBytes(string printer, DateTime since, Func<byte[], bool> complete)
+    {
+        var folder = Path.Combine(Environment.GetEnvironmentVariable("WINSPOOL_SPOOL_DIR") is { Length: > 0 } root ? root : "/tmp/winspool", printer);
+        var bytes = Array.Empty<byte>();
+        for (var wait = 0; wait < 30 && !complete(bytes); wait++, Thread.Sleep(100))
+            bytes = Directory.Exists(folder)
+                ? Directory.GetFiles(folder, "*.prn").Where(f => File.GetLastWriteTimeUtc(f) >= since).Order().SelectMany(File.ReadAllBytes).ToArray()
+                : bytes;
+        return bytes;
+    }
+
+    [Fact]
+    public async Task A_saved_escpos_printer_prints_the_receipt_lines_and_the_cut_into_the_spool()
+    {
+        var controller = new PrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>(), Get<ILogger<PrintersController>>());
+        var name = $"Receipt-{Guid.NewGuid():N}";
+        var since = DateTime.UtcNow.AddSeconds(-1);
+
+        var created = await controller.CreatePrinter(new SetupPrinterRequest
+        {
+            Name = name, PrinterType = PrinterType.UsbEscPosPrinter, QrSize = QRSize.Medium,
+            UsbEscPosPrinter = new UsbEscPosPrinterDto(32, 17, 866, 3, true)
+        }, Get<IUnitOfWorkService>(), CancellationToken.None);
+        var printed = await controller.Print(new PrintRequest
+        {
+            Lines = [new PrintLineDto(2, PrintContentType.Text, TextStyleType.Regular, "Итого"), new PrintLineDto(1, PrintContentType.Text, TextStyleType.Bold, "Чек")]
+        }, CancellationToken.None);
+        await Get<IDeviceHost<IPrinterDevice, PrinterDescriptor>>().Invalidate(CancellationToken.None);
+
+        Assert.IsNotType<BadRequestObjectResult>(created);
+        Assert.IsNotType<BadRequestObjectResult>(printed);
+        var cut = new byte[] { 0x1D, 0x56, 0x41, 3 };
+        var bytes = SpoolBytes(name, since, b => b.AsSpan().EndsWith(cut));
+        var text = Encoding.GetEncoding(866).GetString(bytes);
+        Assert.True(text.IndexOf("Чек", StringComparison.Ordinal) < text.IndexOf("Итого", StringComparison.Ordinal));
+        Assert.Equal(new byte[] { 0x88, 0xE2, 0xAE, 0xA3, 0xAE, 0x0A, 0x1D, 0x56, 0x41, 3 }, bytes[^10..]);
+    }
+
+    [Fact]
+    public async Task Labels_sent_as_tspl_land_in_the_spool_with_a_page_per_label_and_an_unknown_printer_is_refused()
+    {
+        var controller = new LabelPrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>());
+        var since = DateTime.UtcNow.AddSeconds(-1);
+        LabelDto Label(string text) => new()
+        {
+            Rows =
+            [
+                new LabelRowDto { HeightInPercent = 40, Cells = [new LabelCellDto { Type = CellViewType.Text, WidthInPercent = 100, Value = text, FontSize = 10 }] },
+                new LabelRowDto { HeightInPercent = 60, Cells = [new LabelCellDto { Type = CellViewType.BarCode, WidthInPercent = 100, Value = "4006381333931", Borders = CellBorders.All }] }
+            ]
+        };
+        PrintLabelsRequest Request(string printer) => new()
+        {
+            PrinterName = printer, Paper = new PrintLabelsRequest.LabelPaperDto(58, 40, 2),
+            Labels = [Label("Milk 3.2%"), Label("Bread")], Copies = 1, Protocol = (int)LabelOutput.Tspl
+        };
+
+        // .ci/run starts cupsd and adds the cups-pdf queue "PDF" with lpadmin.
+        var printed = await controller.Print(Request("PDF"), CancellationToken.None);
+        var refused = await controller.Print(Request("No such printer"), CancellationToken.None);
+
+        Assert.IsType<NoContentResult>(printed);
+        string[] Commands(byte[] job) => Encoding.Latin1.GetString(job).Split('\n');
+        var commands = Commands(SpoolBytes("PDF", since, b => Commands(b).Count(c => c.StartsWith("PRINT")) >= 2));
+        int Count(string command) => commands.Count(c => c.StartsWith(command));
+        // Each label: its text, its barcode and the barcode cell's border, each as a bitmap.
+        Assert.Equal((2, 2, 2, 6, 2), (Count("SIZE 58 mm,40 mm"), Count("GAP 2 mm,2 mm"), Count("CLS"), Count("BITMAP"), Count("PRINT 1")));
+        Assert.IsType<BadRequestObjectResult>(refused);
+    }
+
+    [Fact]
+    public async Task A_forte_terminal_saved_then_paid_and_refunded_gives_the_terminal_transactions()
+    {
+        using var terminal = new TerminalListener(r =>
+        {
+            var root = JsonDocument.Parse(r.Body).RootElement;
+            return root.GetProperty("task").GetString() switch
+            {
+                "purchase" => (200, """{"data":{"result":0,"transId":"F7"}}"""),
+                "refund" => (200, """{"data":{"result":0,"transId":"F8"}}"""),
+                _ => (200, """{"data":{"result":0}}""")
+            };
+        });
+        var controller = new PosTerminalController(Get<IMediator>(), Get<AutoMapper.IMapper>());
+
+        var created = await controller.CreatePosTerminal(new CreatePosTerminalRequest
+        {
+            Name = "Forte", PosType = (int)PaymentSystem.Forte, ConnectionType = (int)ConnectionType.WLAN, Timeout = 30,
+            Wlan = new CreatePosTerminalRequest.WlanDto("127.0.0.1", terminal.Port, false, false)
+        }, CancellationToken.None);
+        var all = (PosTerminalDto[])((JsonResult)await controller.GetAll(CancellationToken.None)).Value!;
+        var payment = (PosTransactionDto)((JsonResult)await controller.Payment(all[0].Id, new PosTerminalPaymentRequest { Amount = 99.9m }, CancellationToken.None)).Value!;
+        var refund = (PosTransactionDto)((JsonResult)await controller.Refund(all[0].Id, new PosTerminalRefundRequest { RefundTransaction = payment.Result, Amount = 99.9m }, CancellationToken.None)).Value!;
+
+        Assert.IsNotType<BadRequestObjectResult>(created);
+        Assert.Equal(("Forte", terminal.Port, "F7", "F8"), (all.Single().Name, all[0].Wlan.Port, payment.RRN, refund.RRN));
+        Assert.Contains(terminal.Requests, r => r.Body.Contains("\"purchase\"") && r.Body.Contains("99.9"));
+    }
+}
