@@ -119,6 +119,28 @@ public sealed class DeviceJobsTests : IAsyncLifetime
     }
 
     [Fact]
+    public async Task A_windows_printer_tried_with_unsaved_settings_prints_a_pdf_through_the_cups_queue()
+    {
+        // .ci/run starts cupsd and adds the cups-pdf queue "PDF"; cups-pdf writes root's jobs to ~/PDF.
+        var output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+        var before = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf") : [];
+        var controller = new PrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>(), Get<ILogger<PrintersController>>());
+
+        var printed = await controller.TryPrint(new TryPrintWithSettingsRequest
+        {
+            Lines = [new PrintLineDto(1, PrintContentType.Text, TextStyleType.Regular, "Receipt 42")],
+            Settings = new SetupPrinterRequest { Name = "PDF", PrinterType = PrinterType.WindowsPrinter, QrSize = QRSize.Medium, WindowsPrinter = new WindowsPrinterDto(32, null) }
+        }, CancellationToken.None);
+
+        Assert.IsNotType<BadRequestObjectResult>(printed);
+        string[] created = [];
+        for (var wait = 0; wait < 100 && created.Length == 0; wait++, Thread.Sleep(100))
+            created = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf").Except(before).Where(f => new FileInfo(f).Length > 0).ToArray() : [];
+        using var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", [Assert.Single(created), "-"]) { RedirectStandardOutput = true })!;
+        Assert.Contains("Receipt 42", pdftotext.StandardOutput.ReadToEnd());
+    }
+
+    [Fact]
     public async Task Labels_sent_as_tspl_land_in_the_spool_with_a_page_per_label_and_an_unknown_printer_is_refused()
     {
         var controller = new LabelPrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>());

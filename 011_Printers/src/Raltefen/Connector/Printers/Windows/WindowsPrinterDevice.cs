@@ -149,12 +149,10 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
     }
 
     /// <summary>
-    /// Guarantees both axes are positive. It uses 203 dpi when neither axis is reported and copies
-    /// the known axis when only one is.
-    /// </summary>
-    /// <summary>
-    /// Off Windows (libgdiplus) CreateMeasurementGraphics is not implemented; a bitmap at the
-    /// printer's resolution then measures in its place.
+    /// Off Windows (libgdiplus) CreateMeasurementGraphics is not implemented and the printable area
+    /// is empty; a bitmap as wide as the paper then measures in its place. libgdiplus measures in
+    /// 96 dpi pixels whatever the page unit, so the bitmap is the paper's width at 96 dpi (only the
+    /// width is measured, so it is one pixel high).
     /// </summary>
     private Graphics CreateMeasurementGraphics(PageSettings pageSettings)
     {
@@ -164,13 +162,14 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         }
         catch (NotImplementedException)
         {
-            var printerResolution = GetPrinterResolution(pageSettings);
-            var bitmap = new Bitmap(1, 1);
-            bitmap.SetResolution(printerResolution.X, printerResolution.Y);
-            return Graphics.FromImage(bitmap);
+            return Graphics.FromImage(new Bitmap(Math.Max(1, pageSettings.PaperSize.Width * 96 / 100), 1));
         }
     }
 
+    /// <summary>
+    /// Guarantees both axes are positive. It uses 203 dpi when neither axis is reported and copies
+    /// the known axis when only one is.
+    /// </summary>
     private PrinterResolution GetPrinterResolution(PageSettings pageSettings)
     {
         WaitForValidPrinterSettings(pageSettings.PrinterSettings);
