@@ -1,7 +1,14 @@
+using Raltefen.Connector.Infrastructure.Services;
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
 using Raltefen.Connector.Infrastructure.Services.Devices;
+using Raltefen.Connector.Infrastructure.Services.Downloaders;
+using Raltefen.Connector.Infrastructure.Services.OfflineSupport;
+using Raltefen.Connector.Infrastructure.Services.OfflineSync;
 using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.Downloaders;
+using Raltefen.Connector.UseCases.Services.OfflineSupport;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Refit;
@@ -21,6 +28,13 @@ public static class InfrastructureExtensions
         services.AddSingleton<IMutexService, KeyedMutexService>();
 
         services.AddRemoteService();
+        services.AddOfflineSupport();
+        services.AddDownloaders();
+        services.AddScoped<IDomainEventsProvider, DomainEventsProvider>();
+        services.AddScoped<IDomainEventsDispatcher, DomainEventsDispatcher>();
+        services.AddScoped<IAuditService, AuditService>();
+        services.AddScoped<IRefreshTokensCleanupService, RefreshTokensCleanupService>();
+        services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
 
@@ -28,22 +42,60 @@ public static class InfrastructureExtensions
     }
 
     /// <summary>
-    /// The Refit clients at RemoteService:BaseAddress. The auth API goes out without the stored
+    /// The Refit clients (generated at build; Refit 16 builds no client by reflection without
+    /// Refit.Reflection) at RemoteService:BaseAddress. The auth API goes out without the stored
     /// token (sign-in produces it); the others send it through RemoteAuthTokenHandler.
     /// </summary>
     private static IServiceCollection AddRemoteService(this IServiceCollection services)
     {
         services.AddTransient<RemoteAuthTokenHandler>();
 
-        services.AddRefitClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
-        services.AddRefitClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
+        services.AddRefitGeneratedClient<IRaltefenAuthApi>().ConfigureHttpClient(SetBaseAddress);
+        services.AddRefitGeneratedClient<IRaltefenApi>().ConfigureHttpClient(SetBaseAddress)
             .AddHttpMessageHandler<RemoteAuthTokenHandler>();
-        services.AddRefitClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
+        services.AddRefitGeneratedClient<IRaltefenOfflineEventsApi>().ConfigureHttpClient(SetBaseAddress)
             .AddHttpMessageHandler<RemoteAuthTokenHandler>();
 
         services.AddTransient(typeof(ISafeApi<>), typeof(SafeApi<>));
 
         return services;
+    }
+
+    /// <summary>
+    /// The offline queue and each operation service twice: IOffline&lt;TService&gt; runs the online
+    /// implementation and falls back to the offline one, which queues the operation.
+    /// </summary>
+    private static IServiceCollection AddOfflineSupport(this IServiceCollection services)
+    {
+        services.AddScoped<OfflineExecutionContext>();
+        services.AddScoped<IOfflineExecutionContext>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineExecutionContextAccessor>(x => x.GetRequiredService<OfflineExecutionContext>());
+        services.AddScoped<IOfflineQueueRepository, OfflineQueueRepository>();
+        services.AddScoped<ISyncQueueService, SyncQueueService>();
+        services.AddScoped(typeof(IOffline<>), typeof(Offline<>));
+
+        services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
+        services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
+        services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+
+        return services;
+    }
+
+    /// <summary>
+    /// The jobs that copy the back end's data into the local tables.
+    /// </summary>
+    private static IServiceCollection AddDownloaders(this IServiceCollection services)
+    {
+        services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
+
+        return services;
+    }
+
+    private static void AddOperations<TService, TOnline, TOffline>(this IServiceCollection services)
+        where TService : class where TOnline : class, TService where TOffline : class, TService
+    {
+        services.AddKeyedScoped<TService, TOnline>(OfflineMode.Online);
+        services.AddKeyedScoped<TService, TOffline>(OfflineMode.Offline);
     }
 
     private static void SetBaseAddress(IServiceProvider provider, HttpClient client) =>
