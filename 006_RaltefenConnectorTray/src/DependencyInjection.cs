@@ -110,6 +110,9 @@ public static class DependencyInjection
         configurator.AddAutomapperProfile<ShiftMappingProfile>();
         configurator.AddAutomapperProfile<StoreMappingProfile>();
         configurator.AddAutomapperProfile<WarehouseMappingProfile>();
+        configurator.AddAutomapperProfile<Printers.PrintersMapping>();
+        configurator.AddAutomapperProfile<PosTerminals.PosTerminalMapping>();
+        configurator.AddAutomapperProfile<LabelPrinters.LabelPrintersMapping>();
 
         return services;
     }

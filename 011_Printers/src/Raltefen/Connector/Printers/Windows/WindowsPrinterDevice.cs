@@ -78,7 +78,7 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
             // or the measurement below throw InvalidPrinterException.
             WaitForValidPrinterSettings(printingDocument.PrinterSettings);
 
-            using var g = printingDocument.PrinterSettings.CreateMeasurementGraphics();
+            using var g = CreateMeasurementGraphics(pageSettings);
             g.PageUnit = GraphicsUnit.Millimeter; // so we can calculate the correct size
 
             resolution = GetPrinterResolution(pageSettings);
@@ -146,6 +146,24 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
             printerSettings.PaperSources.Count,
             printerSettings.PrinterResolutions.Count,
             printerSettings.MaximumCopies);
+    }
+
+    /// <summary>
+    /// Off Windows (libgdiplus) CreateMeasurementGraphics is not implemented and the printable area
+    /// is empty; a bitmap as wide as the paper then measures in its place. libgdiplus measures in
+    /// 96 dpi pixels whatever the page unit, so the bitmap is the paper's width at 96 dpi (only the
+    /// width is measured, so it is one pixel high).
+    /// </summary>
+    private Graphics CreateMeasurementGraphics(PageSettings pageSettings)
+    {
+        try
+        {
+            return pageSettings.PrinterSettings.CreateMeasurementGraphics();
+        }
+        catch (NotImplementedException)
+        {
+            return Graphics.FromImage(new Bitmap(Math.Max(1, pageSettings.PaperSize.Width * 96 / 100), 1));
+        }
     }
 
     /// <summary>
