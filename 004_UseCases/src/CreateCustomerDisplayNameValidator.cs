@@ -1,6 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using CSharpFunctionalExtensions;
+using FluentValidation;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.UseCases.CustomerDisplays.Create;
@@ -16,6 +17,8 @@ internal class CreateCustomerDisplayNameValidator : ValidationBehavior<CreateCus
     public CreateCustomerDisplayNameValidator(IKnownCustomerDisplaysRepository knownCustomerDisplaysRepository)
     {
         this.knownCustomerDisplaysRepository = knownCustomerDisplaysRepository;
+
+        RuleFor(x => x.Name).NotEmpty();
     }
 
     protected override async Task<Result> ProceedAsync(CreateCustomerDisplayCommand request, CancellationToken cancellationToken)

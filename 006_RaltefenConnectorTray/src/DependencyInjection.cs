@@ -110,6 +110,8 @@ public static class DependencyInjection
         configurator.AddAutomapperProfile<ShiftMappingProfile>();
         configurator.AddAutomapperProfile<StoreMappingProfile>();
         configurator.AddAutomapperProfile<WarehouseMappingProfile>();
+        configurator.AddAutomapperProfile<ScaleMappingProfile>();
+        configurator.AddAutomapperProfile<Raltefen.Connector.Tray.CustomerDisplays.CustomerDisplayMapping>();
 
         return services;
     }

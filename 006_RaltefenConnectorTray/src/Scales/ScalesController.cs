@@ -48,18 +48,18 @@ public class ScalesController : RaltefenControllerBase
     [Produces(typeof(KnownScaleDto[]))]
     public async Task<IActionResult> GetAll(CancellationToken ct)
     {
-        var allResult = await _mediator.Send(new GetAllScalesQuery(), ct);
+        var allResult = await _mediator.Send(new GetScalesQuery(), ct);
 
-        return HandleResult(allResult);
+        return HandleResult(allResult, scales => _mapper.Map<KnownScaleDto[]>(scales));
     }
 
     [HttpGet("{id}")]
     [Produces(typeof(KnownScaleDto))]
     public async Task<IActionResult> GetScale(Guid id, CancellationToken ct)
     {
-        var allResult = await _mediator.Send(new GetScaleByIdQuery(id), ct);
+        var allResult = await _mediator.Send(new GetScaleQuery(id), ct);
 
-        return HandleResult(allResult);
+        return HandleResult(allResult, scale => _mapper.Map<KnownScaleDto>(scale));
     }
 
     [HttpDelete("{id}")]

@@ -12,7 +12,8 @@ public static class DevicesServiceCollectionExtensions
 {
     /// <summary>
     /// Registers the receipt printer host, the installed printers list, the POS terminal adapter
-    /// (with the terminal provider it registers terminals with) and the label print service. The
+    /// (with the terminal provider it registers terminals with), the label print service and the scale
+    /// host with the factory that picks a scale driver by model. The
     /// host and the provider keep devices between requests, so all are singletons.
     /// </summary>
     public static IServiceCollection AddDevices(this IServiceCollection services)
@@ -22,6 +23,7 @@ public static class DevicesServiceCollectionExtensions
         services.AddNetworkPosServices();
         services.AddSingleton<IPosTerminalDeviceAdapter, PosTerminalDeviceAdapter>();
         services.AddSingleton<ILabelPrintService, LabelPrintService>();
+        services.AddSingleton<ScalesFactory>().AddSingleton<IScalesFactory>(x => x.GetRequiredService<ScalesFactory>()).AddSingleton<IDeviceHost<IScaleDevice, ScaleDescriptor>, ScaleDeviceHost>();
         return services;
     }
 }
