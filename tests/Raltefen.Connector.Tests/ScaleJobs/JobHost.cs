@@ -1,0 +1,61 @@
+using System.Text;
+using MediatR;
+using Microsoft.Data.Sqlite;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Raltefen.Connector.Infrastructure.DI;
+using Raltefen.Connector.Tests.UseCases;
+using Raltefen.Connector.UseCases;
+using Raltefen.Connector.UseCases.Services;
+
+namespace Raltefen.Connector.Tests.ScaleJobs;
+
+/// <summary>
+/// The use cases and the infrastructure as the program joins them (AddUseCases +
+/// AddInfrastructure) over a temporary SQLite database, with no employee signed in; each Send runs
+/// in its own scope, as one HTTP request would.
+/// </summary>
+public sealed class JobHost : IAsyncDisposable
+{
+    private readonly string _folder = Directory.CreateTempSubdirectory("connector-jobs").FullName;
+    private readonly List<string> _log = new();
+    private ServiceProvider _services = null!;
+
+    public static async Task<JobHost> Start()
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        var host = new JobHost();
+        var configuration = new ConfigurationBuilder()
+            .AddInMemoryCollection(new Dictionary<string, string?>
+            {
+                ["ConnectionStrings:" + DataAccessExtensions.ConnectionStringName] = $"Data Source={host._folder}/connector.db"
+            })
+            .Build();
+        var configurator = new CrossApplicationConfigurator();
+        host._services = new ServiceCollection()
+            .AddSingleton<IConfiguration>(configuration)
+            .AddLogging()
+            .AddUseCases(configurator)
+            .AddInfrastructure(configurator)
+            .AddSingleton(Fake.Of<IEmployeeContext>(host._log, ("get_IsAuthorized", _ => false)))
+            .AddSingleton(Fake.Of<ITracingService>(host._log))
+            .AddSingleton(Fake.Of<IDomainEventsProvider>(host._log, ("Pop", _ => null)))
+            .AddSingleton(Fake.Of<IDomainEventsDispatcher>(host._log))
+            .BuildServiceProvider();
+        await host._services.ExecuteInfrastructureMigrationsAsync();
+        return host;
+    }
+
+    public async Task<T> Send<T>(IRequest<T> request)
+    {
+        await using var scope = _services.CreateAsyncScope();
+        return await scope.ServiceProvider.GetRequiredService<IMediator>().Send(request);
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        await _services.DisposeAsync();
+        SqliteConnection.ClearAllPools();
+        Directory.Delete(_folder, true);
+    }
+}
