@@ -113,7 +113,7 @@ public class ScaleJobsTests
     }
 
     [Fact]
-    public async Task A_plu_upload_leaves_the_items_in_the_scale_and_a_weighing_only_model_refuses_it()
+    public async Task A_plu_upload_leaves_the_items_in_the_scale_and_models_without_the_capability_refuse_the_job()
     {
         using var peer = new ShtrihPeer();
         await using var host = await JobHost.Start();
@@ -132,6 +132,8 @@ public class ScaleJobsTests
         await host.Send(new UpdateScaleCommand(id, "Весы", ScaleModel.MertechCASM, new EthernetScaleSettings("127.0.0.1", peer.Port)));
         Assert.Equal("Данная модель весов не поддерживает загрузку товаров",
             (await host.Send(new UploadPluToScaleCommand(id, false, ScaleLabelTemplate.None, items))).Error);
+        await host.Send(new UpdateScaleCommand(id, "Весы", ScaleModel.RongtaRLS1000, new EthernetScaleSettings("127.0.0.1", peer.Port)));
+        Assert.Equal("Данная модель весов не поддерживает передачу веса", (await host.Send(new GetWeightQuery(id))).Error);
     }
 
     [Fact]
