@@ -1,9 +1,14 @@
 using System.Diagnostics;
 using System.Text;
+using AutoMapper;
+using MediatR;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.DependencyInjection;
+using Raltefen.Connector.Tray.CustomerDisplays;
+using Raltefen.Connector.Tray.CustomerDisplays.Contracts;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Tests.ScaleJobs;
-using Raltefen.Connector.UseCases.CustomerDisplays.Clear;
 using Raltefen.Connector.UseCases.CustomerDisplays.Create;
 using Raltefen.Connector.UseCases.CustomerDisplays.Delete;
 using Raltefen.Connector.UseCases.CustomerDisplays.GetAll;
@@ -52,14 +57,24 @@ public sealed class DisplayJobsTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task A_created_default_display_shows_text_then_clears_on_the_port()
+    public async Task Through_the_controller_a_created_default_display_shows_text_then_clears_on_the_port()
     {
-        var id = await Create("Касса", $"{_dir}/display");
-        Assert.Equal("Дисплей покупателя по умолчанию не найден", (await _host.Send(new ClearOnCustomerDisplayQuery())).Error);
+        await using var scope = _host.Scope();
+        var mapper = new MapperConfiguration(x => x.AddProfile<CustomerDisplayMapping>()).CreateMapper();
+        var controller = new CustomerDisplayController(scope.ServiceProvider.GetRequiredService<IMediator>(), mapper);
 
-        Assert.True((await _host.Send(new SetDefaultCustomerDisplayCommand(id))).IsSuccess);
-        Assert.True((await _host.Send(new ShowOnCustomerDisplayQuery("Итого 450.00"))).IsSuccess);
-        Assert.True((await _host.Send(new ClearOnCustomerDisplayQuery())).IsSuccess);
+        Assert.IsType<NoContentResult>(await controller.Create(new SetupCustomerDisplayRequest
+        {
+            Name = "Касса", Model = (int)CustomerDisplayModel.Embedded, Type = (int)CustomerDisplayType.UsbCOM,
+            UsbCustomerDisplay = new UsbCustomerDisplayDto($"{_dir}/display")
+        }, default));
+        var display = Assert.IsType<KnownCustomerDisplayDto[]>(Assert.IsType<JsonResult>(await controller.GetAll(default)).Value).Single();
+        Assert.Equal($"{_dir}/display", display.UsbCustomerDisplay.ComPort);
+        Assert.IsType<BadRequestObjectResult>(await controller.Clear(default));
+
+        Assert.IsType<NoContentResult>(await controller.SetDefault(display.Id, default));
+        Assert.IsType<NoContentResult>(await controller.Show("Итого 450.00", default));
+        Assert.IsType<NoContentResult>(await controller.Clear(default));
 
         byte[] expected = [0x0B, .. CodePagesEncodingProvider.Instance.GetEncoding(866)!.GetBytes("Итого 450.00".PadRight(40)), 0x0C];
         Assert.Equal(expected, Read(expected.Length));

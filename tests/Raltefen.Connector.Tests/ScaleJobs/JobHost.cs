@@ -46,6 +46,8 @@ public sealed class JobHost : IAsyncDisposable
         return host;
     }
 
+    public AsyncServiceScope Scope() => _services.CreateAsyncScope();
+
     public async Task<T> Send<T>(IRequest<T> request)
     {
         await using var scope = _services.CreateAsyncScope();

@@ -1,6 +1,15 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using AutoMapper;
+using MediatR;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging.Abstractions;
+using Raltefen.Connector.Tray.Mappings;
+using Raltefen.Connector.Tray.Scales;
+using Raltefen.Connector.Tray.Scales.Contracts;
+using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Services;
 using Raltefen.Connector.Domain.ValueObjects;
@@ -113,27 +122,37 @@ public class ScaleJobsTests
     }
 
     [Fact]
-    public async Task A_plu_upload_leaves_the_items_in_the_scale_and_models_without_the_capability_refuse_the_job()
+    public async Task Through_the_controller_a_scale_is_saved_listed_and_takes_a_plu_upload_that_other_models_refuse()
     {
         using var peer = new ShtrihPeer();
         await using var host = await JobHost.Start();
-        var id = await Save(host, ScaleModel.ShtrihPrint, peer.Port);
-        PriceLookUpRecord[] items =
-        [
-            new(new WeightBarcode("2100017"), 1, 17, "Сыр", 1234.56, 10),
-            new(new WeightBarcode("2100018"), 2, 18, "Колбаса", 990, 5)
-        ];
+        await using var scope = host.Scope();
+        var mapper = new MapperConfiguration(x => x.AddProfile<ScaleMappingProfile>()).CreateMapper();
+        var controller = new ScalesController(scope.ServiceProvider.GetRequiredService<IMediator>(), NullLogger<ScalesController>.Instance, mapper);
+        var uow = scope.ServiceProvider.GetRequiredService<IUnitOfWorkService>();
 
-        var upload = await host.Send(new UploadPluToScaleCommand(id, false, ScaleLabelTemplate.None, items));
+        Assert.IsType<NoContentResult>(await controller.CreateScale(new CreateScaleRequest
+        {
+            Name = "Весы", Model = (int)ScaleModel.ShtrihPrint, Type = (int)ScaleConnectionType.Ethernet,
+            EthernetScale = new("127.0.0.1", peer.Port)
+        }, uow, default));
+        var scale = Assert.IsType<KnownScaleDto[]>(Assert.IsType<JsonResult>(await controller.GetAll(default)).Value).Single();
+        Assert.Equal((true, true, peer.Port), (scale.SupportsWeightTransfer, scale.SupportsLabelPrinting, scale.EthernetScale!.Port));
 
-        Assert.True(upload.IsSuccess, upload.IsFailure ? upload.Error : null);
+        var upload = await controller.UploadPlu(scale.Id, new UploadPluRequest
+        {
+            PluList = [new("2100017", "Сыр", 1234.56, 17), new("2100018", "Колбаса", 990, 18)]
+        }, default);
+
+        Assert.IsType<NoContentResult>(upload);
         Assert.Equal([(17, "Сыр"), (18, "Колбаса")], peer.Plus);
 
-        await host.Send(new UpdateScaleCommand(id, "Весы", ScaleModel.MertechCASM, new EthernetScaleSettings("127.0.0.1", peer.Port)));
+        PriceLookUpRecord[] items = [new(new WeightBarcode("2100017"), 1, 17, "Сыр", 1234.56, 10)];
+        await host.Send(new UpdateScaleCommand(scale.Id, "Весы", ScaleModel.MertechCASM, new EthernetScaleSettings("127.0.0.1", peer.Port)));
         Assert.Equal("Данная модель весов не поддерживает загрузку товаров",
-            (await host.Send(new UploadPluToScaleCommand(id, false, ScaleLabelTemplate.None, items))).Error);
-        await host.Send(new UpdateScaleCommand(id, "Весы", ScaleModel.RongtaRLS1000, new EthernetScaleSettings("127.0.0.1", peer.Port)));
-        Assert.Equal("Данная модель весов не поддерживает передачу веса", (await host.Send(new GetWeightQuery(id))).Error);
+            (await host.Send(new UploadPluToScaleCommand(scale.Id, false, ScaleLabelTemplate.None, items))).Error);
+        await host.Send(new UpdateScaleCommand(scale.Id, "Весы", ScaleModel.RongtaRLS1000, new EthernetScaleSettings("127.0.0.1", peer.Port)));
+        Assert.Equal("Данная модель весов не поддерживает передачу веса", (await host.Send(new GetWeightQuery(scale.Id))).Error);
     }
 
     [Fact]
