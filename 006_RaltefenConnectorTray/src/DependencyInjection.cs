@@ -113,6 +113,8 @@ public static class DependencyInjection
         configurator.AddAutomapperProfile<Printers.PrintersMapping>();
         configurator.AddAutomapperProfile<PosTerminals.PosTerminalMapping>();
         configurator.AddAutomapperProfile<LabelPrinters.LabelPrintersMapping>();
+        configurator.AddAutomapperProfile<ScaleMappingProfile>();
+        configurator.AddAutomapperProfile<Raltefen.Connector.Tray.CustomerDisplays.CustomerDisplayMapping>();
 
         return services;
     }
