@@ -50,7 +50,7 @@ public class AccountController : RaltefenControllerBase
     [ProducesResponseType(typeof(Contracts.Base.ListResult<AccountListItemDto>), 200)]
     public async Task<IActionResult> List([FromBody] Contracts.Base.PagingViewQueryRequest<AccountCriteriaRequest> options, CancellationToken ct)
     {
-        var result = await _mediator.Send(new UseCases.Accounts.GetAccounts.GetAccountsQuery(options), ct);
+        var result = await _mediator.Send(new UseCases.Accounts.GetAll.GetAccountsQuery(_mapper.Map<Domain.Repositories.PagingView.PagingViewQuery<Domain.Repositories.Criteria.AccountCriteria>>(options)), ct);
         return this.HandleResult(result, account => this.MapToListResponse(account));
     }
 
@@ -60,7 +60,7 @@ public class AccountController : RaltefenControllerBase
     {
         // The raw route Guid is passed as is; a missing account comes back through the result
         // rather than as an exception here.
-        var result = await _mediator.Send(new UseCases.Accounts.GetAccountById.GetAccountByIdQuery(accountId), ct);
+        var result = await _mediator.Send(new UseCases.Accounts.GetById.GetAccountQuery(new AccountId(accountId)), ct);
         return this.HandleResult(result, account => this.MapToDto(account));
     }
 
@@ -78,5 +78,15 @@ public class AccountController : RaltefenControllerBase
         // The found account id is returned in the CreatedEntityResponse shape even though nothing
         // is created.
         return this.HandleResult(result, accountId => new Contracts.Base.CreatedEntityResponse<Guid>() { Id = accountId });
+    }
+
+    private Contracts.Base.ListResult<AccountListItemDto> MapToListResponse(Domain.Repositories.PagingView.PagingViewResult<Domain.Entities.Account> page)
+    {
+        return _mapper.Map<Contracts.Base.ListResult<AccountListItemDto>>(page);
+    }
+
+    private AccountDto MapToDto(Domain.Entities.Account account)
+    {
+        return _mapper.Map<AccountDto>(account);
     }
 }

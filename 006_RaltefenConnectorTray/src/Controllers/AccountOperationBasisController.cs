@@ -34,7 +34,7 @@ public class AccountOperationBasisController : RaltefenControllerBase
     {
         // The handler result is turned into an array, so callers always receive a JSON array,
         // which may be empty.
-        var result = await _mediator.Send(new UseCases.AccountOperationBasises.GetAccountOperationBasises.GetAccountOperationBasisesQuery(), ct);
+        var result = await _mediator.Send(new UseCases.AccountOperationBases.GetAccountOperationBasesQuery(), ct);
         return this.HandleResult(result, (aobs) => aobs.Select(this.MapToDto).ToArray());
     } 
 
@@ -46,5 +46,10 @@ public class AccountOperationBasisController : RaltefenControllerBase
         Result result = await _mediator.Send(new SyncAccountOperationBasesCommand(), ct);
 
         return HandleResult(result);
+    }
+
+    private AccountOperationBasisDto MapToDto(Domain.Entities.AccountOperationBasis basis)
+    {
+        return _mapper.Map<AccountOperationBasisDto>(basis);
     }
 }

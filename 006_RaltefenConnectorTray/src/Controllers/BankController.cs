@@ -4,7 +4,6 @@ using MediatR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Raltefen.Connector.Tray.Controllers._Base;
-using Raltefen.Connector.UseCases.Banks.GetBanks;
 using Raltefen.Connector.UseCases.Synchronization.Banks;
 
 namespace Raltefen.Connector.Tray.Controllers;
@@ -29,9 +28,7 @@ public class BankController : RaltefenControllerBase
     [ProducesResponseType(204)]
     public async Task<IActionResult> Sync(CancellationToken ct)
     {
-        // clearStorage: true drops the locally stored banks before the sync refills them. This
-        // differs from the other sync endpoints, which pass no such flag.
-        Result result = await _mediator.Send(new SyncBanksCommand(clearStorage: true), ct);
+        Result result = await _mediator.Send(new SyncBanksCommand(OnlineRequired: true), ct);
 
         return HandleResult(result);
     }

@@ -1,7 +1,6 @@
 using AutoMapper;
 using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.UseCases.Categories.GetAll;
-using Raltefen.Connector.UseCases.Categories.GetById;
 using Raltefen.Connector.Utils;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Categories;

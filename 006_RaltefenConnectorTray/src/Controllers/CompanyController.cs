@@ -1,5 +1,6 @@
 using AutoMapper;
 using Raltefen.Connector.Tray.Controllers._Base;
+using Raltefen.Connector.UseCases.Companies.GetLocalSettings;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Raltefen.Connector.UseCases.Synchronization.CompanySettings;
@@ -42,16 +43,16 @@ namespace Raltefen.Connector.Tray.Controllers
         public async Task<IActionResult> GetSettings([Required] Guid companyId,
             CancellationToken ct)
         {
-            var companySettingsResult = await _mediator.Send(new GetLocalCompanySettingsQuery(companyId), ct);
+            var companySettingsResult = await _mediator.Send(new GetLocalCompanySettingsQuery(new Domain.ValueObjects.Ids.CompanyId(companyId)), ct);
 
             if (companySettingsResult.IsFailure)
                 return HandleResult(companySettingsResult);
 
-            var hasOfflineEvents= await _syncQueueService.HasUnsyncedEventsAsync(CancellationToken.None);
+            var hasOfflineEvents= await _syncQueueService.HasPendingEventsAsync(CancellationToken.None);
 
             var settings = companySettingsResult.Value;
             var response = _mapper.Map<CompanySettingsResponse>(settings);
-            var direction = hasOfflineEvents.Value
+            var direction = hasOfflineEvents
                 ? RequestDirection.Push
                 : RequestDirection.Both;
             response.Direction = direction;

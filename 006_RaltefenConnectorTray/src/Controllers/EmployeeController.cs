@@ -1,7 +1,5 @@
 using AutoMapper;
 using Raltefen.Connector.Tray.Controllers._Base;
-using Raltefen.Connector.UseCases.Employees.Authenticate;
-using Raltefen.Connector.UseCases.Employees.GetAdministratorEmployees;
 using Raltefen.Connector.UseCases.Employees.GetByCompany;
 using Raltefen.Connector.UseCases.Employees.GetById;
 using Raltefen.Connector.UseCases.Services;
@@ -38,11 +36,11 @@ namespace Raltefen.Connector.Tray.Controllers
         }
 
         [HttpPost("all")]
-        [ProducesResponseType(typeof(ListResult<EmployeeListItemDto>), 200)]
+        [ProducesResponseType(typeof(ListResult<UseCases.Employees.GetByCompany.EmployeeListItemDto>), 200)]
         public async Task<IActionResult> List(CancellationToken ct)
         {
             var result = await _mediator.Send(new GetFilteredEmployeeQuery(), ct);
-            return HandleResult(result, data => new ListResult<EmployeeListItemDto> { Count = data.Length, Data = data });
+            return HandleResult(result, data => new ListResult<UseCases.Employees.GetByCompany.EmployeeListItemDto> { Count = data.Length, Data = data });
         }
 
         [HttpPost("sync")]
@@ -57,18 +55,8 @@ namespace Raltefen.Connector.Tray.Controllers
         [ProducesResponseType(typeof(Contracts.Employees.EmployeeDto), 200)]
         public async Task<IActionResult> EmployeeById(Guid employeeId)
         {
-            var result = await _mediator.Send(new GetEmployeeByIdQuery(employeeId));
-            return HandleResult(result, e => new Contracts.Employees.EmployeeDto
-            {
-                Code = e.Code,
-                FirstName = e.FirstName,
-                LastName = e.LastName,
-                Deleted = e.Deleted,
-                PinSetupState = e.PinSetupState,
-                Right = e.Right,
-                State = e.State,
-                UserName = e.UserName
-            });
+            var result = await _mediator.Send(new EmployeeByIdQuery(new Domain.ValueObjects.Ids.EmployeeId(employeeId)));
+            return HandleResult(result, e => _mapper.Map<Contracts.Employees.EmployeeDto>(e));
         }
     }
 }

@@ -1,6 +1,8 @@
 using AutoMapper;
 using Raltefen.Connector.Domain.Repositories.PagingView;
+using Raltefen.Connector.Domain.Repositories.Criteria;
 using Raltefen.Connector.Tray.Controllers._Base;
+using Raltefen.Connector.UseCases.NomenclatureDiscounts.GetFiltered;
 using Raltefen.Connector.UseCases.SyncRemoteData.SyncNomenclatureDiscounts;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.NomenclatureDiscounts;
@@ -46,11 +48,8 @@ public class NomenclatureDiscountController : RaltefenControllerBase
 		if (options == null || options.Criteria == null)
 			return BadRequest(new ApiError(ApiErrorCode.BadRequest, "Invalid request parameters. Criteria is not passed."));
 
-		var query = new ListNomenclatureDiscountsQuery(
-			nomenclatureId: options.Criteria.NomenclatureId,
-			viewOnlyActive: options.Criteria.ViewOnlyActive,
-			forDate: options.Criteria.ForDate,
-			pagingOptions: this._mapper.Map<PagingViewOptions>(options));
+		var query = new GetFilteredNomenclatureDiscountsQuery(
+			this._mapper.Map<PagingViewQuery<NomenclatureDiscountCriteria>>(options));
 
 		var result = await this._mediator.Send(query, ct);
 
@@ -59,13 +58,7 @@ public class NomenclatureDiscountController : RaltefenControllerBase
 
 		var view = result.Value;
 
-		// TotalItemsCount comes from the query result rather than the mapped page, so clients can
-		// page through the full set.
-		var response = new ListResult<NomenclatureDiscountListItemDto>
-		{
-			Items = this._mapper.Map<NomenclatureDiscountListItemDto[]>(view.Items),
-			TotalItemsCount = view.TotalItemsCount
-		};
+		var response = this._mapper.Map<ListResult<NomenclatureDiscountListItemDto>>(view);
 
 		return Ok(response);
 	}

@@ -1,7 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using AutoMapper;
 using Raltefen.Connector.Tray.Controllers._Base;
-using Raltefen.Connector.UseCases.PaymentMethods.ListAll;
+using Raltefen.Connector.Domain.ValueObjects.Ids;
+using Raltefen.Connector.UseCases.PaymentMethods.GetAll;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.PaymentMethods;
 using MediatR;
@@ -29,9 +30,7 @@ public class PaymentMethodController : RaltefenControllerBase
 	[ProducesResponseType(200, Type = typeof(PaymentMethodShortDto[]))]
 	public async Task<IActionResult> GetAll([Required] Guid cashboxId, CancellationToken ct)
 	{
-		// cashboxId is required by the route, but it is not passed to the query, so every cashbox
-		// gets the same list.
-		var result = await this._mediator.Send(new ListAllPaymentMethodsQuery(), ct);
+		var result = await this._mediator.Send(new GetPaymentMethodsQuery(new CashboxId(cashboxId)), ct);
 
 		// The return value of HandleResult is ignored, so a failed result is still mapped and
 		// returned with status 200.

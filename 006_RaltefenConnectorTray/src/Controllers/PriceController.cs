@@ -1,5 +1,6 @@
 using AutoMapper;
 using Raltefen.Connector.Tray.Controllers._Base;
+using Raltefen.Connector.UseCases.Prices.GetAll;
 using Raltefen.Connector.UseCases.Synchronization.Prices;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.NomenclaturePrices;
@@ -36,7 +37,7 @@ public class PriceController : RaltefenControllerBase
 	[ProducesResponseType(200, Type = typeof(PriceListItemDto[]))]
 	public async Task<IActionResult> List(CancellationToken ct)
 	{
-		var result = await this._mediator.Send(new ListAllPricesQuery(), ct);
+		var result = await this._mediator.Send(new GetPricesQuery(), ct);
 
 		// When the query fails, entities holds whatever HandleResult supplied in its place, and
 		// that value becomes the 400 response body.

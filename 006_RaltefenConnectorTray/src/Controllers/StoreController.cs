@@ -7,7 +7,7 @@ using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.Tray.DataContracts.Stores;
-using Raltefen.Connector.UseCases.Extensions;
+using Raltefen.Connector.UseCases.Stores.SyncStatus;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Stores.GetFiltered;
 using Raltefen.Connector.UseCases.Synchronization.Stores;
@@ -45,16 +45,13 @@ namespace Raltefen.Connector.Tray.Controllers
         [ProducesResponseType(typeof(StoreDto[]), StatusCodes.Status200OK)]
         public async Task<IActionResult> List([FromQuery] bool viewArchive, CancellationToken ct)
         {
-            var stores = await _mediator.Send(new GetStoresQuery(viewArchive), ct);
+            var stores = await _mediator.Send(new GetAllStoreQuery(viewArchive), ct);
             if (stores.IsFailure)
             {
                 return UnprocessableResult(stores.Error);
             }
 
-            // Each store is mapped to a per-item result and only successful mappings are returned,
-            // so a store that fails to map is left out of the list instead of failing the request.
-            var storeDtos = _mapper.Map<Result<Store, StoreDto>[]>(stores.Value)
-                .OnlySuccess();
+            var storeDtos = _mapper.Map<StoreDto[]>(stores.Value);
 
             return Ok(storeDtos);
         }
@@ -65,25 +62,14 @@ namespace Raltefen.Connector.Tray.Controllers
         {
             // Unlike the list endpoint, a failed lookup here yields 404 with no error body. No
             // cancellation token is passed to this query.
-            var cashboxResult = await _mediator.Send(new Domain.Queries.Stores.GetById(new StoreId(storeId)));
+            var cashboxResult = await _mediator.Send(new StoreSyncStatusByIdQuery(new StoreId(storeId)));
             if (cashboxResult.IsFailure)
             {
                 return NotFound();
             }
 
             var store = cashboxResult.Value;
-            // Each of the three sync slots may be absent, in which case both its time and state
-            // are null in the response.
-            var lastSyncDto = new StoreStatusDto()
-            {
-                Id = storeId,
-                FisrtSyncTime = store.FirstSyncStatus?.Time,
-                FirstSyncState = store.FirstSyncStatus?.SyncState,
-                SecondSyncTime = store.SecondSyncStatus?.Time,
-                SecondSyncState = store.SecondSyncStatus?.SyncState,
-                ThirdSyncTime = store.ThirdSyncStatus?.Time,
-                ThirdSyncState = store.ThirdSyncStatus?.SyncState,
-            };
+            var lastSyncDto = _mapper.Map<StoreStatusDto>(store);
             return Ok(lastSyncDto);
         }
 

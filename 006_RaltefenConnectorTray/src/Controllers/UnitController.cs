@@ -3,9 +3,8 @@ using System.Threading.Tasks;
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Tray.Controllers._Base;
-using Raltefen.Connector.UseCases.Extensions;
 using Raltefen.Connector.UseCases.Synchronization.Units;
-using Raltefen.Connector.UseCases.Units.GetAll;
+using Raltefen.Connector.UseCases.Units;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Units;
 using MediatR;
@@ -44,9 +43,7 @@ namespace Raltefen.Connector.Tray.Controllers
                 return UnprocessableResult(getResult.Error);
             }
 
-            // Units that fail to map are dropped from the response instead of failing the request.
-            var dtos = _mapper.Map<Result<Domain.Entities.Unit, UnitDto>[]>(getResult.Value)
-                .OnlySuccess();
+            var dtos = _mapper.Map<UnitDto[]>(getResult.Value);
 
             return Ok(dtos);
         }

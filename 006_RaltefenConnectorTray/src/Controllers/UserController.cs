@@ -7,8 +7,7 @@ using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.Tray.Services;
 using Raltefen.Connector.Tray.Services.Base;
-using Raltefen.Connector.UseCases.Companies.GetAll;
-using Raltefen.Connector.UseCases.Extensions;
+using Raltefen.Connector.UseCases.Users.GetAvailableCompanies;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Users.AuthorizeByCode;
 using Raltefen.Connector.UseCases.Users.AuthorizeEmployee;
@@ -46,14 +45,13 @@ namespace Raltefen.Connector.Tray.Controllers
         [Authorize]
         public async Task<IActionResult> AvailableCompanies(bool includeArchived, CancellationToken ct)
         {
-            var existed = await _mediator.Send(new GetCompaniesQuery(includeArchived), ct);
+            var existed = await _mediator.Send(new GetUserAvailableCompaniesQuery(includeArchived), ct);
             if (existed.IsFailure)
             {
                 return UnprocessableResult(existed.Error);
             }
 
-            var dtos = _mapper.Map<Result<Company, CompanyDto>[]>(existed.Value)
-                .OnlySuccess();
+            var dtos = _mapper.Map<CompanyDto[]>(existed.Value);
 
             return Ok(dtos);
         }

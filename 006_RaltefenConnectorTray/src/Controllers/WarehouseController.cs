@@ -4,10 +4,9 @@ using System.Threading.Tasks;
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Tray.Controllers._Base;
-using Raltefen.Connector.UseCases.Extensions;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Synchronization.Warehouses;
-using Raltefen.Connector.UseCases.Warehouses.GetByCompany;
+using Raltefen.Connector.UseCases.Warehouses.GetFiltered;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Units;
 using Raltefen.Contracts.Warehouses;
@@ -43,22 +42,13 @@ namespace Raltefen.Connector.Tray.Controllers
         [ProducesResponseType(typeof(WarehouseDto[]), StatusCodes.Status200OK)]
         public async Task<IActionResult> List([FromQuery] bool viewArchive, CancellationToken ct)
         {
-            var getResult = await _mediator.Send(new GetWarehousesQuery(viewArchive), ct);
+            var getResult = await _mediator.Send(new GetAllWarehouseQuery(viewArchive), ct);
             if (getResult.IsFailure)
             {
                 return UnprocessableResult(getResult.Error);
             }
 
-            // Each item carries an entity plus an Exist flag that AutoMapper does not fill, so the
-            // flag is copied onto the DTO by hand after mapping.
-            var mappedWarehouses = getResult.Value
-                .Select(warehouse =>
-                {
-                    var dto = _mapper.Map<WarehouseDto>(warehouse.Entity);
-                    dto.Exist = warehouse.Exist;
-                    return dto;
-                })
-                .ToArray();
+            var mappedWarehouses = _mapper.Map<WarehouseDto[]>(getResult.Value);
 
             return Ok(mappedWarehouses);
         }

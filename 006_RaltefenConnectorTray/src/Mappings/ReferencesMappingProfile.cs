@@ -1,11 +1,18 @@
 using AutoMapper;
+using Raltefen.Connector.Domain.Entities;
+using Raltefen.Contracts.Units;
 
 namespace Raltefen.Connector.Tray.Mappings;
 
 /// <summary>
-/// Registered by AddPresentation. Its maps come in with the endpoints that use them, which wait for
-/// request and response types other parts still lack (issue 9).
+/// Registered by AddPresentation: the reference lists (units).
 /// </summary>
 public class ReferencesMappingProfile : Profile
 {
+    public ReferencesMappingProfile()
+    {
+        CreateMap<Unit, UnitDto>()
+            .ForMember(d => d.Id, m => m.MapFrom(s => s.Id.Value))
+            .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text));
+    }
 }

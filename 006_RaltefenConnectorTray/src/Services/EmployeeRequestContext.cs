@@ -18,7 +18,7 @@ namespace Raltefen.Connector.Tray.Services;
 /// Контекст запроса, в котором авторизован сотрудник. The claims of the request's token give the
 /// user and employee; SetContext puts an employee in their place for the rest of the request.
 /// </summary>
-internal class HttpAuthContext : IEmployeeContext, IUserContext
+public class HttpAuthContext : IEmployeeContext, IUserContext
 {
     private readonly IHttpContextAccessor _httpContextAccessor;
     private readonly Lazy<EmployeeId> _employeeIdLazy;

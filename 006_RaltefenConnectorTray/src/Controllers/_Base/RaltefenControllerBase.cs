@@ -110,5 +110,30 @@ public abstract class RaltefenControllerBase : ControllerBase
         return BadRequest(new ApiError(ApiErrorCode.BadRequest, result.Error));
     }
 
+    /// <summary>
+    /// Converts the result into an action result, telling whether it succeeded and giving the value out.
+    /// </summary>
+    protected bool HandleResult<T>(Result<T> result, out T value)
+    {
+        value = result.IsSuccess ? result.Value : default;
+        return result.IsSuccess;
+    }
+
+    /// <summary>
+    /// Converts a paged result into an action result, mapping every item to its DTO.
+    /// </summary>
+    protected IActionResult HandleListResult<TEntity, TDto>(Result<Domain.Repositories.PagingView.PagingViewResult<TEntity>> result, AutoMapper.IMapper mapper)
+    {
+        return HandleResult(result, page => mapper.Map<ListResult<TDto>>(page));
+    }
+
+    /// <summary>
+    /// Answers 422 with the error text.
+    /// </summary>
+    protected IActionResult UnprocessableResult(string error)
+    {
+        return UnprocessableEntity(new ApiError(ApiErrorCode.BadRequest, error));
+    }
+
     #endregion
 }

@@ -7,5 +7,6 @@ public enum ResizeMode
 {
     Fit,
     Fill,
-    Crop
+    Crop,
+    Max
 }

@@ -1,0 +1,40 @@
+using CSharpFunctionalExtensions;
+using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Repositories;
+using Raltefen.Connector.UseCases.Abstractions.Commands;
+using Raltefen.Connector.UseCases.Services.Downloaders;
+
+namespace Raltefen.Connector.UseCases.Synchronization.CompanySettings;
+
+/// <summary>
+/// Downloads the settings of the named company; a transient error is reported as success unless
+/// OnlineRequired is set.
+/// </summary>
+internal sealed class SyncCompanySettingsCommandHandler : ICommandHandler<SyncCompanySettingsCommand>
+{
+    private readonly ICompaniesRepository _companies;
+    private readonly ICompaniesDownloader _downloader;
+
+    public SyncCompanySettingsCommandHandler(ICompaniesRepository companies, ICompaniesDownloader downloader)
+    {
+        _companies = companies;
+        _downloader = downloader;
+    }
+
+    public async Task<Result> Handle(SyncCompanySettingsCommand request, CancellationToken cancellationToken)
+    {
+        Company? company = await _companies.GetById(request.CompanyId, cancellationToken);
+        if (company == null)
+        {
+            return Result.Failure("Компания не найдена");
+        }
+
+        var problem = await _downloader.SyncSettings(company, cancellationToken);
+        if (problem.IsSuccess || (!request.OnlineRequired && problem.Error.IsTransient))
+        {
+            return Result.Success();
+        }
+
+        return Result.Failure(problem.Error.Text);
+    }
+}
