@@ -6,7 +6,10 @@ using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.Tray.DataContracts.Cashboxes;
 using Raltefen.Connector.UseCases.Cashboxes.Bind;
 using Raltefen.Connector.UseCases.Cashboxes.ChangeSettings;
-using Raltefen.Connector.UseCases.Cashboxes.GetPaging;
+using Raltefen.Connector.UseCases.Cashboxes.BindStatus;
+using Raltefen.Connector.UseCases.Cashboxes.GetAll;
+using Raltefen.Connector.Domain.Repositories.Criteria;
+using Raltefen.Connector.Domain.Repositories.PagingView;
 using Raltefen.Connector.UseCases.Cashboxes.GetState;
 using Raltefen.Connector.UseCases.Cashboxes.Unbind;
 using Raltefen.Connector.UseCases.Services;
@@ -41,22 +44,17 @@ public class CashboxController : RaltefenControllerBase
     [ProducesResponseType(typeof(ListResult<CashboxListItemDto>),StatusCodes.Status200OK)]
     public async Task<IActionResult> List(PagingViewQueryRequest<CashboxCriteriaRequest> request, CancellationToken ct)
     {
-        // Only the name criterion is used; this query receives no paging values, so the paging
-        // part of the request has no effect here.
-        var query = new GetPagingCashboxQuery(request.Criteria.Name);
+        var query = new GetCashboxesQuery(_mapper.Map<PagingViewQuery<CashboxCriteria>>(request));
         var result = await _mediator.Send(query, ct);
         
         return HandleListResult<Domain.Entities.Cashbox, CashboxListItemDto>(result, _mapper);
     }
     
-    /// <summary>
-    /// Uses the same state query as State and differs only in the DTO it maps to.
-    /// </summary>
     [HttpGet("{cashboxId}/bind-status")]
     [ProducesResponseType(typeof(CashboxBindStatusDto), StatusCodes.Status200OK)]
     public async Task<IActionResult> BindStatus([Required] Guid cashboxId, CancellationToken ct)
     {
-        var command = new GetCashboxStateQuery(new CashboxId(cashboxId));
+        var command = new CashboxBindStatusQuery(new CashboxId(cashboxId));
         var result = await _mediator.Send(command, ct);
         return HandleResult(result, cashbox => _mapper.Map<CashboxBindStatusDto>(cashbox));
     }
@@ -116,9 +114,8 @@ public class CashboxController : RaltefenControllerBase
     public async Task<IActionResult> Sync(CancellationToken ct)
     {
         // The company is read from the signed-in employee's context, not from the request, so a
-        // caller can only sync registers of its own company. Photos are always loaded
-        // automatically on this path.
-        var command = new SyncCashboxesCommand(_employeeContext.CompanyId, isAutoLoadingPhotos: true);
+        // caller can only sync registers of its own company.
+        var command = new SyncCashboxesCommand(_employeeContext.CompanyId, OnlineRequired: true);
         var result = await _mediator.Send(command, ct);
         return HandleResult(result);
     }
