@@ -1,3 +1,4 @@
+using System.Globalization;
 using AutoMapper;
 using MediatR;
 using Microsoft.AspNetCore.Builder;
@@ -19,9 +20,14 @@ using Raltefen.Connector.UseCases.Cashboxes.BindStatus;
 using Raltefen.Connector.UseCases.Cashboxes.GetState;
 using Raltefen.Connector.UseCases.Companies.GetLocalSettings;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Services.OfflineSupport;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
+using Raltefen.Connector.UseCases.Synchronization.Banks;
+using Raltefen.Connector.UseCases.Synchronization.Units;
 using Raltefen.Connector.UseCases.Stores.SyncStatus;
 using Raltefen.Connector.UseCases.Units;
 using Raltefen.Contracts.Companies;
+using Raltefen.Contracts.Units;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
 
 namespace Raltefen.Connector.Tests.ReferenceJobs;
@@ -53,6 +59,7 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
             .Build();
         var configurator = new CrossApplicationConfigurator();
         configurator.AddAutomapperProfile<CompanyMappingProfile>();
+        configurator.AddAutomapperProfile<ReferencesMappingProfile>();
 
         var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(configuration)
@@ -64,6 +71,7 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
             ("get_IsAuthorized", _ => true),
             ("get_EmployeeId", _ => new EmployeeId(Guid.NewGuid())),
             ("get_CompanyId", _ => _companyId)));
+        services.AddSingleton(Fake.Of<IPasswordEncryptor>(_log));
         services.AddSingleton(Fake.Of<ITracingService>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsProvider>(_log, ("Pop", _ => null)));
@@ -116,5 +124,27 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         Assert.Equal("Запрошенная касса не найдена", (await Send(new CashboxBindStatusQuery(cashboxId))).Error);
         Assert.Equal("Торговая точка не найдена", (await Send(new StoreSyncStatusByIdQuery(new StoreId(Guid.NewGuid())))).Error);
         Assert.Equal("Запрошенный счёт не найден", (await Send(new GetAccountQuery(new AccountId(Guid.NewGuid())))).Error);
+    }
+
+    // POST /api/unit/sync and /api/bank/sync download the stand-in's lists with the remote token
+    // of the last sign-in; GET /api/unit then lists them from the local database.
+    [Fact]
+    public async Task Synced_units_are_listed_from_the_local_database()
+    {
+        await using (var scope = _services.CreateAsyncScope())
+        {
+            var signIn = await scope.ServiceProvider.GetRequiredService<IOffline<IAuthenticationService>>()
+                .Execute(x => x.Authenticate(new Phone("77010000001"), "secret-1", default), default);
+            Assert.False(signIn.Value.IsOffline);
+        }
+
+        Assert.True((await Send(new SyncUnitsCommand(OnlineRequired: true))).IsSuccess);
+        Assert.True((await Send(new SyncBanksCommand(OnlineRequired: true))).IsSuccess);
+        // Names go out in the interface language, Russian or Kazakh.
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        var units = _services.GetRequiredService<IMapper>().Map<UnitDto[]>((await Send(new GetUnitsQuery())).Value);
+
+        Assert.Contains(units, x => x.Code == Connector.Domain.Entities.Unit.PieceCode && !x.HasWeight);
+        Assert.Contains(units, x => x.HasWeight);
     }
 }
