@@ -26,6 +26,7 @@ using Raltefen.Connector.UseCases.Synchronization.Banks;
 using Raltefen.Connector.UseCases.Synchronization.Units;
 using Raltefen.Connector.UseCases.Stores.SyncStatus;
 using Raltefen.Connector.UseCases.Units;
+using Raltefen.Connector.UseCases.Users.AuthorizeByCode;
 using Raltefen.Contracts.Companies;
 using Raltefen.Contracts.Units;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
@@ -114,11 +115,14 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
     }
 
     // The cashbox state, bind status, store status and account endpoints refuse an id that names
-    // nothing through their validators or handlers, before any state is read.
+    // nothing through their validators or handlers, before any state is read; sign-in by code
+    // refuses a code no employee of the company has.
     [Fact]
-    public async Task Unknown_cashbox_store_and_account_ids_are_refused()
+    public async Task Unknown_cashbox_store_and_account_ids_and_codes_are_refused()
     {
         var cashboxId = new CashboxId(Guid.NewGuid());
+
+        Assert.Equal("Неверный PIN-код.", (await Send(new AuthorizeEmployeeByCodeCommand("0000"))).Error);
 
         Assert.Equal("Запрошенная касса не найдена", (await Send(new GetCashboxStateQuery(cashboxId))).Error);
         Assert.Equal("Запрошенная касса не найдена", (await Send(new CashboxBindStatusQuery(cashboxId))).Error);
