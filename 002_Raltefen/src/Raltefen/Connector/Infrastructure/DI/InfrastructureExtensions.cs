@@ -1,3 +1,4 @@
+using Raltefen.Connector.Infrastructure.Services;
 using Raltefen.Connector.Infrastructure.Services.CustomerDisplays;
 using Raltefen.Connector.Infrastructure.Services.Devices;
 using Raltefen.Connector.Infrastructure.Services.Downloaders;
@@ -29,6 +30,11 @@ public static class InfrastructureExtensions
         services.AddRemoteService();
         services.AddOfflineSupport();
         services.AddDownloaders();
+        services.AddScoped<IDomainEventsProvider, DomainEventsProvider>();
+        services.AddScoped<IDomainEventsDispatcher, DomainEventsDispatcher>();
+        services.AddScoped<IAuditService, AuditService>();
+        services.AddScoped<IRefreshTokensCleanupService, RefreshTokensCleanupService>();
+        services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
 
@@ -71,6 +77,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+        services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
 
         return services;
     }
@@ -81,6 +88,8 @@ public static class InfrastructureExtensions
     private static IServiceCollection AddDownloaders(this IServiceCollection services)
     {
         services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
+        services.AddScoped<ICompaniesDownloader, CompaniesDownloader>();
+        services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
 
         return services;
     }
