@@ -26,7 +26,9 @@ using Raltefen.Connector.UseCases.Synchronization.Banks;
 using Raltefen.Connector.UseCases.Synchronization.Units;
 using Raltefen.Connector.UseCases.Stores.SyncStatus;
 using Raltefen.Connector.UseCases.Units;
+using Raltefen.Connector.UseCases.Users.Authenticate;
 using Raltefen.Connector.UseCases.Users.AuthorizeByCode;
+using Raltefen.Connector.UseCases.Users.GetAvailableCompanies;
 using Raltefen.Contracts.Companies;
 using Raltefen.Contracts.Units;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
@@ -71,8 +73,9 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         services.AddSingleton(Fake.Of<IEmployeeContext>(_log,
             ("get_IsAuthorized", _ => true),
             ("get_EmployeeId", _ => new EmployeeId(Guid.NewGuid())),
-            ("get_CompanyId", _ => _companyId)));
-        services.AddSingleton(Fake.Of<IPasswordEncryptor>(_log));
+            ("get_CompanyId", _ => _companyId),
+            ("get_Login", _ => new Phone("77010000001"))));
+        services.AddSingleton(Fake.Of<IPasswordEncryptor>(_log, ("Encrypt", x => "hash:" + x[0])));
         services.AddSingleton(Fake.Of<ITracingService>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsProvider>(_log, ("Pop", _ => null)));
@@ -150,5 +153,20 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
 
         Assert.Contains(units, x => x.Code == Connector.Domain.Entities.Unit.PieceCode && !x.HasWeight);
         Assert.Contains(units, x => x.HasWeight);
+    }
+
+    // GET /api/user/companies downloads the signed-in user's companies from the stand-in into the
+    // local database and lists them.
+    [Fact]
+    public async Task The_signed_in_user_gets_the_companies_of_the_back_end()
+    {
+        Assert.True((await Send(new AuthenticateUserCommand(new Phone("77010000001"), "secret-1"))).IsSuccess);
+
+        var companies = await Send(new GetUserAvailableCompaniesQuery(ViewArchive: false));
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        var dtos = _services.GetRequiredService<IMapper>().Map<CompanyDto[]>(companies.Value);
+
+        Assert.NotEmpty(dtos);
+        Assert.All(dtos, x => Assert.False(string.IsNullOrEmpty(x.Name)));
     }
 }
