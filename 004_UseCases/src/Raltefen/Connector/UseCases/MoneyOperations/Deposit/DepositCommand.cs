@@ -20,12 +20,12 @@ public record DepositCommand(
 {
     /// <summary>
     /// Either permission is enough, because the type is Any. An employee with only
-    /// CreateAccountingMovements still passes.
+    /// AccountOperations still passes.
     /// </summary>
     public EmployeePermissions Required =>
         EmployeePermissionFactory.Require(
             PermissionRequireType.Any,
             new[] {
-                Domain.Enums.PermissionCode.FullAccountingAccess,
-                Domain.Enums.PermissionCode.CreateAccountingMovements});
+                Domain.Enums.PermissionCode.DepositCash,
+                Domain.Enums.PermissionCode.AccountOperations});
 }

@@ -55,9 +55,9 @@ internal class DepositCommandHandler : ICommandHandler<DepositCommand, DocumentI
 
         var operationDocument = new MoneyOperationDocument(
             employee: employee,
-            operationBasis: basis,
+            basis: basis,
             operationDate: command.OperationDate,
-            documentNumber: documentNumber,
+            number: documentNumber,
             type: AccountOperationType.Deposit,
             account: account,
             sum: command.Sum,

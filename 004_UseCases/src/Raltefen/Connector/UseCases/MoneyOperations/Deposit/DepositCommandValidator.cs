@@ -48,9 +48,9 @@ internal class DepositCommandValidator : AbstractQueryValidator<DepositCommand, 
         if (basis == null)
             return Result.Failure("Не найдено указанное основание для операции по счёту");
 
-        // Only bases of the "other money" kind are accepted for a deposit. Any other kind is
+        // Only bases of the custom kind are accepted for a deposit. Any other kind is
         // rejected even if the basis exists.
-        if (basis.BasisType != Domain.Enums.AccountOperationBasisType.OtherMoney)
+        if (basis.BasisType != Domain.Enums.AccountOperationBasisType.Custom)
             return Result.Failure("Операция по счёту не может быть выполнена с данным типом основания");
 
         // The base rules are run only after all of the lookups above pass.

@@ -20,11 +20,11 @@ namespace Raltefen.Connector.UseCases.MoneyOperations.Withdraw
         string Comment) : IIdempotentCommand<DocumentId>, IPermissionRequirement, IAuthorizableQuery, IAuthorizedRequest, IRequireLicenses
     {
         /// <summary>
-        /// Any means holding either the money-operation or the finance permission is enough; both
+        /// Any means holding either the cash-withdrawal or the account-operations permission is enough; both
         /// are not required.
         /// </summary>
         public EmployeePermissions Required => EmployeePermissionFactory.Require(
            PermissionRequireType.Any,
-           new[] { PermissionCode.MoneyOperation, PermissionCode.Finance });
+           new[] { PermissionCode.WithdrawCash, PermissionCode.AccountOperations });
     }
 }

@@ -60,7 +60,7 @@ internal class
             return Result.Failure("Не найдено указанное основание для операции по счёту");
 
         // A basis of any other type is refused, even if it exists.
-        if (operationBasis.BasisType != Domain.Enums.AccountOperationBasisType.AccountWithdrawal)
+        if (operationBasis.BasisType != Domain.Enums.AccountOperationBasisType.Custom)
             return Result.Failure(
                 "Операция по счёту не может быть выполнена с данным типом основания");
 

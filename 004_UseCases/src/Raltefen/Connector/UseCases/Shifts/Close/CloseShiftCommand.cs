@@ -4,6 +4,7 @@ using Raltefen.Connector.UseCases.Abstractions.Commands;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.UseCases.Abstractions.Permissions;
 using Microsoft.Extensions.DependencyInjection;
+using Raltefen.Connector.UseCases.Shifts.CloseShift;
 
 #pragma warning disable CS8618
 namespace Raltefen.Connector.UseCases.Shifts.Close
@@ -13,16 +14,16 @@ namespace Raltefen.Connector.UseCases.Shifts.Close
 	(
 		CashboxId CashboxId,
 		ClientDateTime Date,
-		PositiveMoney AccountActualBalance
-	) : ICommand, ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
+		PositiveMoney AccountActualBalance,
+		bool CloseFiscalShift
+	) : ICommand<CloseShiftResult>, ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
 	{
 		/// <summary>
 		/// Matches OpenShiftCommand, so whoever may open a shift may also close it.
 		/// </summary>
 		public EmployeePermissions Required => EmployeePermissionFactory.Require(
 			PermissionRequireType.Any, 
-			PermissionCode.AvansTips, 
-			PermissionCode.Casiere);
+			PermissionCode.OpenCashRegister);
 
 		/// <summary>
 		/// Explicit because two implemented interfaces both declare a Required member.

@@ -9,9 +9,9 @@ public record CloseFiscalShiftCommand(CashboxId CashboxId) : IIdempotentCommand<
     ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
 {
     /// <summary>
-    /// RequireAll means the caller must hold both codes; holding just one of them is not enough.
+    /// RequireAll means the caller must hold every listed code.
     /// </summary>
-    public EmployeePermissions Required => EmployeePermissionFactory.RequireAll(new[] { PermissionCode.OpenClosingShift, PermissionCode.CloseFiscalShift });
+    public EmployeePermissions Required => EmployeePermissionFactory.RequireAll(new[] { PermissionCode.OpenCashRegister });
 
     /// <summary>
     /// Explicit implementation, so this Required is separate from the permission Required above and

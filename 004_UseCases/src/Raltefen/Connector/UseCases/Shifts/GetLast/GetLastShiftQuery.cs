@@ -18,8 +18,8 @@ namespace Raltefen.Connector.UseCases.Shifts.GetLast
 		/// </summary>
 		public EmployeePermissions Required => EmployeePermissionFactory.Require(
 			PermissionRequireType.Any, 
-			PermissionCode.AvansTips, 
-			PermissionCode.Casiere);
+			PermissionCode.OpenCashRegister, 
+			PermissionCode.ViewShifts);
 
 		/// <summary>
 		/// Explicit to avoid clashing with the permissions Required.

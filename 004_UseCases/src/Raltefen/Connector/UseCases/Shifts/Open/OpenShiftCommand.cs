@@ -17,12 +17,11 @@ namespace Raltefen.Connector.UseCases.Shifts.Open
 	) : ICommand<ShiftId>, ICashboxAccessRequirement, IAccessRequirement, IPermissionRequirement, IAuthorizableQuery
 	{
 		/// <summary>
-		/// Either permission code is enough, because the requirement type is Any.
+		/// Opening a shift needs the cash-register permission.
 		/// </summary>
 		public EmployeePermissions Required => EmployeePermissionFactory.Require(
 			PermissionRequireType.Any, 
-			PermissionCode.AvansTips, 
-			PermissionCode.Casiere);
+			PermissionCode.OpenCashRegister);
 
 		/// <summary>
 		/// Explicit, since IPermissionRequirement also declares Required; access is checked against

@@ -1,0 +1,29 @@
+using Raltefen.Connector.UseCases.Abstractions.Queries;
+using Raltefen.Connector.UseCases.Services.OfflineSupport;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
+using Raltefen.Connector.UseCases.Services.Printing;
+using CSharpFunctionalExtensions;
+
+namespace Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
+
+/// <summary>
+/// The cashbox's fiscal X-report laid out for printing; a null width falls back to 48 symbols.
+/// </summary>
+internal class GetFiscalXReportForPrintQueryHandler : IQueryHandler<GetFiscalXReportForPrintQuery, DocumentPrintLineDto[]>
+{
+    private readonly IOffline<ICashboxOperationsService> _offline;
+
+    public GetFiscalXReportForPrintQueryHandler(IOffline<ICashboxOperationsService> offline)
+    {
+        _offline = offline;
+    }
+
+    public async Task<Result<DocumentPrintLineDto[]>> Handle(GetFiscalXReportForPrintQuery request, CancellationToken cancellationToken)
+    {
+        var result = await _offline.Execute(service => service.GetFiscalXReportForPrint(request.CashboxId, request.CompanyId,
+            request.Symbols ?? 48, cancellationToken), cancellationToken);
+        return result.IsFailure
+            ? result.ConvertFailure<DocumentPrintLineDto[]>()
+            : Result.Success(result.Value.Data);
+    }
+}
