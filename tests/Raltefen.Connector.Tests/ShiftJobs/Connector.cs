@@ -15,6 +15,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
 
 namespace Raltefen.Connector.Tests.ShiftJobs;
@@ -53,6 +54,12 @@ public sealed class Connector : IAsyncLifetime
         public void SetContext(Employee employee) => throw new NotSupportedException();
     }
 
+    private sealed class NoDomainEvents : IDomainEventsProvider, IDomainEventsDispatcher
+    {
+        public Raltefen.Connector.Domain.Events.IDomainEvent Pop() => null!;
+        public Task Dispatch<TEvent>(TEvent domainEvent, CancellationToken ct) where TEvent : class, Raltefen.Connector.Domain.Events.IDomainEvent => Task.CompletedTask;
+    }
+
     public async Task InitializeAsync()
     {
         // The program answers in ru-RU unless a request asks for kk-KZ.
@@ -69,6 +76,11 @@ public sealed class Connector : IAsyncLifetime
         services.AddUseCases(new CrossApplicationConfigurator());
         services.AddInfrastructure(new CrossApplicationConfigurator());
         services.AddSingleton<IEmployeeContext>(new SignedIn());
+        // What the program's AddPresentation adds for the pipeline.
+        services.AddScoped<ITracingService, Raltefen.Connector.Tray.Services.SentryTracingService>();
+        // No part registers these two yet; the events a handler raises are not dispatched here.
+        services.TryAddScoped<IDomainEventsProvider, NoDomainEvents>();
+        services.TryAddScoped<IDomainEventsDispatcher, NoDomainEvents>();
         _services = services.BuildServiceProvider();
         Directory.CreateDirectory(_folder);
         await _services.ExecuteInfrastructureMigrationsAsync();
