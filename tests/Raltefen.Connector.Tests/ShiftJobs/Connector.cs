@@ -38,6 +38,7 @@ public sealed class Connector : IAsyncLifetime
     private readonly PermissionCode[] _permissions;
     private WebApplication _remote = null!;
     private ServiceProvider _services = null!;
+    private string _token = null!;
 
     public Connector(params PermissionCode[] permissions) => _permissions = permissions;
 
@@ -89,6 +90,7 @@ public sealed class Connector : IAsyncLifetime
         var provider = scope.ServiceProvider;
         var signIn = await Refit.RestService.For<IRaltefenAuthApi>(_remote.Urls.Single()).Authenticate(
             new UserAuthenticationRequest { Login = "77010000001", Password = "secret-1" }, default);
+        _token = signIn.AccessToken;
         var user = new User(new UserId(Guid.Parse("5b0f6d0e-1c1a-4c59-9d37-1f6b2f3a0a01")), new Phone("77010000001"), "hash", "Айгуль Сатпаева");
 
         var company = new Company(CompanyId, new Xin("180140000001"), new LocalizableString("ТОО Арман"), LegalForm.LLP, null, false);
@@ -117,6 +119,15 @@ public sealed class Connector : IAsyncLifetime
         await provider.GetRequiredService<IBuyersRepository>().Save(new Buyer(BuyerId, "Ержан Омаров", new Phone("77020000002"),
             company, Money.Zero, DateTime.Now, new Xin("900101300001"), "B-1", ""), default);
     }
+
+    /// <summary>
+    /// The back end stand-in as the signed-in employee sees it.
+    /// </summary>
+    public IRaltefenApi Remote() => Refit.RestService.For<IRaltefenApi>(new HttpClient
+    {
+        BaseAddress = new Uri(_remote.Urls.Single()),
+        DefaultRequestHeaders = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", _token) },
+    });
 
     /// <summary>
     /// Sends the request in a scope of its own, as one HTTP request of the program would.
