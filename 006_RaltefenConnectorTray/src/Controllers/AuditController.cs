@@ -9,7 +9,6 @@ using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using System.Linq;
 using Raltefen.Connector.UseCases.Audit.Track;
-using Raltefen.Connector.UseCases.Audit.OpenShift;
 using Raltefen.Contracts.Audit;
 
 namespace Raltefen.Connector.Tray.Controllers;

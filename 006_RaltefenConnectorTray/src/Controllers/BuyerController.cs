@@ -1,21 +1,25 @@
 using System.ComponentModel.DataAnnotations;
 using AutoMapper;
+using Raltefen.Connector.Domain.Repositories.Criteria;
+using Raltefen.Connector.Domain.Repositories.PagingView;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.UseCases.Buyers.AddDebt;
 using Raltefen.Connector.UseCases.Buyers.Create;
 using Raltefen.Connector.UseCases.Buyers.GetById;
-using Raltefen.Connector.UseCases.Buyers.GetByPaging;
+using Raltefen.Connector.UseCases.Buyers.ActualizeById;
+using Raltefen.Connector.UseCases.Buyers.BalanceHistory;
+using Raltefen.Connector.UseCases.Buyers.GetFiltered;
 using Raltefen.Connector.UseCases.Buyers.PayDebt;
 using Raltefen.Connector.UseCases.Synchronization.Buyers;
-using Raltefen.Connector.UseCases.Synchronization.Buyers.BalanceHistory;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Buyers;
 using CSharpFunctionalExtensions;
 using MediatR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
+using BuyerDto = Raltefen.Connector.Tray.DataContracts.Buyers.BuyerDto;
 
 namespace Raltefen.Connector.Tray.Controllers;
 
@@ -64,9 +68,7 @@ public class BuyerController : RaltefenControllerBase
     [ProducesResponseType(typeof(ListResult<BuyerDto>), StatusCodes.Status200OK)]
     public async Task<IActionResult> List([FromBody] PagingViewQueryRequest<BuyerCriteriaRequest> options, CancellationToken ct)
     {
-        // Paging deconstructs into page and items per page, which go to the query unchanged.
-        var (page, itemsPerPage) = options.Paging;
-        var command = new GetBuyerListQuery(options.Criteria.IsActive, options.Criteria.Xin, options.Criteria.Phone, page, itemsPerPage);
+        var command = new GetBuyersQuery(_mapper.Map<PagingViewQuery<BuyerCriteria>>(options));
         var result = await _mediator.Send(command, ct);
         return HandleListResult<Domain.Entities.Buyer, BuyerDto>(result, _mapper);
     }
@@ -113,7 +115,7 @@ public class BuyerController : RaltefenControllerBase
     [ProducesResponseType(typeof(BuyerDto), StatusCodes.Status200OK)]
     public async Task<IActionResult> ActualizeById([Required] Guid buyerId, CancellationToken ct)
     {
-        var command = new SyncActualizeBuyerCommand(new BuyerId(buyerId));
+        var command = new ActualizeByIdCommand(new BuyerId(buyerId));
         var result = await _mediator.Send(command, ct);
         return HandleResult(result, b => _mapper.Map<BuyerDto>(b));
     }
@@ -122,13 +124,7 @@ public class BuyerController : RaltefenControllerBase
     [ProducesResponseType(typeof(ListResult<BuyerBalanceItemResponse>), StatusCodes.Status200OK)]
     public async Task<IActionResult> BalanceHistory([FromRoute] Guid buyerId, [FromBody] PagingViewQueryRequest<BuyerBalanceItemCriteriaRequest> options, CancellationToken ct)
     {
-        var (page, itemsPerPage) = options.Paging;
-        var criteria = options.Criteria;
-        // The current date comes from the local clock of the machine running the service, not from
-        // the request, so the result depends on that machine's date.
-        var command = new GetBalanceHistoryQuery(new BuyerId(buyerId),
-                                                 DateOnly.FromDateTime(DateTime.Now), criteria.AccountId, criteria.From, criteria.To,
-                                                 page, itemsPerPage);
+        var command = new GetBuyerBalanceHistoryQuery(new BuyerId(buyerId), _mapper.Map<PagingViewQuery<BuyerBalanceItemCriteria>>(options));
         var result = await _mediator.Send(command, ct);
         return HandleListResult<Domain.Entities.BuyerBalanceItem, BuyerBalanceItemResponse>(result, _mapper);
     }

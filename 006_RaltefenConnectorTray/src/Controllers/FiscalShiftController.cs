@@ -53,7 +53,7 @@ namespace Raltefen.Connector.Tray.Controllers
             CancellationToken ct)
         {
             var closeResult = await _mediator.Send(
-                new CloseFiscalShiftCommand(new CashboxId(request.CashboxId), new CompanyId(request.CompanyId)), ct);
+                new CloseFiscalShiftCommand(new CashboxId(request.CashboxId)), ct);
 
             if (closeResult.IsFailure)
                 return HandleResult(Result.Failure(closeResult.Error));

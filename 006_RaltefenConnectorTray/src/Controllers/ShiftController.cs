@@ -9,10 +9,11 @@ using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.UseCases.Services.Printing;
 using Raltefen.Connector.UseCases.Shifts.CloseShift;
 using Raltefen.Connector.UseCases.Shifts.GetXReportPrintView;
-using Raltefen.Connector.UseCases.Shifts.OpenShift;
+using Raltefen.Connector.UseCases.Shifts.Close;
+using Raltefen.Connector.UseCases.Shifts.GetLast;
+using Raltefen.Connector.UseCases.Shifts.Open;
 using Raltefen.Connector.UseCases.Synchronization.Shifts;
 using Raltefen.Contracts.Base;
-using Raltefen.Contracts.Fiscalization;
 using Raltefen.Contracts.FiscalShifts;
 using Raltefen.Contracts.Shift;
 using MediatR;
@@ -58,7 +59,7 @@ namespace Raltefen.Connector.Tray.Controllers
         [ProducesResponseType(typeof(ShiftDto), StatusCodes.Status200OK)]
         public async Task<IActionResult> GetLast([Required] Guid cashboxId, CancellationToken ct)
         {
-            var lastShift = await _mediator.Send(new Domain.Queries.Shifts.GetLast(new CashboxId(cashboxId)), ct);
+            var lastShift = await _mediator.Send(new GetLastShiftQuery(new CashboxId(cashboxId)), ct);
             if (lastShift.IsFailure)
             {
                 return UnprocessableResult(lastShift.Error);

@@ -1,5 +1,6 @@
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Repositories.Criteria;
 using Raltefen.Contracts.Buyers;
 
 namespace Raltefen.Connector.Tray.Mappings;
@@ -16,6 +17,11 @@ public class BuyerMappingProfile : Profile
             .ForMember(d => d.Xin, m => m.MapFrom(s => s.Xin != null ? s.Xin.Value : null))
             .ForMember(d => d.PhoneNumber, m => m.MapFrom(s => s.PhoneNumber != null ? s.PhoneNumber.Value : null))
             .ForMember(d => d.Balance, m => m.MapFrom(s => s.Balance.Value));
+
+        CreateMap<BuyerCriteriaRequest, BuyerCriteria>();
+        CreateMap<BuyerCriteriaRequest.SearchCriteriaRequest, BuyerCriteria.SearchCriteria>();
+        CreateMap<BuyerBalanceItemCriteriaRequest, BuyerBalanceItemCriteria>();
+        CreateMap<BuyerBalanceItemCriteriaRequest.FilterCriteriaRequest, BuyerBalanceItemCriteria.FilterCriteria>();
 
         CreateMap<BuyerBalanceItem, BuyerBalanceItemResponse>()
             .ForMember(d => d.Id, m => m.MapFrom(s => s.Id.Value))
