@@ -39,6 +39,7 @@ public sealed class Connector : IAsyncLifetime
     private WebApplication _remote = null!;
     private ServiceProvider _services = null!;
     private string _token = null!;
+    private string _remoteUrl = null!;
 
     public Connector(params PermissionCode[] permissions) => _permissions = permissions;
 
@@ -67,6 +68,7 @@ public sealed class Connector : IAsyncLifetime
         System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.CurrentUICulture = new("ru-RU");
         _remote = RemoteServiceHost.Build(["--urls", "http://127.0.0.1:0"]);
         await _remote.StartAsync();
+        _remoteUrl = _remote.Urls.Single();
 
         var configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
         {
@@ -121,11 +123,33 @@ public sealed class Connector : IAsyncLifetime
     }
 
     /// <summary>
+    /// The back end goes down.
+    /// </summary>
+    public async Task StopRemote() => await _remote.DisposeAsync();
+
+    /// <summary>
+    /// The back end comes back on the same address, from its seed; the cashier signs in again.
+    /// </summary>
+    public async Task RestartRemote()
+    {
+        var url = _remoteUrl;
+        _remote = RemoteServiceHost.Build(["--urls", url]);
+        await _remote.StartAsync();
+        _token = (await Refit.RestService.For<IRaltefenAuthApi>(url).Authenticate(
+            new UserAuthenticationRequest { Login = "77010000001", Password = "secret-1" }, default)).AccessToken;
+        await Read(async x =>
+        {
+            await x.GetRequiredService<ISession>().SaveAsync(new RemoteAuthToken { UserId = new UserId(Guid.Parse("5b0f6d0e-1c1a-4c59-9d37-1f6b2f3a0a01")), Value = _token, ExpiredAt = DateTime.Now.AddHours(1) }, default);
+            return 0;
+        });
+    }
+
+    /// <summary>
     /// The back end stand-in as the signed-in employee sees it.
     /// </summary>
     public IRaltefenApi Remote() => Refit.RestService.For<IRaltefenApi>(new HttpClient
     {
-        BaseAddress = new Uri(_remote.Urls.Single()),
+        BaseAddress = new Uri(_remoteUrl),
         DefaultRequestHeaders = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", _token) },
     });
 
