@@ -123,6 +123,11 @@ public sealed class Connector : IAsyncLifetime
     }
 
     /// <summary>
+    /// What the back end stand-in keeps under the name.
+    /// </summary>
+    public System.Text.Json.Nodes.JsonArray RemoteList(string name) => _remote.Services.GetRequiredService<global::RemoteService.RemoteStore>().List(name);
+
+    /// <summary>
     /// The back end goes down.
     /// </summary>
     public async Task StopRemote() => await _remote.DisposeAsync();
