@@ -77,6 +77,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
+        services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
 
         return services;
     }
@@ -87,6 +88,8 @@ public static class InfrastructureExtensions
     private static IServiceCollection AddDownloaders(this IServiceCollection services)
     {
         services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
+        services.AddScoped<ICompaniesDownloader, CompaniesDownloader>();
+        services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
 
         return services;
     }
