@@ -107,7 +107,8 @@ namespace Raltefen.Connector.Tray.Controllers
             return HandleResult(result, r => new CloseShiftResponse
             {
                 FiscalizationStatus = (int)r.FiscalizationStatus,
-                FiscalData = new CloseFiscalShiftResponse()
+                // A shift closed without its fiscal shift carries no fiscal data.
+                FiscalData = r.FiscalData is null ? null : new CloseFiscalShiftResponse()
                 {
                     FiscalShiftId = r.FiscalData.FiscalShiftId,
                     FiscalShiftError = r.FiscalData.FiscalShiftError
