@@ -4,20 +4,24 @@ using System.Net.Sockets;
 using Raltefen.Connector.Infrastructure.Helpers;
 using Raltefen.Connector.Tray;
 using Raltefen.Connector.Tray.Software.Contracts;
+using Microsoft.AspNetCore.Builder;
+using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
 
 namespace Raltefen.Connector.Tests.Tray;
 
 public class StartTests
 {
     [Fact]
-    public async Task Start_ServesVersionCreatesDatabase_AndSecondStartExitsWithoutServer()
+    public async Task Start_ServesVersionCreatesDatabase_SecondStartExitsWithoutServer_AndSignInWorks()
     {
+        await using var remote = RemoteServiceHost.Build(["--urls", "http://127.0.0.1:0"]);
+        await remote.StartAsync();
         // The data folder (settings, logs, database) goes to a fresh temporary place.
         string dataHome = Path.Combine(Path.GetTempPath(), "raltefen-tray-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
         // In the test host the entry assembly is not the program's, whose controllers MVC looks for.
         Environment.SetEnvironmentVariable("ASPNETCORE_APPLICATIONNAME", typeof(WebServer).Assembly.GetName().Name);
-        string[] args = [$"--App:Port={FreePort()}"];
+        string[] args = [$"--App:Port={FreePort()}", $"--RemoteService:BaseAddress={remote.Urls.Single()}"];
         int port = int.Parse(args[0].Split('=')[1]);
         using var http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}") };
 
@@ -43,6 +47,20 @@ public class StartTests
             await second.Start().WaitAsync(TimeSpan.FromSeconds(30));
             Assert.False(firstRun.IsCompleted);
             Assert.Equal(HttpStatusCode.OK, (await http.GetAsync("/api/software")).StatusCode);
+
+            // Sign-in against the back end, a refresh that works once, and logout.
+            var wrong = await http.PostAsJsonAsync("/api/auth", new { login = "77010000001", password = "wrong" });
+            Assert.False(wrong.IsSuccessStatusCode);
+            var signIn = await http.PostAsJsonAsync("/api/auth", new { login = "77010000001", password = "secret-1" });
+            var tokens = await signIn.EnsureSuccessStatusCode().Content.ReadFromJsonAsync<Dictionary<string, object?>>();
+            string access = tokens!["accessToken"]!.ToString()!, refresh = tokens["refreshToken"]!.ToString()!;
+            var refreshed = await http.PostAsJsonAsync("/api/auth/refresh", new { accessToken = access, refreshToken = refresh });
+            var renewed = await refreshed.EnsureSuccessStatusCode().Content.ReadFromJsonAsync<Dictionary<string, object?>>();
+            Assert.NotEqual(refresh, renewed!["refreshToken"]!.ToString());
+            Assert.False((await http.PostAsJsonAsync("/api/auth/refresh", new { accessToken = access, refreshToken = refresh })).IsSuccessStatusCode);
+            using var logout = new HttpRequestMessage(HttpMethod.Post, "/api/auth/logout");
+            logout.Headers.Authorization = new("Bearer", renewed["accessToken"]!.ToString());
+            Assert.True((await http.SendAsync(logout)).IsSuccessStatusCode);
         }
         finally
         {
