@@ -250,7 +250,7 @@ namespace ScaleStandIn
 
     /// <summary>
     /// MassaK: frames F8 55 CE [len u16 = 1 + payload][code][payload][crc16] both ways. Weight in
-    /// grams (division 1); files (0x82) are collected per type.
+    /// grams (division 1); files (0x82) are collected per type, and the products file's items are kept.
     /// </summary>
     internal sealed class MassaK(ScaleState state)
     {
@@ -291,9 +291,27 @@ namespace ScaleStandIn
                     if (part == 1) _files[type] = new List<byte>();
                     _files[type].AddRange(payload.Skip(7).Take(chunkLength));
                     if (part == total)
+                    {
                         state.AddPlu("massak-file", type, $"{_files[type].Count} bytes", 0);
+                        if (type == 1) Products(_files[type].ToArray());
+                    }
                     return (0x42, payload.Take(5).ToArray());
                 default: return (0x12, Array.Empty<byte>());
+            }
+        }
+
+        /// <summary>
+        /// The products file (type 1): a 14-byte header, then per product [u32 plu][u16 length of
+        /// the rest][u8 n][u32 flags][barcode, flags &amp; 0x0F chars][u32 price]..., and after the n
+        /// bytes from the flags on the name as [u16 length][cp1251].
+        /// </summary>
+        private void Products(byte[] file)
+        {
+            for (var i = 14; i + 7 <= file.Length; i += 6 + BitConverter.ToUInt16(file, i + 4))
+            {
+                var name = i + 7 + file[i + 6];
+                var price = BitConverter.ToUInt32(file, i + 11 + (file[i + 7] & 0x0F));
+                state.AddPlu("massak", BitConverter.ToUInt32(file, i), Encoding.GetEncoding(1251).GetString(file, name + 2, BitConverter.ToUInt16(file, name)), price);
             }
         }
 
