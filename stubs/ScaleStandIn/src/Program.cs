@@ -6,6 +6,8 @@
 //                [--rls-udp PORT] [--mertech-serial PATH] [--shtrih-serial PATH] [--massak-serial PATH]
 //
 // The Shtrih and RLS ports also accept TCP, which is what the connector's check-connection opens.
+// The connector's own serial transport raises DTR and RTS on opening, and a Linux pty has no modem
+// lines (the ioctl fails with ENOTTY), so it cannot open the other end of the socat pair.
 // Standard input takes "weight GRAMS" (new gross weight) and "state". Each PLU record received is
 // written to standard output as "PLU <model> <number> <name> <price>".
 using System.Net;
