@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using CSharpFunctionalExtensions;
@@ -77,9 +78,9 @@ public class FortePaxPosTerminal : IPosTerminal
         {
             return new PosError(PosErrorCodes.CannotRegisterOperation, "Cannot register operation");
         }
-        // With no total, the nullable ToString yields an empty string; otherwise the decimal is
-        // formatted with the current culture.
-        var request = new FortePaxRefundRequest(purchaseTransaction.TransactionId, total.ToString());
+        // With no total an empty string is sent; otherwise the decimal is written as the purchase
+        // writes it (invariant culture).
+        var request = new FortePaxRefundRequest(purchaseTransaction.TransactionId, total?.ToString(CultureInfo.InvariantCulture) ?? string.Empty);
         var result = await provider
             .PostAsync<FortePaxRefundRequest, FortePaxOperationResponse>(request, ct);
         if (result.IsFailure || result.Value.Data.Result != 0)

@@ -102,10 +102,15 @@ internal sealed class PosTerminalDeviceAdapter : IPosTerminalDeviceAdapter
         };
     }
 
+    /// <summary>
+    /// The settings column is compared by reference, so a new token goes onto a copy of the
+    /// settings, which the database then sees as changed.
+    /// </summary>
     private static void KeepRefreshToken(PosTerminal posTerminal, IPosTerminal terminal)
     {
-        if (terminal is KaspiPosTerminal kaspi && !string.IsNullOrEmpty(kaspi.GetLastJwt()?.RefreshToken))
-            posTerminal.UpdateRefreshToken(kaspi.GetLastJwt()!.RefreshToken);
+        if (terminal is KaspiPosTerminal kaspi && posTerminal.SpecificSettings is KaspiPosSettings s
+            && kaspi.GetLastJwt()?.RefreshToken is { Length: > 0 } token && token != s.RefreshToken)
+            posTerminal.Setup(new KaspiPosSettings(s.Host, s.Port, s.UseSecureConnection, s.Timeout, s.ConnectionName, token));
     }
 
     private static Result<PosTransaction> ToTransaction(PosTerminal posTerminal, Result<PosTransactionResult, PosError> result)
