@@ -19,31 +19,48 @@ public sealed class JobHost : IAsyncDisposable
 {
     private readonly string _folder = Directory.CreateTempSubdirectory("connector-jobs").FullName;
     private readonly List<string> _log = new();
+    private readonly Action<IServiceCollection>? _extra;
     private ServiceProvider _services = null!;
 
-    public static async Task<JobHost> Start()
+    private JobHost(Action<IServiceCollection>? extra) => _extra = extra;
+
+    /// <summary>
+    /// Starts the services; extra adds what a caller's controllers need beyond the use cases.
+    /// </summary>
+    public static async Task<JobHost> Start(Action<IServiceCollection>? extra = null)
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        var host = new JobHost();
+        var host = new JobHost(extra);
+        await host.Restart();
+        return host;
+    }
+
+    /// <summary>
+    /// Starts the services anew on the same database.
+    /// </summary>
+    public async Task Restart()
+    {
+        if (_services != null)
+            await _services.DisposeAsync();
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string?>
             {
-                ["ConnectionStrings:" + DataAccessExtensions.ConnectionStringName] = $"Data Source={host._folder}/connector.db"
+                ["ConnectionStrings:" + DataAccessExtensions.ConnectionStringName] = $"Data Source={_folder}/connector.db"
             })
             .Build();
         var configurator = new CrossApplicationConfigurator();
-        host._services = new ServiceCollection()
+        var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(configuration)
             .AddLogging()
             .AddUseCases(configurator)
             .AddInfrastructure(configurator)
-            .AddSingleton(Fake.Of<IEmployeeContext>(host._log, ("get_IsAuthorized", _ => false)))
-            .AddSingleton(Fake.Of<ITracingService>(host._log))
-            .AddSingleton(Fake.Of<IDomainEventsProvider>(host._log, ("Pop", _ => null)))
-            .AddSingleton(Fake.Of<IDomainEventsDispatcher>(host._log))
-            .BuildServiceProvider();
-        await host._services.ExecuteInfrastructureMigrationsAsync();
-        return host;
+            .AddSingleton(Fake.Of<IEmployeeContext>(_log, ("get_IsAuthorized", _ => false)))
+            .AddSingleton(Fake.Of<ITracingService>(_log))
+            .AddSingleton(Fake.Of<IDomainEventsProvider>(_log, ("Pop", _ => null)))
+            .AddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
+        _extra?.Invoke(services);
+        _services = services.BuildServiceProvider();
+        await _services.ExecuteInfrastructureMigrationsAsync();
     }
 
     public AsyncServiceScope Scope() => _services.CreateAsyncScope();
