@@ -80,6 +80,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
         services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
+        services.AddOperations<ICashboxOperationsService, OnlineCashboxOperationsService, OfflineCashboxOperationsService>();
 
         return services;
     }
