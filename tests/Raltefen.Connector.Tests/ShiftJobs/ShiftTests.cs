@@ -1,35 +1,112 @@
+using CSharpFunctionalExtensions;
+using System.Text.Json.Nodes;
+using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
+using Raltefen.Connector.UseCases.Cashboxes.Bind;
+using Raltefen.Connector.UseCases.Cashboxes.BindStatus;
+using Raltefen.Connector.UseCases.Cashboxes.ChangeSettings;
+using Raltefen.Connector.UseCases.Cashboxes.GetState;
+using Raltefen.Connector.UseCases.Cashboxes.Unbind;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Raltefen.Connector.UseCases.Shifts.Close;
+using Raltefen.Connector.UseCases.Shifts.CloseShift;
+using Raltefen.Connector.UseCases.Shifts.CloseFiscalShift;
+using Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetLast;
+using Raltefen.Connector.UseCases.Shifts.GetXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.Open;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace Raltefen.Connector.Tests.ShiftJobs;
 
 public class ShiftTests : IAsyncLifetime
 {
+    private const string NoFiscalService = "Касса не подключена к фискальному сервису";
+
     private readonly Connector _connector = new();
 
     public Task InitializeAsync() => _connector.InitializeAsync();
 
     public Task DisposeAsync() => _connector.DisposeAsync();
 
+    private Task<Result<CloseShiftResult>> Close(bool closeFiscalShift) =>
+        _connector.Send(new CloseShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(250), closeFiscalShift));
+
     [Fact]
-    public async Task A_shift_opens_with_the_next_number_closes_and_only_one_is_open_at_a_time()
+    public async Task A_shift_opens_with_the_next_number_its_x_report_lists_its_sales_and_it_closes()
     {
         var opened = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
         var again = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
-        var open = await _connector.Send(new GetLastShiftQuery(Connector.CashboxId));
-        var closed = await _connector.Send(new CloseShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(250), false));
+        // A sale the back end holds in this shift.
+        _connector.RemoteList("sellDocuments").Add(new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["shiftId"] = opened.Value.Value.ToString(), ["total"] = 700m });
+        var report = await _connector.Send(new GetXReportPrintViewQuery(opened.Value, 32));
+        var closed = await Close(false);
         var last = await _connector.Send(new GetLastShiftQuery(Connector.CashboxId));
         var next = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(250)));
 
         Assert.True(opened.IsSuccess, opened.IsFailure ? opened.Error : null);
         Assert.Equal("Смена уже открыта", again.Error);
-        Assert.Equal((opened.Value, 1L), (open.Value.Id, open.Value.Number.Value));
-        Assert.True(closed.IsSuccess, closed.IsFailure ? closed.Error : null);
-        Assert.Equal((opened.Value, new Money(250)), (last.Value.Id, last.Value.ActualBalance));
+        Assert.Contains(report.Value, x => x.Value == "Смена № 1");
+        Assert.Contains(report.Value, x => x.Value.StartsWith("Продажи (1)"));
+        Assert.Equal(FiscalizationStatus.NotFiscalized, closed.Value.FiscalizationStatus);
+        Assert.Equal((opened.Value, 1L, new Money(250)), (last.Value.Id, last.Value.Number.Value, last.Value.ActualBalance));
         Assert.NotNull(last.Value.ClosedDate);
-        Assert.Equal(2L, (await _connector.Send(new GetLastShiftQuery(Connector.CashboxId))).Value.Number.Value);
+        Assert.NotNull(Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!["closedDate"]);
         Assert.True(next.IsSuccess);
+        Assert.Equal(2L, (await _connector.Send(new GetLastShiftQuery(Connector.CashboxId))).Value.Number.Value);
+    }
+
+    // No cashbox of the back end is joined to a fiscal service: a fiscal shift closes with its
+    // error, and its X-report is refused with it.
+    [Fact]
+    public async Task A_fiscal_shift_is_closed_and_reported_by_the_back_end_which_joins_no_fiscal_service()
+    {
+        await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
+        var closed = await Close(true);
+        var fiscalClosed = await _connector.Send(new CloseFiscalShiftCommand(Connector.CashboxId));
+        var report = await _connector.Send(new GetFiscalXReportForPrintQuery(Connector.CashboxId, Connector.CompanyId, null));
+
+        Assert.Equal(NoFiscalService, closed.Value.FiscalData!.FiscalShiftError);
+        Assert.Equal(NoFiscalService, fiscalClosed.Value.FiscalShiftError);
+        Assert.Contains(NoFiscalService, report.Error);
+    }
+
+    [Fact]
+    public async Task A_cashbox_is_bound_its_settings_changed_and_unbound_here_and_at_the_back_end()
+    {
+        var bound = await _connector.Send(new CashboxBindCommand(Connector.CashboxId));
+        var status = await _connector.Send(new CashboxBindStatusQuery(Connector.CashboxId));
+        var remote = _connector.RemoteList("cashboxes")[0]!;
+        Assert.True(bound.IsSuccess, bound.IsFailure ? bound.Error : null);
+        Assert.True(status.Value.IsBound());
+        Assert.True(remote["isBind"]!.GetValue<bool>());
+
+        var changed = await _connector.Send(new ChangeCashboxSettingsCommand(Connector.CashboxId, new CashboxSettings { ShowPhotos = true }));
+        var unbound = await _connector.Send(new UnbindCashboxCommand(Connector.CashboxId));
+
+        Assert.True(changed.IsSuccess, changed.IsFailure ? changed.Error : null);
+        Assert.True(remote["settings"]!["showPhotos"]!.GetValue<bool>());
+        Assert.True(unbound.IsSuccess, unbound.IsFailure ? unbound.Error : null);
+        Assert.False((await _connector.Send(new CashboxBindStatusQuery(Connector.CashboxId))).Value.IsBound());
+        Assert.False(remote["isBind"]!.GetValue<bool>());
+    }
+
+    // The shift events carry no parent: the back end takes the shift under the id it was given here.
+    [Fact]
+    public async Task A_shift_opened_and_closed_while_the_back_end_is_down_is_queued_and_sent_once_it_is_back()
+    {
+        await _connector.StopRemote();
+        var opened = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
+        var closed = await Close(false);
+        var state = await _connector.Send(new GetCashboxStateQuery(Connector.CashboxId));
+
+        Assert.True(opened.IsSuccess && closed.IsSuccess);
+        Assert.Equal((false, 2), (state.Value.IsOnline, state.Value.CountInQueue));
+
+        await _connector.RestartRemote();
+        await _connector.Read(x => x.GetRequiredService<ISyncQueueService>().UploadAsync(default));
+
+        Assert.True((await _connector.Send(new GetCashboxStateQuery(Connector.CashboxId))).Value.IsOnline);
+        Assert.NotNull(Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!["closedDate"]);
     }
 }
