@@ -75,6 +75,7 @@ public static class InfrastructureExtensions
         services.AddScoped<IOfflineQueueRepository, OfflineQueueRepository>();
         services.AddScoped<ISyncQueueService, SyncQueueService>();
         services.AddScoped(typeof(IOffline<>), typeof(Offline<>));
+        services.AddScoped<EntityIdMapper>();
 
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
@@ -92,6 +93,8 @@ public static class InfrastructureExtensions
         services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
         services.AddScoped<ICompaniesDownloader, CompaniesDownloader>();
         services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
+        services.AddScoped<PagedFetcher>();
+        services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
 
         return services;
     }

@@ -11,7 +11,7 @@ namespace Raltefen.Connector.Infrastructure.Services.OfflineSync;
 /// <summary>
 /// Uploads the queued events oldest first, a batch per call; the events the back end accepted are
 /// removed from the queue, and the upload stops at the first one it refused or when it cannot be
-/// reached.
+/// reached. The ids the back end replaced (ReplaceEntityId) are kept by EntityIdMapper.
 /// </summary>
 internal class SyncQueueService : ISyncQueueService
 {
@@ -21,11 +21,13 @@ internal class SyncQueueService : ISyncQueueService
 
     private readonly IOfflineQueueRepository _queue;
     private readonly ISafeApi<IRaltefenOfflineEventsApi> _api;
+    private readonly EntityIdMapper _entityIdMapper;
 
-    public SyncQueueService(IOfflineQueueRepository queue, ISafeApi<IRaltefenOfflineEventsApi> api)
+    public SyncQueueService(IOfflineQueueRepository queue, ISafeApi<IRaltefenOfflineEventsApi> api, EntityIdMapper entityIdMapper)
     {
         _queue = queue;
         _api = api;
+        _entityIdMapper = entityIdMapper;
     }
 
     public Task<bool> HasPendingEventsAsync(CancellationToken ct) => _queue.Any(All, ct);
@@ -49,6 +51,10 @@ internal class SyncQueueService : ISyncQueueService
             var response = await _api.Execute(x => x.SendOfflineEvents(request, ct));
             if (response.IsFailure)
                 return new OfflineEventsUploadState(total, sent, response.Error.Text);
+
+            foreach (var replace in response.Value.Instructions.OfType<ReplaceEntityIdInstructionDto>())
+                if (Enum.TryParse<EntityType>(replace.Entity, true, out var entityType))
+                    await _entityIdMapper.Replace(entityType, Guid.Parse(replace.ClientId), Guid.Parse(replace.ServerId), ct);
 
             var succeeded = events.Where(x => response.Value.SuccessEvents.Contains(x.Id)).ToArray();
             await _queue.Delete(succeeded, ct);

@@ -1,4 +1,5 @@
 using Raltefen.Connector.Domain.Entities;
+using Raltefen.Connector.Domain.Errors;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.Domain.ValueObjects;
@@ -55,7 +56,7 @@ internal class ShiftsDownloader : IShiftsDownloader {
         // is skipped until the queue is empty.
         var hasEvents = await _syncQueueService.HasPendingEventsAsync(ct);
         if (hasEvents)
-            return new OperationError(ErrorCode.HavePendingEvents.ToString());
+            return new OperationError(ErrorCode.HavePendingEvents.ToString(), false);
 
         Log.SyncingShifts(_logger, cashbox.Name.Ru, cashbox.Company.Id);
 
