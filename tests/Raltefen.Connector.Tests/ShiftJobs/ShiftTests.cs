@@ -15,6 +15,7 @@ using Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetLast;
 using Raltefen.Connector.UseCases.Shifts.GetXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.Open;
+using Raltefen.Connector.UseCases.Synchronization.Shifts;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Raltefen.Connector.Tests.ShiftJobs;
@@ -32,9 +33,15 @@ public class ShiftTests : IAsyncLifetime
     private Task<Result<CloseShiftResult>> Close(bool closeFiscalShift) =>
         _connector.Send(new CloseShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(250), closeFiscalShift));
 
+    // The back end's shifts come in with a sync; the next shift follows the last of them.
     [Fact]
-    public async Task A_shift_opens_with_the_next_number_its_x_report_lists_its_sales_and_it_closes()
+    public async Task A_shift_opens_after_the_synced_ones_its_x_report_lists_its_sales_and_it_closes()
     {
+        var cashier = new JsonObject { ["id"] = "e0000000-0000-4000-8000-000000000001", ["name"] = "Айгуль Сатпаева" };
+        _connector.RemoteList("shifts").Add(new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["cashboxId"] = Connector.CashboxId.Value.ToString(),
+            ["number"] = 4L, ["openedDate"] = DateTimeOffset.Now.AddDays(-1), ["openedBy"] = cashier, ["closedDate"] = DateTimeOffset.Now.AddHours(-12), ["closedBy"] = cashier.DeepClone() });
+
+        var synced = await _connector.Send(new SyncShiftsCommand(Connector.CashboxId));
         var opened = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
         var again = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
         // A sale the back end holds in this shift.
@@ -42,18 +49,16 @@ public class ShiftTests : IAsyncLifetime
         var report = await _connector.Send(new GetXReportPrintViewQuery(opened.Value, 32));
         var closed = await Close(false);
         var last = await _connector.Send(new GetLastShiftQuery(Connector.CashboxId));
-        var next = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(250)));
 
+        Assert.True(synced.IsSuccess, synced.IsFailure ? synced.Error : null);
         Assert.True(opened.IsSuccess, opened.IsFailure ? opened.Error : null);
         Assert.Equal("Смена уже открыта", again.Error);
-        Assert.Contains(report.Value, x => x.Value == "Смена № 1");
+        Assert.Contains(report.Value, x => x.Value == "Смена № 5");
         Assert.Contains(report.Value, x => x.Value.StartsWith("Продажи (1)"));
         Assert.Equal(FiscalizationStatus.NotFiscalized, closed.Value.FiscalizationStatus);
-        Assert.Equal((opened.Value, 1L, new Money(250)), (last.Value.Id, last.Value.Number.Value, last.Value.ActualBalance));
+        Assert.Equal((opened.Value, 5L, new Money(250)), (last.Value.Id, last.Value.Number.Value, last.Value.ActualBalance));
         Assert.NotNull(last.Value.ClosedDate);
         Assert.NotNull(Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!["closedDate"]);
-        Assert.True(next.IsSuccess);
-        Assert.Equal(2L, (await _connector.Send(new GetLastShiftQuery(Connector.CashboxId))).Value.Number.Value);
     }
 
     // No cashbox of the back end is joined to a fiscal service: a fiscal shift closes with its
