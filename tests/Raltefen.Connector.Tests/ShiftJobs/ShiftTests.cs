@@ -2,6 +2,7 @@ using CSharpFunctionalExtensions;
 using System.Text.Json.Nodes;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
+using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.UseCases.Cashboxes.Bind;
 using Raltefen.Connector.UseCases.Cashboxes.BindStatus;
 using Raltefen.Connector.UseCases.Cashboxes.ChangeSettings;
@@ -11,6 +12,7 @@ using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Raltefen.Connector.UseCases.Shifts.Close;
 using Raltefen.Connector.UseCases.Shifts.CloseShift;
 using Raltefen.Connector.UseCases.Shifts.CloseFiscalShift;
+using Raltefen.Connector.UseCases.Shifts.GetFiscalShiftPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetLast;
 using Raltefen.Connector.UseCases.Shifts.GetXReportPrintView;
@@ -62,7 +64,7 @@ public class ShiftTests : IAsyncLifetime
     }
 
     // No cashbox of the back end is joined to a fiscal service: a fiscal shift closes with its
-    // error, and its X-report is refused with it.
+    // error, and its X-report and print view are refused with it.
     [Fact]
     public async Task A_fiscal_shift_is_closed_and_reported_by_the_back_end_which_joins_no_fiscal_service()
     {
@@ -70,10 +72,12 @@ public class ShiftTests : IAsyncLifetime
         var closed = await Close(true);
         var fiscalClosed = await _connector.Send(new CloseFiscalShiftCommand(Connector.CashboxId));
         var report = await _connector.Send(new GetFiscalXReportForPrintQuery(Connector.CashboxId, Connector.CompanyId, null));
+        var view = await _connector.Send(new GetFiscalShiftPrintViewQuery(new FiscalShiftId(Guid.NewGuid()), Connector.CompanyId, null));
 
         Assert.Equal(NoFiscalService, closed.Value.FiscalData!.FiscalShiftError);
         Assert.Equal(NoFiscalService, fiscalClosed.Value.FiscalShiftError);
         Assert.Contains(NoFiscalService, report.Error);
+        Assert.Contains(NoFiscalService, view.Error);
     }
 
     [Fact]
