@@ -95,6 +95,13 @@ public static class InfrastructureExtensions
         services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
         services.AddScoped<PagedFetcher>();
         services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
+        services.AddScoped<IStoresDownloader, StoresDownloader>();
+        services.AddScoped<ICashboxesDownloader, CashboxesDownloader>();
+        services.AddScoped<IEmployeeDownloader, EmployeeDownloader>();
+        services.AddScoped<IAccountsDownloader, AccountsDownloader>();
+        services.AddScoped<IBuyersDownloader, BuyersDownloader>();
+        services.AddScoped<ISellRestrictionsDownloader, SellRestrictionsDownloader>();
+        services.AddScoped<ITicketTemplatesDownloader, TicketTemplatesDownloader>();
 
         return services;
     }
