@@ -2,6 +2,7 @@ using System;
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
+using Raltefen.Contracts.Banks;
 using Raltefen.Contracts.PaymentMethods;
 
 namespace Raltefen.Connector.Tray.Mappings;
@@ -10,6 +11,9 @@ public class PaymentMethodMapping : Profile
 {
     public PaymentMethodMapping()
     {
+        CreateMap<Bank, BankDto>()
+            .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text));
+
         CreateMap<PaymentMethod, PaymentMethodShortDto>()
             .ForMember(d => d.Id, m => m.MapFrom(s => s.Id))
             .ForMember(d => d.Account, m => m.Ignore())
