@@ -76,8 +76,8 @@ public class ShiftTests : IAsyncLifetime
 
         Assert.Equal(NoFiscalService, closed.Value.FiscalData!.FiscalShiftError);
         Assert.Equal(NoFiscalService, fiscalClosed.Value.FiscalShiftError);
-        Assert.Contains(NoFiscalService, report.Error);
-        Assert.Contains(NoFiscalService, view.Error);
+        Assert.Equal(NoFiscalService, report.Error);
+        Assert.Equal(NoFiscalService, view.Error);
     }
 
     [Fact]

@@ -1,4 +1,6 @@
+using System.Text.Json;
 using Raltefen.Connector.UseCases.Services.OfflineSync;
+using Raltefen.Contracts.Base;
 using CSharpFunctionalExtensions;
 using Microsoft.Extensions.Logging;
 using Refit;
@@ -54,10 +56,26 @@ internal class SafeApi<TApi> : ISafeApi<TApi>
         _logger.LogWarning(e, "Ошибка вызова удалённого сервиса {api}", typeof(TApi).Name);
 
         if (e is ApiException apiException)
-            return new OperationError(string.IsNullOrEmpty(apiException.Content) ? apiException.Message : apiException.Content,
-                apiException.StatusCode.IsRetryableStatus());
+            return new OperationError(ErrorText(apiException), apiException.StatusCode.IsRetryableStatus());
 
         return new OperationError(Cause(e).Message, Cause(e).IsTransientException());
+    }
+
+    /// <summary>
+    /// The back end tells why it refused a call in an ApiError; its text is what the caller is told.
+    /// </summary>
+    private static string ErrorText(ApiException e)
+    {
+        if (string.IsNullOrEmpty(e.Content))
+            return e.Message;
+        try
+        {
+            return JsonSerializer.Deserialize<ApiError>(e.Content, JsonSerializerOptions.Web)?.Text ?? e.Content;
+        }
+        catch (JsonException)
+        {
+            return e.Content;
+        }
     }
 
     /// <summary>
