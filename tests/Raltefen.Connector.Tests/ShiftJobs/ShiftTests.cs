@@ -24,7 +24,7 @@ namespace Raltefen.Connector.Tests.ShiftJobs;
 
 public class ShiftTests : IAsyncLifetime
 {
-    private const string NoFiscalService = "Касса не подключена к фискальному сервису";
+    private const string NoFiscalService = global::RemoteService.RemoteStore.NoFiscalService;
 
     private readonly Connector _connector = new();
 
