@@ -75,11 +75,13 @@ public static class InfrastructureExtensions
         services.AddScoped<IOfflineQueueRepository, OfflineQueueRepository>();
         services.AddScoped<ISyncQueueService, SyncQueueService>();
         services.AddScoped(typeof(IOffline<>), typeof(Offline<>));
+        services.AddScoped<EntityIdMapper>();
 
         services.AddOperations<IAuthenticationService, OnlineAuthenticationService, OfflineAuthenticationService>();
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
         services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
+        services.AddOperations<ICashboxOperationsService, OnlineCashboxOperationsService, OfflineCashboxOperationsService>();
 
         return services;
     }
@@ -92,6 +94,15 @@ public static class InfrastructureExtensions
         services.AddScoped<IReferencesDownloader, ReferencesDownloader>();
         services.AddScoped<ICompaniesDownloader, CompaniesDownloader>();
         services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
+        services.AddScoped<PagedFetcher>();
+        services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
+        services.AddScoped<IStoresDownloader, StoresDownloader>();
+        services.AddScoped<ICashboxesDownloader, CashboxesDownloader>();
+        services.AddScoped<IEmployeeDownloader, EmployeeDownloader>();
+        services.AddScoped<IAccountsDownloader, AccountsDownloader>();
+        services.AddScoped<IBuyersDownloader, BuyersDownloader>();
+        services.AddScoped<ISellRestrictionsDownloader, SellRestrictionsDownloader>();
+        services.AddScoped<ITicketTemplatesDownloader, TicketTemplatesDownloader>();
 
         return services;
     }
