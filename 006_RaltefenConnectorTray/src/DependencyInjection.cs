@@ -115,6 +115,7 @@ public static class DependencyInjection
         configurator.AddAutomapperProfile<LabelPrinters.LabelPrintersMapping>();
         configurator.AddAutomapperProfile<ScaleMappingProfile>();
         configurator.AddAutomapperProfile<Raltefen.Connector.Tray.CustomerDisplays.CustomerDisplayMapping>();
+        configurator.AddAutomapperProfile<NomenclatureDiscountMappingProfile>();
 
         return services;
     }

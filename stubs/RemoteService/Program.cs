@@ -72,6 +72,12 @@ namespace RemoteService
                 return Results.File(zip.ToArray(), "application/zip", file);
             }));
 
+            // Nomenclature cover photos (the seed's coverPhotoUrl "/photos/{file}"), open like a file server.
+            app.MapGet("/photos/{file}", (string file) => store.Locked(() =>
+                store.Items("photos").FirstOrDefault(p => p["file"]?.ToString() == file) is { } photo
+                    ? Results.File(Convert.FromBase64String(photo["base64"]!.ToString()), "image/png", file)
+                    : Results.NotFound()));
+
             // ---- everything else needs a valid access token ----
 
             var api = app.MapGroup("/api").AddEndpointFilter(async (context, next) =>

@@ -38,6 +38,7 @@ public static class InfrastructureExtensions
         services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
+        services.AddSingleton<Raltefen.Connector.UseCases.Services.Images.IImageResizer, Raltefen.Connector.Infrastructure.Services.Images.ImageResizer>();
 
         return services;
     }
@@ -95,6 +96,8 @@ public static class InfrastructureExtensions
         services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
         services.AddScoped<PagedFetcher>();
         services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
+        services.AddScoped<INomenclatureDownloader, NomenclatureDownloader>();
+        services.AddHttpClient<INomenclaturePhotoDownloader, NomenclaturePhotoDownloader>().ConfigureHttpClient(SetBaseAddress);
 
         return services;
     }
