@@ -9,12 +9,14 @@ using Raltefen.Connector.Infrastructure.Services.Images;
 using Raltefen.Connector.UseCases.Categories.GetAll;
 using Raltefen.Connector.UseCases.NomenclatureDiscounts.GetFiltered;
 using Raltefen.Connector.UseCases.Nomenclatures.GetCoverPhoto;
+using Raltefen.Connector.UseCases.Nomenclatures.GetUniversalNames;
 using Raltefen.Connector.UseCases.Prices.GetAll;
 using Raltefen.Connector.UseCases.QuickGroups.GetAll;
 using Raltefen.Connector.UseCases.Services.Images;
 using Raltefen.Connector.UseCases.Synchronization.Nomenclature;
 using Raltefen.Connector.UseCases.Synchronization.Prices;
 using Raltefen.Connector.UseCases.Synchronization.Units;
+using Raltefen.Connector.UseCases.Synchronization.UniversalNames;
 using Raltefen.Connector.UseCases.SyncRemoteData.SyncNomenclatureDiscounts;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -49,7 +51,7 @@ public sealed class NomenclatureJobsTests : IAsyncLifetime
 
     // The catalogue sync and POST /api/price/sync fill the local tables; GET /api/category,
     // GET /api/quick-group/all and POST /api/price/all then list them, and the store's items carry
-    // the server's prices.
+    // the server's prices. Universal names (no endpoint sends their sync) are listed after theirs.
     [Fact]
     public async Task Synced_catalogue_is_listed_from_the_local_database()
     {
@@ -61,6 +63,9 @@ public sealed class NomenclatureJobsTests : IAsyncLifetime
         Assert.Equal("Хлеб и молоко", Assert.Single((await _connector.Send(new GetQuickGroupsQuery())).Value).Name.Ru);
         var prices = (await _connector.Send(new GetPricesQuery())).Value;
         Assert.Equal(["Оптовая", "Розничная"], prices.Select(x => x.Name.Ru).Order());
+        Assert.True((await _connector.Send(new SyncUniversalNamesCommand(OnlineRequired: true))).IsSuccess);
+        var names = await _connector.Send(new GetUniversalNamesQuery(new PagingViewQuery<UniversalNameCriteria>(new UniversalNameCriteria(), 0, 20, null!, true)));
+        Assert.Equal(2, names.Value.Count);
 
         await _connector.Read(async x =>
         {
