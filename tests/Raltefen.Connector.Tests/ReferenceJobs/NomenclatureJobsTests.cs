@@ -99,7 +99,7 @@ public sealed class NomenclatureJobsTests : IAsyncLifetime
     }
 
     // GET /api/nomenclature-photo/{id}/cover/{hash}: the cover is downloaded from the back end
-    // once, then resized; an item without a photo is refused by the validator.
+    // once, then resized; an item without a photo, or an unknown one, is refused by the validator.
     [Fact]
     public async Task Cover_photo_is_downloaded_and_resized()
     {
@@ -107,7 +107,10 @@ public sealed class NomenclatureJobsTests : IAsyncLifetime
 
         var path = (await _connector.Send(new GetCoverPhotoQuery(Bread))).Value;
         Assert.True(File.Exists(path));
+        await _connector.StopRemote();
+        Assert.Equal(path, (await _connector.Send(new GetCoverPhotoQuery(Bread))).Value);
         Assert.Equal("У товара отсутствует фотография", (await _connector.Send(new GetCoverPhotoQuery(Milk))).Error);
+        Assert.Equal("Запрошенный товар в номенклатуре не найден", (await _connector.Send(new GetCoverPhotoQuery(new NomenclatureId(Guid.NewGuid())))).Error);
 
         var resized = await _connector.Read(x => Task.FromResult(x.GetRequiredService<IImageResizer>()
             .ResizeImageAsync(path, new ImageResizeParameters { Width = 10, Mode = ResizeMode.Max })));
