@@ -13,6 +13,7 @@ public class PaymentMethodMapping : Profile
         CreateMap<PaymentMethod, PaymentMethodShortDto>()
             .ForMember(d => d.Id, m => m.MapFrom(s => s.Id))
             .ForMember(d => d.Account, m => m.Ignore())
+            .ForMember(d => d.Type, m => m.MapFrom(s => (int)s.AccountType))
             .ForMember(d => d.Bank, m => m.MapFrom(s => s.Bank))
             .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text))
             .ForMember(d => d.PosTerminalId, m => m.MapFrom((s, d) => s.PosTerminal != null ? (Guid?)s.PosTerminal : null));;
