@@ -293,7 +293,8 @@ internal class NomenclatureDownloader : INomenclatureDownloader
             var defaultPrice = used.FirstOrDefault(x => x.DefaultInStores?.Any(s => s.Id == store.Id.Value) == true) is { } named
                 ? local[new PriceId(named.Id)]
                 : store.DefaultPrice;
-            var available = used.Select(x => local[new PriceId(x.Id)]).Append(defaultPrice).Distinct().ToArray();
+            // A store synced before any price list has no default one yet.
+            var available = used.Select(x => local[new PriceId(x.Id)]).Concat(defaultPrice is null ? [] : [defaultPrice]).Distinct().ToArray();
             store.UpdatePrices(defaultPrice, available);
             await _storesRepository.Update(store, ct);
         }
