@@ -1,13 +1,12 @@
 using AutoMapper;
 using Raltefen.Connector.Domain.Entities;
-using Raltefen.Contracts.Banks;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Units;
 
 namespace Raltefen.Connector.Tray.Mappings;
 
 /// <summary>
-/// Registered by AddPresentation: the reference lists (units, and a unit as a short reference) and banks.
+/// Registered by AddPresentation: the reference lists (units, and a unit as a short reference).
 /// </summary>
 public class ReferencesMappingProfile : Profile
 {
@@ -18,10 +17,6 @@ public class ReferencesMappingProfile : Profile
             .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text));
 
         CreateMap<Unit, EntityShortDto<Guid>>()
-            .ForMember(d => d.Id, m => m.MapFrom(s => s.Id.Value))
-            .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text));
-
-        CreateMap<Bank, BankDto>()
             .ForMember(d => d.Id, m => m.MapFrom(s => s.Id.Value))
             .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text));
     }
