@@ -20,6 +20,7 @@ public class RemoteStore
     private readonly byte[] _signingKey = RandomNumberGenerator.GetBytes(32);
     private readonly Dictionary<string, RefreshEntry> _refreshTokens = new();
     private readonly HashSet<string> _revokedAccessIds = new();
+    private readonly Dictionary<string, string> _replacedIds = new();
 
     private record RefreshEntry(Guid UserId, Guid? CompanyId, string AccessId, DateTime ExpiresAt);
 
@@ -558,11 +559,14 @@ public class RemoteStore
 
     /// <summary>
     /// Applies a batch in order and stops at the first event that fails; an event whose
-    /// idempotency key was already applied counts as done without being applied again.
+    /// idempotency key was already applied counts as done without being applied again. A buyer
+    /// made offline with the XIN of a buyer held here is not made twice: the client is told to take
+    /// the held buyer's id (ReplaceEntityId), and later events for its own id go to that buyer.
     /// </summary>
     public JsonObject ApplyOfflineEvents(Caller caller, JsonObject batch)
     {
         var succeeded = new JsonArray();
+        var instructions = new JsonArray();
         JsonObject? failed = null;
         foreach (var e in batch["events"]!.AsArray().Select(x => x!.AsObject()).OrderBy(x => x["eventId"]!.GetValue<long>()))
         {
@@ -576,7 +580,16 @@ public class RemoteStore
                 var entityId = Guid.Parse(e["entityId"]!.ToString());
                 // The route id of the call: the parent (buyer, account) or the entity itself (cashbox, nomenclature).
                 var id = e["parentEntityId"]?.ToString() ?? e["entityId"]!.ToString();
-                var outcome = Execute(name, caller, id, payload, entityId);
+                id = _replacedIds.GetValueOrDefault(id, id);
+                var known = name == nameof(EventName.CreateBuyer) && !string.IsNullOrEmpty(payload["xin"]?.ToString())
+                    ? Items("buyers").FirstOrDefault(x => x["xin"]?.ToString() == payload["xin"]!.ToString())
+                    : null;
+                if (known is not null)
+                {
+                    _replacedIds[entityId.ToString()] = known["id"]!.ToString();
+                    instructions.Add(new JsonObject { ["$type"] = "ReplaceEntityId", ["entity"] = "Buyer", ["clientId"] = entityId.ToString(), ["serverId"] = known["id"]!.DeepClone() });
+                }
+                var outcome = known is null ? Execute(name, caller, id, payload, entityId) : Ok();
                 if (!outcome.Succeeded)
                 {
                     failed = new JsonObject { ["eventId"] = e["eventId"]!.DeepClone(), ["error"] = outcome.Body?["text"]?.DeepClone() ?? outcome.Status.ToString() };
@@ -586,7 +599,7 @@ public class RemoteStore
             }
             succeeded.Add(e["eventId"]!.DeepClone());
         }
-        return new JsonObject { ["successEvents"] = succeeded, ["instructions"] = new JsonArray(), ["firstFailedEvent"] = failed };
+        return new JsonObject { ["successEvents"] = succeeded, ["instructions"] = instructions, ["firstFailedEvent"] = failed };
     }
 
     // ---- reports and print views, from the documents held ----

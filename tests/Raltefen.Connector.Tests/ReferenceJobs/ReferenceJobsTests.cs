@@ -15,7 +15,26 @@ using Raltefen.Connector.Infrastructure.DI;
 using Raltefen.Connector.Tests.UseCases;
 using Raltefen.Connector.Tray.Mappings;
 using Raltefen.Connector.UseCases;
+using Raltefen.Connector.Domain.Entities.SellRestrictions;
+using Raltefen.Connector.Domain.Repositories.Criteria;
+using Raltefen.Connector.Domain.Repositories.PagingView;
+using Raltefen.Connector.Domain.Specifications;
+using Raltefen.Connector.UseCases.AccountOperationBases;
+using Raltefen.Connector.UseCases.Accounts.GetAll;
 using Raltefen.Connector.UseCases.Accounts.GetById;
+using Raltefen.Connector.UseCases.Accounts.GetDefaultCashAccount;
+using Raltefen.Connector.UseCases.Buyers.GetFiltered;
+using Raltefen.Connector.UseCases.Cashboxes.GetAll;
+using Raltefen.Connector.UseCases.Employees.GetByCompany;
+using Raltefen.Connector.UseCases.PaymentMethods.GetAll;
+using Raltefen.Connector.UseCases.Stores.GetFiltered;
+using Raltefen.Connector.UseCases.Synchronization.AccountOperationBasises;
+using Raltefen.Connector.UseCases.Synchronization.Accounts;
+using Raltefen.Connector.UseCases.Synchronization.Buyers;
+using Raltefen.Connector.UseCases.Synchronization.SellRestrictions;
+using Raltefen.Connector.UseCases.Synchronization.TicketTemplates;
+using Raltefen.Connector.UseCases.Users.AuthorizeEmployee;
+using Raltefen.Connector.UseCases.Warehouses.GetFiltered;
 using Raltefen.Connector.UseCases.Cashboxes.BindStatus;
 using Raltefen.Connector.UseCases.Cashboxes.GetState;
 using Raltefen.Connector.UseCases.Companies.GetLocalSettings;
@@ -44,7 +63,10 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
 {
     private readonly string _folder = Path.Combine(Path.GetTempPath(), "connector-jobs10-" + Guid.NewGuid().ToString("N"));
     private readonly List<string> _log = new();
-    private readonly CompanyId _companyId = new(Guid.NewGuid());
+    // The stand-in's seed company and cashier, whom the tests sign in as.
+    private readonly CompanyId _companyId = new(Guid.Parse("1a2b3c4d-0000-4000-8000-000000000001"));
+    private readonly EmployeeId _employeeId = new(Guid.Parse("e0000000-0000-4000-8000-000000000001"));
+    private readonly CashboxId _cashboxId = new(Guid.Parse("c0000000-0000-4000-8000-000000000001"));
     private WebApplication _remote = null!;
     private ServiceProvider _services = null!;
 
@@ -72,9 +94,10 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         services.AddAutoMapper(_ => { }, configurator.AutomapperProfiles);
         services.AddSingleton(Fake.Of<IEmployeeContext>(_log,
             ("get_IsAuthorized", _ => true),
-            ("get_EmployeeId", _ => new EmployeeId(Guid.NewGuid())),
+            ("get_EmployeeId", _ => _employeeId),
             ("get_CompanyId", _ => _companyId),
-            ("get_Login", _ => new Phone("77010000001"))));
+            ("get_Login", _ => new Phone("77010000001")),
+            ("SetContext", _ => null)));
         services.AddSingleton(Fake.Of<IPasswordEncryptor>(_log, ("Encrypt", x => "hash:" + x[0])));
         services.AddSingleton(Fake.Of<ITracingService>(_log));
         services.AddSingleton(Fake.Of<IDomainEventsDispatcher>(_log));
@@ -97,6 +120,20 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
     {
         await using var scope = _services.CreateAsyncScope();
         return await scope.ServiceProvider.GetRequiredService<IMediator>().Send(request);
+    }
+
+    /// <summary>
+    /// Signs in as the seed cashier and authorizes in the seed company (names in Russian: the
+    /// caller sets the culture, which an async method cannot hand back), as the front end does
+    /// (POST /api/auth, GET /api/user/companies, GET /api/user/companies/{id}/authorize); the
+    /// authorization downloads the company's stores, warehouses, cashboxes and employees.
+    /// </summary>
+    private async Task SignInToCompany()
+    {
+        Assert.True((await Send(new AuthenticateUserCommand(new Phone("77010000001"), "secret-1"))).IsSuccess);
+        Assert.True((await Send(new GetUserAvailableCompaniesQuery(ViewArchive: false))).IsSuccess);
+        var employee = await Send(new AuthorizeEmployeeCommand(_companyId));
+        Assert.True(employee.IsSuccess, employee.IsFailure ? employee.Error : null);
     }
 
     // GET /api/company/{companyId}/settings reads the company's stored settings and maps them to
@@ -168,5 +205,85 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
 
         Assert.NotEmpty(dtos);
         Assert.All(dtos, x => Assert.False(string.IsNullOrEmpty(x.Name)));
+    }
+
+    // Authorizing in the company downloads its stores, warehouses, cashboxes (with their payment
+    // methods) and employees; the store, warehouse, cashbox, employee and payment method lists
+    // (GET /api/store, GET /api/warehouse, POST /api/cashbox/all, POST /api/employee/all,
+    // GET /api/payment-method/{id}/all) then show them from the local database.
+    [Fact]
+    public async Task Signing_in_to_the_company_downloads_its_stores_cashboxes_and_employees()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+
+        var store = Assert.Single((await Send(new GetAllStoreQuery(ViewArchive: false))).Value);
+        var warehouse = Assert.Single((await Send(new GetAllWarehouseQuery(ViewArchive: false))).Value);
+        var cashboxes = (await Send(new GetCashboxesQuery(new PagingViewQuery<CashboxCriteria>(new CashboxCriteria(), 0, 10, "", true)))).Value;
+        var employee = Assert.Single((await Send(new GetFilteredEmployeeQuery())).Value);
+        var paymentMethods = (await Send(new GetPaymentMethodsQuery(_cashboxId))).Value;
+
+        Assert.Equal("Магазин на Абая", store.Name);
+        Assert.Equal(LicenseStatus.Expired, store.License.EffectiveStatus());
+        Assert.Equal("Склад на Абая", warehouse.Entity.Name.Ru);
+        Assert.Equal(_cashboxId, Assert.Single(cashboxes.Data).Id);
+        Assert.Equal([_cashboxId.Value], employee.CashboxIds);
+        Assert.True(employee.HasAuthorizationCode);
+        Assert.Equal([AccountType.Cash, AccountType.Cashless], paymentMethods.Select(x => x.AccountType).Order());
+    }
+
+    // POST /api/account/sync and /api/account-operation-basis/sync download the company's
+    // accounts and bases; the account list, the cashbox's default cash account and the bases
+    // then come from the local database.
+    [Fact]
+    public async Task Synced_accounts_and_bases_are_listed_and_the_cash_account_is_the_cashboxes_default()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+
+        Assert.True((await Send(new SyncAccountsCommand())).IsSuccess);
+        Assert.True((await Send(new SyncAccountOperationBasesCommand())).IsSuccess);
+
+        var accounts = (await Send(new GetAccountsQuery(new PagingViewQuery<AccountCriteria>(
+            new AccountCriteria { Search = new(), Filter = new() }, 0, 10, "", true)))).Value;
+        Assert.Equal([50000m, 1250000m], accounts.Data.Select(x => x.Balance.Value).Order());
+        Assert.Equal(new AccountId(Guid.Parse("ac000000-0000-4000-8000-000000000001")), (await Send(new GetDefaultCashAccountQuery(_cashboxId))).Value);
+        Assert.Equal(2, (await Send(new GetAccountOperationBasesQuery())).Value.Length);
+    }
+
+    // POST /api/buyer/sync downloads the company's buyers with their balances; the buyer list
+    // (POST /api/buyer/all) then shows them.
+    [Fact]
+    public async Task Synced_buyers_are_listed_with_their_balances()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+
+        Assert.True((await Send(new SyncBuyersCommand(OnlineRequired: true))).IsSuccess);
+
+        var buyers = (await Send(new GetBuyersQuery(new PagingViewQuery<BuyerCriteria>(new BuyerCriteria { Search = new() }, 0, 10, "", true)))).Value;
+        Assert.Equal([-3500m, 0m], buyers.Data.Select(x => x.Balance.Value).Order());
+    }
+
+    // POST /api/sell-restriction/{cashboxId}/sync and /api/ticket-template/sync store the
+    // cashbox's restrictions and the company's receipt template; a second sync replaces them.
+    [Fact]
+    public async Task Sell_restrictions_and_the_ticket_template_are_stored_once_however_often_synced()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+
+        for (var i = 0; i < 2; i++)
+        {
+            Assert.True((await Send(new SyncSellRestrictionsCommand(_cashboxId, OnlineRequired: true))).IsSuccess);
+            Assert.True((await Send(new SyncTicketTemplatesCommand(_companyId, OnlineRequired: true))).IsSuccess);
+        }
+
+        await using var scope = _services.CreateAsyncScope();
+        var restriction = Assert.IsAssignableFrom<TimeSellRestriction>(Assert.Single(await scope.ServiceProvider
+            .GetRequiredService<ISellRestrictionsRepository>().GetBy(SellRestrictionSpec.ByCashboxId(_cashboxId), default)));
+        Assert.Equal(new TimeOnly(23, 0), restriction.StartTime);
+        var template = await scope.ServiceProvider.GetRequiredService<ITicketTemplatesRepository>().GetFirst(TicketTemplateSpec.ByCompanyId(_companyId), default);
+        Assert.Equal("Ждём вас снова", template.Footer);
     }
 }

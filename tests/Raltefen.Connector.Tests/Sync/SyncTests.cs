@@ -123,6 +123,34 @@ public sealed class SyncTests : IAsyncLifetime
         Assert.Equal("Покупатель", remote.Value.Name);
     }
 
+    // A buyer made offline whom the back end already holds (same XIN) is not made twice there: the
+    // upload's ReplaceEntityId instruction is kept, and the buyers' download then fills in the
+    // local buyer, under its local id, instead of adding the back end's copy beside it.
+    [Fact]
+    public async Task A_buyer_whose_id_the_back_end_replaced_on_upload_stays_one_buyer_after_the_download()
+    {
+        var company = new Company(new CompanyId(Guid.Parse("1a2b3c4d-0000-4000-8000-000000000001")), new Xin("180140000001"), new LocalizableString("ТОО Арман"), LegalForm.LLP, null, false);
+        var buyer = new Buyer("Ержан", new Xin("900101300001"), new Phone("77020000002"), company, "", "");
+        await InScope(async x =>
+        {
+            await x.GetRequiredService<ICompaniesRepository>().Save(company, default);
+            await x.GetRequiredService<IBuyersRepository>().Save(buyer, default);
+            return await x.GetRequiredService<IOffline<IBuyerOperationsService>>().Execute(s => s.CreateBuyer(buyer, default), default);
+        });
+
+        await StartBackEnd();
+        await SignIn();
+        var sent = await InScope(x => x.GetRequiredService<ISyncQueueService>().UploadAsync(default));
+        var synced = await InScope(async x => await x.GetRequiredService<IBuyersDownloader>().SyncAvailableBuyers(
+            await x.GetRequiredService<ICompaniesRepository>().GetById(company.Id, default), default));
+
+        Assert.Equal(new OfflineEventsUploadState(1, 1), sent);
+        Assert.True(synced.IsSuccess);
+        var local = await InScope(async x => await x.GetRequiredService<IBuyersRepository>().GetBy(new NSpecifications.Spec<Buyer>(_ => true), default));
+        Assert.Equal(2, local.Length);
+        Assert.Equal(("Ержан Омаров", "B-1"), local.Where(x => x.Id == buyer.Id).Select(x => (x.Name, x.Code)).Single());
+    }
+
     public async Task DisposeAsync()
     {
         if (_server is not null)

@@ -17,7 +17,7 @@ namespace Raltefen.Connector.Infrastructure.Services.Downloaders;
 
 /// <summary>
 /// Mirrors the company's buyers with their balances, one buyer again, or one buyer's balance
-/// history.
+/// history. A buyer made here whose id the back end replaced is kept under its local id.
 /// </summary>
 internal class BuyersDownloader : IBuyersDownloader
 {
@@ -30,6 +30,7 @@ internal class BuyersDownloader : IBuyersDownloader
     private readonly IEmployeesRepository _employeesRepository;
     private readonly IEmployeeContext _employeeContext;
     private readonly PagedFetcher _pagedFetcher;
+    private readonly EntityIdMapper _entityIdMapper;
     private readonly ILogger<BuyersDownloader> _logger;
 
     public BuyersDownloader(
@@ -40,6 +41,7 @@ internal class BuyersDownloader : IBuyersDownloader
         IEmployeesRepository employeesRepository,
         IEmployeeContext employeeContext,
         PagedFetcher pagedFetcher,
+        EntityIdMapper entityIdMapper,
         ILogger<BuyersDownloader> logger)
     {
         _api = api;
@@ -49,6 +51,7 @@ internal class BuyersDownloader : IBuyersDownloader
         _employeesRepository = employeesRepository;
         _employeeContext = employeeContext;
         _pagedFetcher = pagedFetcher;
+        _entityIdMapper = entityIdMapper;
         _logger = logger;
     }
 
@@ -68,10 +71,11 @@ internal class BuyersDownloader : IBuyersDownloader
         var totalUpdate = 0;
         foreach (var x in remoteCallResult.Value)
         {
-            var buyer = await _buyersRepository.GetById(new BuyerId(x.Id), ct);
+            var id = new BuyerId(await _entityIdMapper.Translate(EntityType.Buyer, x.Id, ct));
+            var buyer = await _buyersRepository.GetById(id, ct);
             if (buyer is null)
             {
-                buyer = new Buyer(new BuyerId(x.Id), x.Name, new Phone(x.PhoneNumber), company, new Money(x.Balance), x.BalanceUpdatedDate, new Xin(x.Xin), x.Code, x.Comment);
+                buyer = new Buyer(id, x.Name, new Phone(x.PhoneNumber), company, new Money(x.Balance), x.BalanceUpdatedDate, new Xin(x.Xin), x.Code, x.Comment);
                 await _buyersRepository.Save(buyer, ct);
                 ++totalInsert;
             }

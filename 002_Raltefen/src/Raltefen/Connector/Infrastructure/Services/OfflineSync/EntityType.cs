@@ -5,5 +5,6 @@ namespace Raltefen.Connector.Infrastructure.Services.OfflineSync;
 /// </summary>
 public enum EntityType
 {
-    Shift
+    Shift,
+    Buyer
 }
