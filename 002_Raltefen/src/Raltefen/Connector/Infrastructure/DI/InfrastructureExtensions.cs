@@ -38,6 +38,7 @@ public static class InfrastructureExtensions
         services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
+        services.AddSingleton<Raltefen.Connector.UseCases.Services.Images.IImageResizer, Raltefen.Connector.Infrastructure.Services.Images.ImageResizer>();
 
         return services;
     }
@@ -103,6 +104,8 @@ public static class InfrastructureExtensions
         services.AddScoped<IBuyersDownloader, BuyersDownloader>();
         services.AddScoped<ISellRestrictionsDownloader, SellRestrictionsDownloader>();
         services.AddScoped<ITicketTemplatesDownloader, TicketTemplatesDownloader>();
+        services.AddScoped<INomenclatureDownloader, NomenclatureDownloader>();
+        services.AddHttpClient<INomenclaturePhotoDownloader, NomenclaturePhotoDownloader>().ConfigureHttpClient(SetBaseAddress);
 
         return services;
     }
