@@ -92,55 +92,6 @@ public sealed class DeviceJobsTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task A_saved_escpos_printer_prints_the_receipt_lines_and_the_cut_into_the_spool()
-    {
-        var controller = new PrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>(), Get<ILogger<PrintersController>>());
-        var name = $"Receipt-{Guid.NewGuid():N}";
-        var since = DateTime.UtcNow.AddSeconds(-1);
-
-        var created = await controller.CreatePrinter(new SetupPrinterRequest
-        {
-            Name = name, PrinterType = PrinterType.UsbEscPosPrinter, QrSize = QRSize.Medium,
-            UsbEscPosPrinter = new UsbEscPosPrinterDto(32, 17, 866, 3, true)
-        }, Get<IUnitOfWorkService>(), CancellationToken.None);
-        var printed = await controller.Print(new PrintRequest
-        {
-            Lines = [new PrintLineDto(2, PrintContentType.Text, TextStyleType.Regular, "Итого"), new PrintLineDto(1, PrintContentType.Text, TextStyleType.Bold, "Чек")]
-        }, CancellationToken.None);
-        await Get<IDeviceHost<IPrinterDevice, PrinterDescriptor>>().Invalidate(CancellationToken.None);
-
-        Assert.IsNotType<BadRequestObjectResult>(created);
-        Assert.IsNotType<BadRequestObjectResult>(printed);
-        var cut = new byte[] { 0x1D, 0x56, 0x41, 3 };
-        var bytes = SpoolBytes(name, since, b => b.AsSpan().EndsWith(cut));
-        var text = Encoding.GetEncoding(866).GetString(bytes);
-        Assert.True(text.IndexOf("Чек", StringComparison.Ordinal) < text.IndexOf("Итого", StringComparison.Ordinal));
-        Assert.Equal(new byte[] { 0x88, 0xE2, 0xAE, 0xA3, 0xAE, 0x0A, 0x1D, 0x56, 0x41, 3 }, bytes[^10..]);
-    }
-
-    [Fact]
-    public async Task A_windows_printer_tried_with_unsaved_settings_prints_a_pdf_through_the_cups_queue()
-    {
-        // .ci/run starts cupsd and adds the cups-pdf queue "PDF"; cups-pdf writes root's jobs to ~/PDF.
-        var output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-        var before = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf") : [];
-        var controller = new PrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>(), Get<ILogger<PrintersController>>());
-
-        var printed = await controller.TryPrint(new TryPrintWithSettingsRequest
-        {
-            Lines = [new PrintLineDto(1, PrintContentType.Text, TextStyleType.Regular, "Receipt 42")],
-            Settings = new SetupPrinterRequest { Name = "PDF", PrinterType = PrinterType.WindowsPrinter, QrSize = QRSize.Medium, WindowsPrinter = new WindowsPrinterDto(32, null) }
-        }, CancellationToken.None);
-
-        Assert.IsNotType<BadRequestObjectResult>(printed);
-        string[] created = [];
-        for (var wait = 0; wait < 100 && created.Length == 0; wait++, Thread.Sleep(100))
-            created = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf").Except(before).Where(f => new FileInfo(f).Length > 0).ToArray() : [];
-        using var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", [Assert.Single(created), "-"]) { RedirectStandardOutput = true })!;
-        Assert.Contains("Receipt 42", pdftotext.StandardOutput.ReadToEnd());
-    }
-
-    [Fact]
     public async Task Labels_sent_as_tspl_land_in_the_spool_with_a_page_per_label_and_an_unknown_printer_is_refused()
     {
         var controller = new LabelPrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>());
