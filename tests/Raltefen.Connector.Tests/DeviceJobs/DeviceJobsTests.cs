@@ -10,15 +10,10 @@ using Microsoft.Extensions.Logging;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Services;
 using Raltefen.Connector.Infrastructure.DI;
-using Raltefen.Connector.LabelPrinters.Abstractions;
 using Raltefen.Connector.Tests.PosTerminals;
 using Raltefen.Connector.Tests.UseCases;
-using Raltefen.Connector.Tray.LabelPrinters;
-using Raltefen.Connector.Tray.LabelPrinters.Contracts;
 using Raltefen.Connector.Tray.PosTerminals;
 using Raltefen.Connector.Tray.PosTerminals.Contracts;
-using Raltefen.Connector.Tray.Printers;
-using Raltefen.Connector.Tray.Printers.Contracts;
 using Raltefen.Connector.UseCases;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Services.Devices;
@@ -55,8 +50,6 @@ public sealed class DeviceJobsTests : IAsyncLifetime
             .AddInfrastructure(new CrossApplicationConfigurator())
             .AddAutoMapper(x =>
             {
-                x.AddProfile<PrintersMapping>();
-                x.AddProfile<LabelPrintersMapping>();
                 x.AddProfile<PosTerminalMapping>();
             });
         // What the tray serves: nobody is signed in (the device endpoints are anonymous).
@@ -79,49 +72,6 @@ public sealed class DeviceJobsTests : IAsyncLifetime
     }
 
     private T Get<T>() where T : notnull => _scope.ServiceProvider.GetRequiredService<T>();
-
-    private static byte[] SpoolBytes(string printer, DateTime since, Func<byte[], bool> complete)
-    {
-        var folder = Path.Combine(Environment.GetEnvironmentVariable("WINSPOOL_SPOOL_DIR") is { Length: > 0 } root ? root : "/tmp/winspool", printer);
-        var bytes = Array.Empty<byte>();
-        for (var wait = 0; wait < 30 && !complete(bytes); wait++, Thread.Sleep(100))
-            bytes = Directory.Exists(folder)
-                ? Directory.GetFiles(folder, "*.prn").Where(f => File.GetLastWriteTimeUtc(f) >= since).Order().SelectMany(File.ReadAllBytes).ToArray()
-                : bytes;
-        return bytes;
-    }
-
-    [Fact]
-    public async Task Labels_sent_as_tspl_land_in_the_spool_with_a_page_per_label_and_an_unknown_printer_is_refused()
-    {
-        var controller = new LabelPrintersController(Get<IMediator>(), Get<AutoMapper.IMapper>());
-        var since = DateTime.UtcNow.AddSeconds(-1);
-        LabelDto Label(string text) => new()
-        {
-            Rows =
-            [
-                new LabelRowDto { HeightInPercent = 40, Cells = [new LabelCellDto { Type = CellViewType.Text, WidthInPercent = 100, Value = text, FontSize = 10 }] },
-                new LabelRowDto { HeightInPercent = 60, Cells = [new LabelCellDto { Type = CellViewType.BarCode, WidthInPercent = 100, Value = "4006381333931", Borders = CellBorders.All }] }
-            ]
-        };
-        PrintLabelsRequest Request(string printer) => new()
-        {
-            PrinterName = printer, Paper = new PrintLabelsRequest.LabelPaperDto(58, 40, 2),
-            Labels = [Label("Milk 3.2%"), Label("Bread")], Copies = 1, Protocol = (int)LabelOutput.Tspl
-        };
-
-        // .ci/run starts cupsd and adds the cups-pdf queue "PDF" with lpadmin.
-        var printed = await controller.Print(Request("PDF"), CancellationToken.None);
-        var refused = await controller.Print(Request("No such printer"), CancellationToken.None);
-
-        Assert.IsType<NoContentResult>(printed);
-        string[] Commands(byte[] job) => Encoding.Latin1.GetString(job).Split('\n');
-        var commands = Commands(SpoolBytes("PDF", since, b => Commands(b).Count(c => c.StartsWith("PRINT")) >= 2));
-        int Count(string command) => commands.Count(c => c.StartsWith(command));
-        // Each label: its text, its barcode and the barcode cell's border, each as a bitmap.
-        Assert.Equal((2, 2, 2, 6, 2), (Count("SIZE 58 mm,40 mm"), Count("GAP 2 mm,2 mm"), Count("CLS"), Count("BITMAP"), Count("PRINT 1")));
-        Assert.IsType<BadRequestObjectResult>(refused);
-    }
 
     [Fact]
     public async Task A_forte_terminal_saved_then_paid_and_refunded_gives_the_terminal_transactions()

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Net;
@@ -12,7 +11,7 @@ namespace Raltefen.Connector.Tests.Printers;
 
 /// <summary>
 /// /api/printers of the started program. ESC/POS printers write through the winspool stand-in
-/// (each job a file under $WINSPOOL_SPOOL_DIR or /tmp/winspool); Windows printers print through
+/// (each job a file in the program's spool folder); Windows printers print through
 /// libgdiplus to the CUPS queue "PDF" that .ci/run adds, whose cups-pdf writes root's jobs to ~/PDF.
 /// </summary>
 [Collection(nameof(TrayProgram))]
@@ -55,7 +54,6 @@ public class PrinterJobsTests(TrayProgram program)
     public async Task The_default_escpos_printer_prints_text_image_qr_and_cut_and_pulses_the_cash_drawer()
     {
         var name = $"Receipt-{Guid.NewGuid():N}";
-        var since = DateTime.UtcNow.AddSeconds(-1);
         using var image = new Bitmap(16, 2);
         using (var graphics = Graphics.FromImage(image))
             graphics.Clear(Color.Black);
@@ -79,7 +77,7 @@ public class PrinterJobsTests(TrayProgram program)
 
         Assert.Equal((HttpStatusCode.NoContent, HttpStatusCode.NoContent), (printed.StatusCode, drawer.StatusCode));
         byte[] pulses = [0x1B, 0x70, 0, 60, 120, 0x1B, 0x70, 1, 60, 120];
-        var bytes = SpoolBytes(name, since, b => b.AsSpan().EndsWith(pulses));
+        var bytes = program.SpoolBytes(name, b => b.AsSpan().EndsWith(pulses));
         int At(byte[] part) => bytes.AsSpan().IndexOf(part);
         byte[] text = [0x88, 0xE2, 0xAE, 0xA3, 0xAE, 0x0A], raster = [0x1D, 0x76, 0x30, 0, 2, 0, 2, 0, 0xFF, 0xFF, 0xFF, 0xFF];
         byte[] qr = [0x1D, 0x28, 0x6B, 27, 0, 49, 80, 48, .. Encoding.ASCII.GetBytes("https://check.example/42")], cut = [0x1D, 0x56, 0x41, 3];
@@ -90,52 +88,19 @@ public class PrinterJobsTests(TrayProgram program)
     [Fact]
     public async Task A_windows_printer_tried_with_unsaved_settings_gives_a_pdf_with_the_text_and_qr_and_an_unknown_one_is_unavailable()
     {
-        var output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-        var before = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf") : [];
         object TryPrint(string printer) => new
         {
             lines = new object[] { new { order = 1, type = 0, style = 0, value = "Receipt 42" }, new { order = 2, type = 3, style = 0, value = "https://check.example/42" } },
             settings = new { name = printer, printerType = 0, qrSize = 2, windowsPrinter = new { symbolsPerLine = 32 } }
         };
+        HttpResponseMessage printed = null!;
 
-        var printed = await _http.PostAsJsonAsync("/api/printers/try-print", TryPrint("PDF"));
+        var pdf = Assert.Single(await TrayProgram.Pdfs(async () => printed = await _http.PostAsJsonAsync("/api/printers/try-print", TryPrint("PDF")), 1));
         var refused = await _http.PostAsJsonAsync("/api/printers/try-print", TryPrint("No such printer"));
 
         Assert.True(printed.StatusCode == HttpStatusCode.NoContent, await printed.Content.ReadAsStringAsync());
+        Assert.Contains("Receipt 42", TrayProgram.Run("pdftotext", pdf, "-"));
+        Assert.Equal("https://check.example/42", TrayProgram.Barcode(pdf, 1, BarcodeFormat.QR_CODE));
         Assert.Equal("Принтер 'No such printer' недоступен. Убедитесь, что он подключен и включен", (string)(await refused.Content.ReadFromJsonAsync<JsonObject>())!["text"]!);
-        string[] created = [];
-        for (var wait = 0; wait < 100 && created.Length == 0; wait++, Thread.Sleep(100))
-            created = Directory.Exists(output) ? Directory.GetFiles(output, "*.pdf").Except(before).Where(f => new FileInfo(f).Length > 0).ToArray() : [];
-        var pdf = Assert.Single(created);
-        Assert.Contains("Receipt 42", Run("pdftotext", pdf, "-"));
-        Run("pdftoppm", "-r", "150", "-png", "-singlefile", pdf, pdf);
-        using var page = new Bitmap(pdf + ".png");
-        var rgb = new byte[page.Width * page.Height * 3];
-        for (var i = 0; i < rgb.Length; i += 3)
-            rgb[i] = rgb[i + 1] = rgb[i + 2] = page.GetPixel(i / 3 % page.Width, i / 3 / page.Width).R;
-        var qr = new BarcodeReaderGeneric().Decode(new RGBLuminanceSource(rgb, page.Width, page.Height, RGBLuminanceSource.BitmapFormat.RGB24));
-        Assert.Equal("https://check.example/42", qr?.Text);
-    }
-
-    private static string Run(string program, params string[] args)
-    {
-        using var process = Process.Start(new ProcessStartInfo(program, args) { RedirectStandardOutput = true })!;
-        var output = process.StandardOutput.ReadToEnd();
-        process.WaitForExit();
-        return output;
-    }
-
-    /// <summary>
-    /// The bytes of the printer's jobs written since the given time, once they are complete.
-    /// </summary>
-    internal static byte[] SpoolBytes(string printer, DateTime since, Func<byte[], bool> complete)
-    {
-        var folder = Path.Combine(Environment.GetEnvironmentVariable("WINSPOOL_SPOOL_DIR") is { Length: > 0 } root ? root : "/tmp/winspool", printer);
-        var bytes = Array.Empty<byte>();
-        for (var wait = 0; wait < 30 && !complete(bytes); wait++, Thread.Sleep(100))
-            bytes = Directory.Exists(folder)
-                ? Directory.GetFiles(folder, "*.prn").Where(f => File.GetLastWriteTimeUtc(f) >= since).Order().SelectMany(File.ReadAllBytes).ToArray()
-                : bytes;
-        return bytes;
     }
 }
