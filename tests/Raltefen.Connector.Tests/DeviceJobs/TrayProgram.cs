@@ -54,20 +54,18 @@ public sealed class TrayProgram : IAsyncLifetime
             Environment = { ["XDG_DATA_HOME"] = _dataHome, ["WINSPOOL_SPOOL_DIR"] = Spool }
         };
         _program = Process.Start(start)!;
-        _program.OutputDataReceived += (_, line) => _output.AppendLine(line.Data);
+        _program.OutputDataReceived += (_, line) =>
+        {
+            lock (_output)
+                _output.AppendLine(line.Data);
+        };
         _program.BeginOutputReadLine();
         Http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}") };
-        // Ready once the migrations have made the printers' table.
+        // Ready once it logs that the database migrations are done (the API listens before that).
         for (var wait = 0; wait < 120 && !_program.HasExited; wait++, await Task.Delay(250))
-            try
-            {
-                if ((await Http.GetAsync("/api/printers")).IsSuccessStatusCode)
+            lock (_output)
+                if (_output.ToString().Contains("[Start] DB migrations finished"))
                     return;
-            }
-            catch (HttpRequestException)
-            {
-                // Not listening yet.
-            }
         throw new TimeoutException("the program did not start: " + _output);
     }
 
