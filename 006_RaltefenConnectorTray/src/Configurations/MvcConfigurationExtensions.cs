@@ -22,7 +22,13 @@ public static class MvcConfigurationExtensions
 {
     public static IServiceCollection AddRaltefenMvc(this IServiceCollection services)
     {
-        services.AddControllers(x => x.Filters.Add<Filters.ApplicationExceptionFilter>())
+        // The projects build with nullable reference types on; a request's non-nullable members
+        // stay optional, as they were without it.
+        services.AddControllers(x =>
+            {
+                x.Filters.Add<Filters.ApplicationExceptionFilter>();
+                x.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true;
+            })
             .ConfigureApiBehaviorOptions(options =>
             {
                 // Invalid model state returns a JSON ApiError with code BadRequest instead of the

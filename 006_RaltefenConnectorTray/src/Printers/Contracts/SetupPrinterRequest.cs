@@ -13,8 +13,8 @@ namespace Raltefen.Connector.Tray.Printers.Contracts
         public string Name { get; set; }
         public PrinterType PrinterType { get; init; }
         public QRSize QrSize { get; init; }
-        public WindowsPrinterDto? WindowsPrinter { get; init; }
-        public UsbEscPosPrinterDto? UsbEscPosPrinter { get; init; }
+        public WindowsPrinterDto WindowsPrinter { get; init; }
+        public UsbEscPosPrinterDto UsbEscPosPrinter { get; init; }
 
         #endregion
     }
