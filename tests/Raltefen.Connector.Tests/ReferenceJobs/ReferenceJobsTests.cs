@@ -208,7 +208,7 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
     }
 
     // Authorizing in the company downloads its stores, warehouses, cashboxes (with their payment
-    // methods) and employees; the store, warehouse, cashbox, employee and payment method lists
+    // methods) and employees (two); the store, warehouse, cashbox, employee and payment method lists
     // (GET /api/store, GET /api/warehouse, POST /api/cashbox/all, POST /api/employee/all,
     // GET /api/payment-method/{id}/all) then show them from the local database.
     [Fact]
@@ -220,15 +220,16 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         var store = Assert.Single((await Send(new GetAllStoreQuery(ViewArchive: false))).Value);
         var warehouse = Assert.Single((await Send(new GetAllWarehouseQuery(ViewArchive: false))).Value);
         var cashboxes = (await Send(new GetCashboxesQuery(new PagingViewQuery<CashboxCriteria>(new CashboxCriteria(), 0, 10, "", true)))).Value;
-        var employee = Assert.Single((await Send(new GetFilteredEmployeeQuery())).Value);
+        var employees = (await Send(new GetFilteredEmployeeQuery())).Value;
         var paymentMethods = (await Send(new GetPaymentMethodsQuery(_cashboxId))).Value;
 
         Assert.Equal("Магазин на Абая", store.Name);
         Assert.Equal(LicenseStatus.Expired, store.License.EffectiveStatus());
         Assert.Equal("Склад на Абая", warehouse.Entity.Name.Ru);
         Assert.Equal(_cashboxId, Assert.Single(cashboxes.Data).Id);
-        Assert.Equal([_cashboxId.Value], employee.CashboxIds);
-        Assert.True(employee.HasAuthorizationCode);
+        // The second employee has no user here yet; one is stored for the sign-in by code.
+        Assert.Contains(employees, x => x.FullName == "Ерлан Жумабаев");
+        Assert.All(employees, x => Assert.True(x.HasAuthorizationCode && x.CashboxIds.SequenceEqual([_cashboxId.Value])));
         Assert.Equal([AccountType.Cash, AccountType.Cashless], paymentMethods.Select(x => x.AccountType).Order());
     }
 
