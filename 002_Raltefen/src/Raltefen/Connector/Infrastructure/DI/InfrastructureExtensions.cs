@@ -4,11 +4,13 @@ using Raltefen.Connector.Infrastructure.Services.Devices;
 using Raltefen.Connector.Infrastructure.Services.Downloaders;
 using Raltefen.Connector.Infrastructure.Services.OfflineSupport;
 using Raltefen.Connector.Infrastructure.Services.OfflineSync;
+using Raltefen.Connector.Infrastructure.Services.Printing;
 using Raltefen.Connector.Infrastructure.Services.RemoteService;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Services.Downloaders;
 using Raltefen.Connector.UseCases.Services.OfflineSupport;
 using Raltefen.Connector.UseCases.Services.OfflineSync;
+using Raltefen.Connector.UseCases.Services.Printing;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Refit;
@@ -38,6 +40,7 @@ public static class InfrastructureExtensions
         services.AddScoped<IInstanceIdGenerator, InstanceIdGenerator>();
         services.AddDevices();
         services.AddCustomerDisplays();
+        services.AddScoped<IPrintDocumentService, PrintDocumentService>();
 
         return services;
     }
@@ -80,6 +83,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IBuyerOperationsService, OnlineBuyerOperationsService, OfflineBuyerOperationsService>();
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
         services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
+        services.AddOperations<ISellOperationsService, OnlineSellOperationsService, OfflineSellOperationsService>();
 
         return services;
     }
