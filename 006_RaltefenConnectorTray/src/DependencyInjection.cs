@@ -61,6 +61,7 @@ public static class DependencyInjection
         services.AddSingleton<IPasswordEncryptor, AspNetPasswordEncryptor>();
         services.AddSingleton<ILocalizationService, LocalizationService>();
         services.AddSingleton<IDocumentQrService, DocumentQrService>();
+        services.AddSingleton<Services.PrintDocumentsView.PrintViewBuilder>();
 
         services.AddSingleton<IRaltefenModulesManager, RaltefenModulesManager>();
         services.AddSingleton<BrowserModule>();

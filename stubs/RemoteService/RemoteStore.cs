@@ -514,7 +514,7 @@ public class RemoteStore
 
     /// <summary>
     /// A return names its sale and may not give back more of a position than the sale and the
-    /// earlier returns leave; the sale is then marked partly (1) or fully (2) returned.
+    /// earlier returns leave; the sale is then marked fully (1) or partly (2) returned.
     /// </summary>
     private Outcome CreateReturnSellDocument(Caller caller, JsonObject body, Guid? entityId)
     {
@@ -546,12 +546,16 @@ public class RemoteStore
                 ["total"] = x["total"]!.DeepClone(), ["marks"] = x["marks"]?.DeepClone(),
             }).ToArray()),
             ["universalPositions"] = body["universalPositions"]?.DeepClone() ?? new JsonArray(),
+            ["payments"] = new JsonArray(body["payments"]!.AsArray().Select((x, i) => (JsonNode)new JsonObject
+            {
+                ["order"] = x!["order"]?.DeepClone() ?? i + 1, ["paymentMethod"] = x["paymentMethodId"]!.DeepClone(), ["sum"] = x["sum"]!.DeepClone(),
+            }).ToArray()),
             ["fiscalizationStatus"] = 0,
         });
         var fullyReturned = sell["positions"]!.AsArray().All(x =>
             Returned(x!["nomenclature"]!.ToString()) + body["positions"]!.AsArray().Where(y => y!["nomenclatureId"]!.ToString() == x["nomenclature"]!.ToString()).Sum(y => Decimal(y!["quantity"]))
             >= Decimal(x["quantity"]));
-        sell["returnType"] = fullyReturned ? 2 : 1;
+        sell["returnType"] = fullyReturned ? 1 : 2;
         var fiscalize = body["fiscalizeDocument"]?.GetValue<bool>() == true;
         return Ok(new JsonObject { ["documentId"] = id, ["fiscalizationStatus"] = 0, ["fiscalizationError"] = fiscalize ? NoFiscalService : null });
     }

@@ -3,6 +3,9 @@ using AutoMapper;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Raltefen.Connector.Tray.Controllers._Base;
 using Raltefen.Connector.UseCases.ReturnSells.Create;
+using Raltefen.Connector.UseCases.ReturnSells.PrintView;
+using Raltefen.Connector.Tray.Services.PrintDocumentsView;
+using CSharpFunctionalExtensions;
 using Raltefen.Connector.UseCases.Services.Printing;
 using Raltefen.Connector.UseCases.Synchronization.ReturnSellDocuments;
 using Raltefen.Contracts.Base;
@@ -22,11 +25,13 @@ public class ReturnSellDocumentController : RaltefenControllerBase
 {
     private readonly IMediator _mediator;
     private readonly IMapper _mapper;
+    private readonly PrintViewBuilder _printViewBuilder;
 
-    public ReturnSellDocumentController(IMediator mediator, IMapper mapper)
+    public ReturnSellDocumentController(IMediator mediator, IMapper mapper, PrintViewBuilder printViewBuilder)
     {
         _mediator = mediator;
         _mapper = mapper;
+        _printViewBuilder = printViewBuilder;
     }
 
     [HttpPost()]
@@ -54,23 +59,12 @@ public class ReturnSellDocumentController : RaltefenControllerBase
     {
         var result = await _mediator.Send(new GetReturnSellDocumentPrintViewQuery()
         {
-            DocumentId = request.DocumentId,
-            SecondaryLanguage = secondaryLanguage
+            CompanyId = new CompanyId(request.Cmp),
+            DocumentId = new DocumentId(request.Dc),
+            FiscalDocument = request.Fd
         }, ct);
 
-        return HandleResult(result, () => new PrintDocumentFormatDto[]
-        {
-            new()
-            {
-                Format = DocumentFileFormat.A5,
-                Lines = result.Value.A5,
-            },
-            new()
-            {
-                Format = DocumentFileFormat.Thermal,
-                Lines = result.Value.Thermal,
-            }
-        });
+        return HandleResult(result.Bind(dto => _printViewBuilder.CreatePrintView(dto, request.Symbols, secondaryLanguage)));
     }
 
     [HttpPost("{cashboxId}/sync")]

@@ -6,11 +6,18 @@ using Raltefen.Connector.UseCases.Sells.Fiscalize;
 using Raltefen.Connector.UseCases.Sells.GetById;
 using Raltefen.Connector.UseCases.Sells.GetById.Dtos;
 using Raltefen.Connector.UseCases.Sells.FindForReturn.Dto;
-using Raltefen.Connector.UseCases.Sells.Search;
+using Raltefen.Connector.UseCases.Sells.FindForReturn;
+using Raltefen.Connector.UseCases.Sells.GetFiltered;
+using Raltefen.Connector.Domain.Repositories.Criteria;
+using Raltefen.Connector.Domain.Repositories.Dto;
+using Raltefen.Connector.Domain.Repositories.PagingView;
+using Raltefen.Connector.Domain.ValueObjects;
+using Raltefen.Connector.Tray.Services.PrintDocumentsView;
 using Raltefen.Connector.UseCases.Synchronization.SellDocuments;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Documents.Common;
 using Raltefen.Contracts.Documents.SellDocuments;
+using CSharpFunctionalExtensions;
 using MediatR;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
@@ -28,11 +35,13 @@ public class SellDocumentController : RaltefenControllerBase
 {
     private readonly IMediator _mediator;
     private readonly IMapper _mapper;
+    private readonly PrintViewBuilder _printViewBuilder;
 
-    public SellDocumentController(IMediator mediator, IMapper mapper)
+    public SellDocumentController(IMediator mediator, IMapper mapper, PrintViewBuilder printViewBuilder)
     {
         _mediator = mediator;
         _mapper = mapper;
+        _printViewBuilder = printViewBuilder;
     }
 
     [HttpPost]
@@ -43,11 +52,11 @@ public class SellDocumentController : RaltefenControllerBase
         
         var result = await _mediator.Send(command, ct);
 
-        return HandleResult<CreateSellDocumentResponse>(result, () =>
+        return HandleResult(result, _ =>
         {
             return new CreateSellDocumentResponse()
             {
-                DocumentId = result.Value.DocumentId,
+                DocumentId = result.Value.DocumentId.Value,
                 FiscalizationStatus = (int)result.Value.FiscalizationStatus,
                 FiscalizationError = result.Value.FiscalizationError
             };
@@ -64,58 +73,22 @@ public class SellDocumentController : RaltefenControllerBase
     {
         var result = await _mediator.Send(new GetSellDocumentPrintViewQuery()
         {
-            DocumentId = request.DocumentId,
-            SecondaryLanguage = secondaryLanguage
+            CompanyId = new CompanyId(request.Cmp),
+            DocumentId = new DocumentId(request.Dc),
+            FiscalDocument = request.Fd
         }, ct);
 
-        return HandleResult(result, () => new PrintDocumentFormatDto[]
-        {
-            new()
-            {
-                Format = DocumentFileFormat.A5,
-                Lines = result.Value.A5,
-            },
-            new()
-            {
-                Format = DocumentFileFormat.Thermal,
-                Lines = result.Value.Thermal,
-            }
-        });
+        return HandleResult(result.Bind(dto => _printViewBuilder.CreatePrintView(dto, request.Symbols, secondaryLanguage)));
     }
 
     [HttpPost("all")]
     [ProducesResponseType(typeof(ListResult<SellDocumentDto>), StatusCodes.Status200OK)]
     public async Task<IActionResult> List([FromBody] PagingViewQueryRequest<SellDocumentItemCriteriaRequest> options, CancellationToken ct)
     {
-        var result = await _mediator.Send(new SearchSellDocumentsQuery()
-        {
-            PageNo = options.PageNo,
-            PageSize = options.PageSize,
-            CashboxId = options.Filter?.CashboxId,
-            FromDate = options.Filter?.FromDate,
-            ToDate = options.Filter?.ToDate,
-            SearchValue = options.Filter?.SearchValue,
-            PaymentMethod = options.Filter?.PaymentMethod,
-            DocumentType = options.Filter?.DocumentType,
-        }, ct);
+        var result = await _mediator.Send(new GetFilteredSellDocumentQuery(
+            _mapper.Map<PagingViewQuery<SellDocumentItemCriteria>>(options)), ct);
 
-        return HandleResult(result, list => new ListResult<SellDocumentDto>()
-        {
-            Items = list.Items.Select(x => new SellDocumentDto()
-            {
-                DocumentId = x.DocumentId,
-                DocumentNumber = x.DocumentNumber,
-                IssuedAt = x.IssuedAt,
-                UpdatedAt = x.UpdatedAt,
-                CashierName = x.CashierName,
-                CashboxNumber = x.CashboxNumber,
-                TotalAmount = x.TotalAmount,
-                DocumentType = x.DocumentType,
-                PaymentMethod = x.PaymentMethod,
-                CompanyName = x.CompanyName,
-                CompanyTaxPayerIdentificationNumber = x.CompanyTaxPayerIdentificationNumber,
-            }).ToArray()
-        });
+        return HandleListResult<SellDocumentItem, SellDocumentDto>(result, _mapper);
     }
 
     [HttpPost("{cashboxId}/sync")]
@@ -132,7 +105,7 @@ public class SellDocumentController : RaltefenControllerBase
     public async Task<IActionResult> FindForReturn([Required, FromRoute] Guid cashboxId,
         [Required, FromQuery(Name = "by-number")] string sellDocumentNumber, CancellationToken ct)
     {
-        var result = await _mediator.Send(new FindForReturnSellDocumentQuery(cashboxId, sellDocumentNumber), ct);
+        var result = await _mediator.Send(new FindSellDocumentForReturnQuery(new DocumentNumber(sellDocumentNumber), new CashboxId(cashboxId)), ct);
 
         return HandleResult(result, dto => _mapper.Map<SellDocumentForReturnDtoResponse>(dto));
     }
@@ -157,7 +130,7 @@ public class SellDocumentController : RaltefenControllerBase
     [ProducesResponseType(typeof(SellDocumentResponse), StatusCodes.Status200OK)]
     public async Task<IActionResult> ById([Required, FromRoute] Guid documentId, CancellationToken ct)
     {
-        var result = await _mediator.Send(new GetSellDocumentByIdQuery(documentId), ct);
+        var result = await _mediator.Send(new GetSellDocumentQuery(new DocumentId(documentId)), ct);
 
         return HandleResult(result, dto => _mapper.Map<SellDocumentResponse>(dto));
     }

@@ -1,11 +1,21 @@
 using AutoMapper;
+using Raltefen.Connector.UseCases.ReturnSells.Create;
+using Raltefen.Contracts.Documents.ReturnSellDocuments;
 
 namespace Raltefen.Connector.Tray.Mappings;
 
 /// <summary>
-/// Registered by AddPresentation. Its maps come in with the endpoints that use them, which wait for
-/// request and response types other parts still lack (issue 9).
+/// Registered by AddPresentation: a return request becomes CreateReturnSellCommand, its ids and
+/// amounts wrapped in the value objects built from them.
 /// </summary>
 public class ReturnSellDocumentMappingProfile : Profile
 {
+    public ReturnSellDocumentMappingProfile()
+    {
+        CreateMap<CreateReturnSellDocumentRequest, CreateReturnSellCommand>();
+        CreateMap<CreateReturnSellDocumentRequest.Position, CreateReturnSellCommand.Position>();
+        CreateMap<CreateReturnSellDocumentRequest.UniversalPosition, CreateReturnSellCommand.UniversalPosition>();
+        CreateMap<CreateReturnSellDocumentRequest.Payment, CreateReturnSellCommand.Payment>();
+        CreateMap<CreateReturnSellDocumentRequest.PosTransaction, CreateReturnSellCommand.PosTransaction>();
+    }
 }

@@ -81,6 +81,9 @@ public sealed class Connector : IAsyncLifetime
         services.AddSingleton<IEmployeeContext>(new SignedIn());
         // What the program's AddPresentation adds for the pipeline.
         services.AddScoped<ITracingService, Raltefen.Connector.Tray.Services.SentryTracingService>();
+        services.AddSingleton<ILocalizationService, Raltefen.Connector.Tray.Services.LocalizationService>();
+        services.AddSingleton(new RemoteServiceOptions { BaseAddress = _remote.Urls.Single() });
+        services.AddSingleton<IDocumentQrService, Raltefen.Connector.Tray.Services.DocumentQrService>();
         // No part registers these two yet; the events a handler raises are not dispatched here.
         services.TryAddScoped<IDomainEventsProvider, NoDomainEvents>();
         services.TryAddScoped<IDomainEventsDispatcher, NoDomainEvents>();

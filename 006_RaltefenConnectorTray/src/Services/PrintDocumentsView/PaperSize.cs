@@ -5,7 +5,7 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView;
 /// </summary>
 public class PaperSize
 {
-    public PaperSize(int regular, int bold, PrintPaperKind[] paperKind)
+    public PaperSize(int regular, int bold, params PrintPaperKind[] paperKind)
     {
         Regular = regular;
         Bold = bold;

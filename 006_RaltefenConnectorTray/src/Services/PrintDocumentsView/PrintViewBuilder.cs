@@ -1,9 +1,9 @@
-using Raltefen.Connector.Common;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.UseCases.Sells.PrintView;
 using Raltefen.Contracts.Documents.Common;
 using CSharpFunctionalExtensions;
+using TextStyleType = Raltefen.Contracts.Documents.Common.TextStyleType;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -59,6 +59,18 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
             return paper;
         }
 
+        /// <summary>
+        /// The print view a document's print-view request gets: the given width (or the default
+        /// paper's), in the program's language or, with a secondary language, in both.
+        /// </summary>
+        public Result<PrintDocumentFormatDto[]> CreatePrintView(DocumentPrintDto dto, int? symbols, string? secondaryLanguage)
+        {
+            var width = symbols ?? GetPaperSize(default).Regular;
+            return string.IsNullOrEmpty(secondaryLanguage)
+                ? CreateTicketPrintTextForm(dto, width, TicketTemplate.Default)
+                : CreateTicketTwoLanguagePrintTextForm(dto, width, TicketTemplate.Default, CultureInfo.GetCultureInfo(secondaryLanguage));
+        }
+
         public Result<PrintDocumentFormatDto[]> CreateTicketPrintTextForm(DocumentPrintDto dto, PrintPaperKind paperKind, TicketTemplate template)
         {
             var paper = GetPaperSize(paperKind);
@@ -80,7 +92,7 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
 
 
             // A legal entity shows its БИН label; any other legal form shows ИИН.
-            string bin = dto.Cashbox.Company.LegalForm == LegalForm.LegalEntity ?
+            string bin = dto.Cashbox.Company.LegalForm == LegalForm.LLP ?
                 _localization["БИН"] : _localization["ИИН"];
 
             builder.AddCenterAlign($"{bin} {companyXin}");
@@ -238,7 +250,7 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
 
             // Here the raw resource keys are kept so that both languages can be looked up from
             // them.
-            string bin = dto.Cashbox.Company.LegalForm == LegalForm.LegalEntity ?
+            string bin = dto.Cashbox.Company.LegalForm == LegalForm.LLP ?
                 "БИН" : "ИИН";
 
             builder.AddCenterAlign($"{GetTwoLangResource(bin, mainLanguage, secondaryLang)} {companyXin}");
@@ -364,9 +376,9 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
         /// <summary>
         /// A null amount prints as zero, e.g. "0.00".
         /// </summary>
-        private string Format(PositiveMoney? money)
+        private string Format(Money? money)
         {
-            return (money ?? PositiveMoney.Zero).Value.ToString("n2", _numbersFormat);
+            return (money ?? Money.Zero).Value.ToString("n2", _numbersFormat);
         }
 
         private string Format(Quantity number)
@@ -388,13 +400,13 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
             // A document type with no entry here throws KeyNotFoundException.
             Dictionary<DocumentType, string> paymentNames = new Dictionary<DocumentType, string>()
             {
-                { DocumentType.GoodsIn, GetTwoLangResource("Приёмка", mainLang, secondaryLang) },
-                { DocumentType.GoodsProfit, GetTwoLangResource("Оприходование", mainLang, secondaryLang) },
-                { DocumentType.GoodsLoss, GetTwoLangResource("Списание", mainLang, secondaryLang) },
-                { DocumentType.GoodsRevision, GetTwoLangResource("Ревизия", mainLang, secondaryLang) },
-                { DocumentType.GoodsMove, GetTwoLangResource("Перемещение", mainLang, secondaryLang) },
-                { DocumentType.Sale, GetTwoLangResource("Продажа", mainLang, secondaryLang) },
-                { DocumentType.SaleReturn, GetTwoLangResource("Возврат продажи", mainLang, secondaryLang) },
+                { DocumentType.Acceptance, GetTwoLangResource("Приёмка", mainLang, secondaryLang) },
+                { DocumentType.Posting, GetTwoLangResource("Оприходование", mainLang, secondaryLang) },
+                { DocumentType.WriteOff, GetTwoLangResource("Списание", mainLang, secondaryLang) },
+                { DocumentType.Revision, GetTwoLangResource("Ревизия", mainLang, secondaryLang) },
+                { DocumentType.Movement, GetTwoLangResource("Перемещение", mainLang, secondaryLang) },
+                { DocumentType.Sell, GetTwoLangResource("Продажа", mainLang, secondaryLang) },
+                { DocumentType.ReturnSell, GetTwoLangResource("Возврат продажи", mainLang, secondaryLang) },
             };
 
             // The operation name is printed in upper case using the current culture's rules.
@@ -405,13 +417,13 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
         {
             Dictionary<DocumentType, string> paymentNames = new Dictionary<DocumentType, string>()
             {
-                { DocumentType.GoodsIn, _localization["Приёмка"] },
-                { DocumentType.GoodsProfit, _localization["Оприходование"] },
-                { DocumentType.GoodsLoss, _localization["Списание"] },
-                { DocumentType.GoodsRevision, _localization["Ревизия"] },
-                { DocumentType.GoodsMove, _localization["Перемещение"] },
-                { DocumentType.Sale, _localization["Продажа"] },
-                { DocumentType.SaleReturn, _localization["Возврат продажи"] },
+                { DocumentType.Acceptance, _localization["Приёмка"] },
+                { DocumentType.Posting, _localization["Оприходование"] },
+                { DocumentType.WriteOff, _localization["Списание"] },
+                { DocumentType.Revision, _localization["Ревизия"] },
+                { DocumentType.Movement, _localization["Перемещение"] },
+                { DocumentType.Sell, _localization["Продажа"] },
+                { DocumentType.ReturnSell, _localization["Возврат продажи"] },
             };
 
             return paymentNames[documentType].ToUpper();
@@ -421,11 +433,11 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
         {
             Dictionary<AccountType, string> paymentNames = new Dictionary<AccountType, string>()
             {
-                { AccountType.Money, _localization["Наличные"] },
-                { AccountType.Bank, _localization["Безналичные"] },
+                { AccountType.Cash, _localization["Наличные"] },
+                { AccountType.Cashless, _localization["Безналичные"] },
             };
 
-            // Only Money and Bank are mapped; any other account type throws KeyNotFoundException.
+            // Only Cash and Cashless are mapped; any other account type throws KeyNotFoundException.
             return paymentNames[accountType];
         }
 
@@ -433,8 +445,8 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
         {
             var paymentNames = new Dictionary<AccountType, string>()
             {
-                { AccountType.Money, GetTwoLangResource("Наличные", mainLang, secondaryLang) },
-                { AccountType.Bank, GetTwoLangResource("Банковская карта", mainLang, secondaryLang) },
+                { AccountType.Cash, GetTwoLangResource("Наличные", mainLang, secondaryLang) },
+                { AccountType.Cashless, GetTwoLangResource("Банковская карта", mainLang, secondaryLang) },
             };
 
             return paymentNames[accountType];

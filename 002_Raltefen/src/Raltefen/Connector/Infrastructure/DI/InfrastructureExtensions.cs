@@ -99,6 +99,8 @@ public static class InfrastructureExtensions
         services.AddScoped<IWarehousesDownloader, WarehousesDownloader>();
         services.AddScoped<PagedFetcher>();
         services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
+        services.AddScoped<ISellDocumentsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.SellDocumentsDownloader>();
+        services.AddScoped<IReturnSellDocumentsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ReturnSellDocumentsDownloader>();
 
         return services;
     }
