@@ -116,6 +116,7 @@ public static class DependencyInjection
         configurator.AddAutomapperProfile<LabelPrinters.LabelPrintersMapping>();
         configurator.AddAutomapperProfile<ScaleMappingProfile>();
         configurator.AddAutomapperProfile<Raltefen.Connector.Tray.CustomerDisplays.CustomerDisplayMapping>();
+        configurator.AddAutomapperProfile<NomenclatureDiscountMappingProfile>();
 
         return services;
     }

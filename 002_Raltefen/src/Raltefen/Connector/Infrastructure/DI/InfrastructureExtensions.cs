@@ -41,6 +41,7 @@ public static class InfrastructureExtensions
         services.AddDevices();
         services.AddCustomerDisplays();
         services.AddScoped<IPrintDocumentService, PrintDocumentService>();
+        services.AddSingleton<Raltefen.Connector.UseCases.Services.Images.IImageResizer, Raltefen.Connector.Infrastructure.Services.Images.ImageResizer>();
 
         return services;
     }
@@ -101,6 +102,15 @@ public static class InfrastructureExtensions
         services.AddScoped<IShiftsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ShiftsDownloader>();
         services.AddScoped<ISellDocumentsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.SellDocumentsDownloader>();
         services.AddScoped<IReturnSellDocumentsDownloader, Raltefen.Connector.Infrastructure.Services.OfflineSync.Downloaders.ReturnSellDocumentsDownloader>();
+        services.AddScoped<IStoresDownloader, StoresDownloader>();
+        services.AddScoped<ICashboxesDownloader, CashboxesDownloader>();
+        services.AddScoped<IEmployeeDownloader, EmployeeDownloader>();
+        services.AddScoped<IAccountsDownloader, AccountsDownloader>();
+        services.AddScoped<IBuyersDownloader, BuyersDownloader>();
+        services.AddScoped<ISellRestrictionsDownloader, SellRestrictionsDownloader>();
+        services.AddScoped<ITicketTemplatesDownloader, TicketTemplatesDownloader>();
+        services.AddScoped<INomenclatureDownloader, NomenclatureDownloader>();
+        services.AddHttpClient<INomenclaturePhotoDownloader, NomenclaturePhotoDownloader>().ConfigureHttpClient(SetBaseAddress);
 
         return services;
     }
