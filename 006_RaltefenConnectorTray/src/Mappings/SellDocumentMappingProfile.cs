@@ -159,6 +159,31 @@ namespace Raltefen.Connector.Tray.Mappings
                 .ForMember(d => d.VatRate, m => m.MapFrom(s => s.VatRate))
                 .ForMember(d => d.VatAmount, m => m.MapFrom(s => s.VatAmount));
 
+            // The goods of a line found for return as the client shows them; the selling price is
+            // the one of the store the client works in. What the connector does not keep
+            // (characteristics, variations, prescripts, suppliers) stays empty.
+            CreateMap<Nomenclature, NomenclatureDto>()
+                .ForMember(d => d.Id, m => m.MapFrom(s => s.Id.Value))
+                .ForMember(d => d.Name, m => m.MapFrom(s => s.Name.Text))
+                .ForMember(d => d.Article, m => m.MapFrom(s => s.Article.Value))
+                .ForMember(d => d.Barcode, m => m.MapFrom(s => s.Barcode!.Value))
+                .ForMember(d => d.AdditionalBarcodes, m => m.MapFrom(s => s.AdditionalBarcodes.Select(x => x.Value)))
+                .ForMember(d => d.PurchasePrice, m => m.MapFrom(s => s.PurchasePrice.Value))
+                .ForMember(d => d.SellPrice, m => m.MapFrom<NomenclatureSellPriceResolver>())
+                .ForMember(d => d.QuickGroup, m => m.MapFrom(s => s.QuickGroup == null ? null
+                    : new EntityShortDto<Guid> { Id = s.QuickGroup.Id.Value, Name = s.QuickGroup.Name.Text }))
+                .ForMember(d => d.VatRate, m => m.MapFrom(s => s.VatRate!.Value))
+                .ForMember(d => d.Prices, m => m.MapFrom(s => s.Prices.Select(x => new PriceValueDto { Id = x.Id.Value, Value = x.Value.Value })))
+                .ForMember(d => d.ParentId, m => m.MapFrom(s => s.ParentId!.Value))
+                .ForMember(d => d.Ntin, m => m.MapFrom(s => s.Ntin!.Value))
+                .ForMember(d => d.CurrentMark, m => m.MapFrom(s => s.CurrentMark!.Value))
+                .ForMember(d => d.CoverPhotoUrl, m => m.MapFrom(s => s.CoverPhotoServerUrl))
+                .ForMember(d => d.Characteristics, m => m.Ignore())
+                .ForMember(d => d.ProduceInSell, m => m.Ignore())
+                .ForMember(d => d.DefaultPrescript, m => m.Ignore())
+                .ForMember(d => d.Variations, m => m.Ignore())
+                .ForMember(d => d.SupplierName, m => m.Ignore());
+
             CreateMap<SellDocumentForReturnDto.Payment, SellDocumentForReturnDtoResponse.Payment>()
                 .ForMember(d => d.Order, m => m.MapFrom(s => s.Order))
                 .ForMember(d => d.PaymentMethodId, m => m.MapFrom(s => s.PaymentMethodId))

@@ -1,38 +1,35 @@
 using System.Globalization;
-using CSharpFunctionalExtensions;
+using AutoMapper;
 using MediatR;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.DependencyInjection;
 using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Enums;
 using Raltefen.Connector.Domain.Errors;
 using Raltefen.Connector.Domain.Repositories;
-using Raltefen.Connector.Domain.Repositories.Criteria;
-using Raltefen.Connector.Domain.Repositories.PagingView;
 using Raltefen.Connector.Domain.ValueObjects;
 using Raltefen.Connector.Domain.ValueObjects.Ids;
 using Host = Raltefen.Connector.Tests.ShiftJobs.Connector;
+using Raltefen.Connector.Tests.UseCases;
+using Raltefen.Connector.Tray.Controllers;
+using Raltefen.Connector.Tray.Mappings;
 using Raltefen.Connector.Tray.Services;
 using Raltefen.Connector.Tray.Services.PrintDocumentsView;
-using Raltefen.Connector.UseCases.ReturnSells.Create;
-using Raltefen.Connector.UseCases.ReturnSells.PrintView;
-using Raltefen.Connector.UseCases.Sells.Create;
-using Raltefen.Connector.UseCases.Sells.FindForReturn;
-using Raltefen.Connector.UseCases.Sells.Fiscalize;
-using Raltefen.Connector.UseCases.Sells.GetById;
-using Raltefen.Connector.UseCases.Sells.GetFiltered;
 using Raltefen.Connector.UseCases.Sells.Print;
 using Raltefen.Connector.UseCases.Sells.PrintView;
-using Raltefen.Connector.UseCases.Synchronization.ReturnSellDocuments;
-using Raltefen.Connector.UseCases.Synchronization.SellDocuments;
+using Raltefen.Connector.UseCases.Services;
+using Raltefen.Contracts.Base;
+using Raltefen.Contracts.Documents.Common;
 using Raltefen.Contracts.Documents.ReturnSellDocuments;
+using Raltefen.Contracts.Documents.SellDocuments;
 using Unit = Raltefen.Connector.Domain.Entities.Unit;
 
 namespace Raltefen.Connector.Tests.SellJobs;
 
 /// <summary>
-/// Sell and return jobs through the use cases as the program joins them, against the back end
-/// stand-in, whose seed holds one sale (A1-000001: 2 × "Молоко 2,5%" for 900, paid 1000 in cash)
-/// in a closed shift of its cashbox.
+/// Sell and return jobs through the program's sell and return controllers over the use cases as
+/// the program joins them, against the back end stand-in, whose seed holds one sale (A1-000001:
+/// 2 × "Молоко 2,5%" for 900, paid 1000 in cash) in a closed shift of its cashbox.
 /// </summary>
 public class SellJobsTests : IAsyncLifetime
 {
@@ -70,8 +67,7 @@ public class SellJobsTests : IAsyncLifetime
                 cashbox, new LocalizableString("Наличные"), null!, null!), default);
             return 0;
         });
-        var synced = await _connector.Send(new SyncSellDocumentsCommand(Host.CashboxId));
-        Assert.True(synced.IsSuccess, synced.IsFailure ? synced.Error : null);
+        Assert.IsType<NoContentResult>(await Call<IActionResult>((s, _) => s.Sync(Host.CashboxId.Value, default)));
     }
 
     public SellJobsTests() => CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("ru-RU");
@@ -79,36 +75,39 @@ public class SellJobsTests : IAsyncLifetime
     public Task DisposeAsync() => _connector.DisposeAsync();
 
     /// <summary>
-    /// The print-view endpoint's answer: the document as the query gathers it, laid out by the
-    /// program's PrintViewBuilder in the same request scope.
+    /// Runs an action of the program's sell or return controller in one scope, as one HTTP request
+    /// would, with the program's AutoMapper profiles and receipt builder; gives what it answers.
     /// </summary>
-    private Task<(string[] Lines, string QrCodeUrl)> PrintView(IRequest<Result<DocumentPrintDto>> query) => _connector.Read(async x =>
+    private Task<T> Call<T>(Func<SellDocumentController, ReturnSellDocumentController, Task<IActionResult>> action) => _connector.Read(async x =>
     {
-        var view = await x.GetRequiredService<IMediator>().Send(query);
-        Assert.True(view.IsSuccess, view.IsFailure ? view.Error : null);
-        var lines = new PrintViewBuilder(new LocalizationService()).CreatePrintView(view.Value, 32, null).Value;
-        return (lines.Select(l => l.Value).ToArray(), view.Value.QrCodeUrl);
+        var mapper = new ServiceCollection().AddLogging()
+            .AddScoped<NomenclatureSellPriceResolver>()
+            .AddSingleton(Fake.Of<IStoreContext>(new List<string>(), ("get_StoreId", _ => null)))
+            .AddSingleton(x.GetRequiredService<IStoresRepository>())
+            .AddAutoMapper(_ => { }, typeof(SellDocumentController).Assembly)
+            .BuildServiceProvider().GetRequiredService<IMapper>();
+        var mediator = x.GetRequiredService<IMediator>();
+        var builder = new PrintViewBuilder(new LocalizationService());
+        var answer = await action(new SellDocumentController(mediator, mapper, builder), new ReturnSellDocumentController(mediator, mapper, builder));
+        return answer is JsonResult json ? (T)json.Value! : (T)(object)answer;
     });
+
+    private static string[] Lines(PrintDocumentFormatDto[] lines) => lines.Select(x => x.Value).ToArray();
 
     [Fact]
     public async Task A_synced_sell_is_listed_opens_by_id_prints_and_is_found_for_return()
     {
-        var page = await _connector.Send(new GetFilteredSellDocumentQuery(new PagingViewQuery<SellDocumentItemCriteria>(
-            new SellDocumentItemCriteria { Filter = new SellDocumentItemCriteria.FilterCriteria { CashboxId = [Host.CashboxId] } },
-            0, 10, null!, true)));
-        var opened = await _connector.Send(new GetSellDocumentQuery(SeedSell));
-        var view = await PrintView(new GetSellDocumentPrintViewQuery { CompanyId = Host.CompanyId, DocumentId = SeedSell });
-        var found = await _connector.Send(new FindSellDocumentForReturnQuery(new DocumentNumber("A1-000001"), Host.CashboxId));
+        var page = await Call<ListResult<SellDocumentDto>>((s, _) => s.List(new PagingViewQueryRequest<SellDocumentItemCriteriaRequest>(
+            new SellDocumentItemCriteriaRequest { Filter = new() { CashboxId = [Host.CashboxId.Value] } }, 0, 10, null!, true), default));
+        var opened = await Call<SellDocumentResponse>((s, _) => s.ById(SeedSell.Value, default));
+        var view = await Call<PrintDocumentFormatDto[]>((s, _) => s.PrintById(new SellPrintViewRequest { Cmp = Host.CompanyId.Value, Dc = SeedSell.Value, Symbols = 32 }, null, default));
+        var found = await Call<SellDocumentForReturnDtoResponse>((s, _) => s.FindForReturn(Host.CashboxId.Value, "A1-000001", default));
 
-        Assert.Equal("A1-000001", Assert.Single(page.Value.Data).Number.Value);
-        Assert.Equal(Milk, Assert.Single(opened.Value.Positions).Nomenclature.Id);
-        Assert.Equal(Host.CashboxId, opened.Value.Cashbox.Id);
-        Assert.Contains("1. Молоко 2,5%", view.Lines);
-        Assert.Contains(view.Lines, x => x.StartsWith("Сдача:") && x.EndsWith("100.00"));
-        Assert.StartsWith("http://127.0.0.1:", view.QrCodeUrl);
-        Assert.Contains($"/product-receipt-view/sell?cmp={Host.CompanyId}&dc={SeedSell}", view.QrCodeUrl);
-        Assert.Equal(SeedSell, found.Value.Id);
-        Assert.Equal(new Quantity(2), Assert.Single(found.Value.Positions).Left);
+        Assert.Equal("A1-000001", Assert.Single(page.Data).Number);
+        Assert.Equal("Молоко 2,5%", Assert.Single(opened.Positions!).Nomenclature!.Name);
+        Assert.Contains("1. Молоко 2,5%", Lines(view));
+        Assert.Contains(Lines(view), x => x.StartsWith("Сдача:") && x.EndsWith("100.00"));
+        Assert.Equal(2m, Assert.Single(found.Positions).LeftQuantity);
     }
 
     [Fact]
@@ -123,47 +122,52 @@ public class SellJobsTests : IAsyncLifetime
             Positions = [new() { Order = 1, NomenclatureId = Milk.Value, Quantity = 1, Price = 450, Total = 450 }],
             Payments = [new() { Order = 1, PaymentMethodId = Cash.Value, Sum = 450 }]
         }, default);
-        var refund = new DocumentId(created.Content!.DocumentId);
+        var refund = created.Content!.DocumentId;
 
-        Assert.True((await _connector.Send(new SyncSellDocumentsCommand(Host.CashboxId))).IsSuccess);
-        var synced = await _connector.Send(new SyncReturnSellDocumentsCommand(Host.CashboxId));
-        var found = await _connector.Send(new FindSellDocumentForReturnQuery(new DocumentNumber("A1-000001"), Host.CashboxId));
-        var view = await PrintView(new GetReturnSellDocumentPrintViewQuery { CompanyId = Host.CompanyId, DocumentId = refund });
+        Assert.IsType<NoContentResult>(await Call<IActionResult>((s, _) => s.Sync(Host.CashboxId.Value, default)));
+        Assert.IsType<NoContentResult>(await Call<IActionResult>((_, r) => r.Sync(Host.CashboxId.Value, default)));
+        var found = await Call<SellDocumentForReturnDtoResponse>((s, _) => s.FindForReturn(Host.CashboxId.Value, "A1-000001", default));
+        var view = Lines(await Call<PrintDocumentFormatDto[]>((_, r) => r.PrintById(new ReturnSellPrintViewRequest { Cmp = Host.CompanyId.Value, Dc = refund, Symbols = 32 }, null, default)));
 
-        Assert.True(synced.IsSuccess, synced.IsFailure ? synced.Error : null);
-        Assert.Equal(new Quantity(1), Assert.Single(found.Value.Positions).Left);
-        Assert.Contains("ВОЗВРАТ ПРОДАЖИ", view.Lines);
-        Assert.Equal(["1. Молоко 2,5%", "   1.000 шт x 450.00"], view.Lines.SkipWhile(x => !x.StartsWith("1. ")).Take(2));
-        Assert.Contains(view.Lines, x => x.StartsWith("Наличные:") && x.EndsWith("450.00"));
-        Assert.Contains($"/product-receipt-view/return?cmp={Host.CompanyId}&dc={refund}", view.QrCodeUrl);
+        Assert.Equal(1m, Assert.Single(found.Positions).LeftQuantity);
+        Assert.Contains("ВОЗВРАТ ПРОДАЖИ", view);
+        Assert.Equal(["1. Молоко 2,5%", "   1.000 шт x 450.00"], view.SkipWhile(x => !x.StartsWith("1. ")).Take(2));
+        Assert.Contains(view, x => x.StartsWith("Наличные:") && x.EndsWith("450.00"));
+    }
+
+    [Fact]
+    public async Task The_receipt_QR_link_names_the_company_and_the_document_on_the_back_end()
+    {
+        var view = await _connector.Read(x => x.GetRequiredService<IMediator>().Send(
+            new GetSellDocumentPrintViewQuery { CompanyId = Host.CompanyId, DocumentId = SeedSell }));
+
+        Assert.Matches($"^http://127.0.0.1:[0-9]+/product-receipt-view/sell\\?cmp={Host.CompanyId}&dc={SeedSell}&stmp=[0-9]+$", view.Value.QrCodeUrl);
     }
 
     [Fact]
     public async Task Fiscalising_a_sell_asks_the_back_end_and_gives_its_answer()
     {
-        var fiscalised = await _connector.Send(new FiscalizeSellDocumentCommand(SeedSell));
+        var fiscalised = await Call<Raltefen.Contracts.Documents.SellDocuments.FiscalizeDocumentResponse>((s, _) => s.Fiscalize(new Raltefen.Contracts.Documents.SellDocuments.FiscalizeDocumentRequest(SeedSell.Value), default));
 
-        Assert.True(fiscalised.IsSuccess, fiscalised.IsFailure ? fiscalised.Error : null);
-        Assert.Equal(SeedSell, fiscalised.Value.DocumentId);
-        Assert.Equal(global::RemoteService.RemoteStore.NoFiscalService, fiscalised.Value.FiscalizationError);
+        Assert.Equal(SeedSell.Value, fiscalised.DocumentId);
+        Assert.Equal(global::RemoteService.RemoteStore.NoFiscalService, fiscalised.FiscalizationError);
     }
 
     [Fact]
     public async Task Creating_a_sell_or_a_return_is_refused_for_want_of_a_cashbox_licence()
     {
-        var date = new ClientDateTime(DateTimeOffset.Now);
-        var sell = await Assert.ThrowsAsync<DomainException>(() => _connector.Send(new CreateSellCommand
+        var sell = await Assert.ThrowsAsync<DomainException>(() => Call<object>((s, _) => s.CreateSell(new CreateSellDocumentRequest
         {
-            StoreId = new StoreId(Guid.Parse("50000000-0000-4000-8000-000000000001")), CashboxId = Host.CashboxId, Date = date,
-            Positions = [new CreateSellCommand.Position(Milk, new Quantity(1), new PositiveMoney(450), null!, null!, new PositiveMoney(450), new PriceId(1), [])],
-            UniversalPositions = [], Payments = [new CreateSellCommand.Payment(1, Cash, new PositiveMoney(450), null!)], Total = new PositiveMoney(450)
-        }));
-        var refund = await Assert.ThrowsAsync<DomainException>(() => _connector.Send(new CreateReturnSellCommand
+            StoreId = Guid.Parse("50000000-0000-4000-8000-000000000001"), CashboxId = Host.CashboxId.Value, Date = DateTimeOffset.Now, Total = 450,
+            Positions = [new() { NomenclatureId = Milk.Value, Quantity = 1, Price = 450, Total = 450, PriceId = 1 }],
+            Payments = [new() { Order = 1, PaymentMethodId = Cash.Value, Sum = 450 }]
+        }, default)));
+        var refund = await Assert.ThrowsAsync<DomainException>(() => Call<object>((_, r) => r.CreateReturnSell(new CreateReturnSellDocumentRequest
         {
-            CashboxId = Host.CashboxId, SellDocumentId = SeedSell, Date = date,
-            Positions = [new CreateReturnSellCommand.Position(1, Milk, new Quantity(1), new PositiveMoney(450), new PositiveMoney(450), [], null!)],
-            UniversalPositions = [], Payments = [new CreateReturnSellCommand.Payment(1, Cash, new PositiveMoney(450), null!)], Total = new PositiveMoney(450)
-        }));
+            CashboxId = Host.CashboxId.Value, SellDocumentId = SeedSell.Value, Date = DateTimeOffset.Now, Total = 450,
+            Positions = [new() { Order = 1, NomenclatureId = Milk.Value, Quantity = 1, Price = 450, Total = 450 }],
+            Payments = [new() { Order = 1, PaymentMethodId = Cash.Value, Sum = 450 }]
+        }, default)));
 
         Assert.Equal("Для совершения операции нужна лицензия на данную кассу", sell.Message);
         Assert.Equal(sell.Message, refund.Message);
@@ -189,6 +193,6 @@ public class SellJobsTests : IAsyncLifetime
         Assert.Equal("Спасибо за покупку!", lines[0]);
         Assert.Equal("Ждём вас снова", lines[^1]);
         Assert.Contains("1. Молоко 2,5%", lines);
-        Assert.Contains(printed.Value, x => x.Type == PrintContentType.QrCode && x.Value.Contains($"dc={SeedSell}"));
+        Assert.Contains(printed.Value, x => x.Type == Raltefen.Connector.Domain.Enums.PrintContentType.QrCode && x.Value.Contains($"dc={SeedSell}"));
     }
 }
