@@ -86,6 +86,7 @@ public static class InfrastructureExtensions
         services.AddOperations<IMoneyOperationsService, OnlineMoneyOperationsService, OfflineMoneyOperationsService>();
         services.AddOperations<INomenclatureOperationsService, OnlineNomenclatureOperationsService, OfflineNomenclatureOperationsService>();
         services.AddOperations<ISellOperationsService, OnlineSellOperationsService, OfflineSellOperationsService>();
+        services.AddOperations<ICashboxOperationsService, OnlineCashboxOperationsService, OfflineCashboxOperationsService>();
 
         return services;
     }
