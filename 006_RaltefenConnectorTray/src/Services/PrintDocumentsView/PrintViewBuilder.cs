@@ -61,14 +61,15 @@ namespace Raltefen.Connector.Tray.Services.PrintDocumentsView
 
         /// <summary>
         /// The print view a document's print-view request gets: the given width (or the default
-        /// paper's), in the program's language or, with a secondary language, in both.
+        /// paper's), in the program's language or, with a known secondary language, in both.
         /// </summary>
         public Result<PrintDocumentFormatDto[]> CreatePrintView(DocumentPrintDto dto, int? symbols, string? secondaryLanguage)
         {
             var width = symbols ?? GetPaperSize(default).Regular;
-            return string.IsNullOrEmpty(secondaryLanguage)
+            var secondary = string.IsNullOrEmpty(secondaryLanguage) ? null : LocalizationService.TryGetCulture(secondaryLanguage);
+            return secondary is null
                 ? CreateTicketPrintTextForm(dto, width, TicketTemplate.Default)
-                : CreateTicketTwoLanguagePrintTextForm(dto, width, TicketTemplate.Default, CultureInfo.GetCultureInfo(secondaryLanguage));
+                : CreateTicketTwoLanguagePrintTextForm(dto, width, TicketTemplate.Default, secondary);
         }
 
         public Result<PrintDocumentFormatDto[]> CreateTicketPrintTextForm(DocumentPrintDto dto, PrintPaperKind paperKind, TicketTemplate template)
