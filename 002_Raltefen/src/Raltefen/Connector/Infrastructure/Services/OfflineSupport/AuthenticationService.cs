@@ -88,16 +88,12 @@ internal class OnlineAuthenticationService : IAuthenticationService
     }
 
     /// <summary>
-    /// Only the access token is kept, so there is no refresh token to revoke at the back end: the
-    /// user's stored tokens are dropped and calls go out unsigned until the next sign-in.
+    /// Only the access token is kept, so there is no refresh token to revoke at the back end. The
+    /// token stays until it expires or the next sign-in replaces it: signing in by code, which
+    /// logs the previous employee out first, sends it to the back end.
     /// </summary>
-    public async Task<UnitResult<OperationError>> LogoutAsync(Phone login, EmployeeId employeeId, CancellationToken ct)
-    {
-        var user = await _session.Query<User>().FirstOrDefaultAsync(x => x.Login == login, ct);
-        if (user is not null)
-            await _session.DeleteAsync(await _session.Query<RemoteAuthToken>().Where(x => x.UserId == user.Id).ToArrayAsync(ct), ct);
-        return UnitResult.Success<OperationError>();
-    }
+    public Task<UnitResult<OperationError>> LogoutAsync(Phone login, EmployeeId employeeId, CancellationToken ct) =>
+        Task.FromResult(UnitResult.Success<OperationError>());
 
     private async Task SaveToken(UserId userId, string accessToken, CancellationToken ct)
     {
