@@ -19,7 +19,9 @@ internal class Session(ConnectorDbContext context) : ISession
 
     public Task SaveAsync<T>(T[] entities, CancellationToken ct) where T : class
     {
-        context.AddRange(entities);
+        // Entities read through this session (the later history items a back-dated operation
+        // shifts) are saved by the change tracker; only the others are added.
+        context.AddRange(entities.Where(x => context.Entry(x).State == EntityState.Detached));
         return SaveChanges(ct);
     }
 
