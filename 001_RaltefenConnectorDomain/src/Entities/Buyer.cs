@@ -138,7 +138,7 @@ public class Buyer : IEntity
     /// </summary>
     private void RecalculateSubsequentOperations(IEnumerable<BuyerBalanceItem> operations, Money startingBalance)
     {
-        foreach (var sub in operations.OrderBy(x => x.Date))
+        foreach (var sub in operations.OrderBy(x => x.Date.Utc))
         {
             sub.UpdateBalances(startingBalance);
             startingBalance = sub.BalanceAfter;
