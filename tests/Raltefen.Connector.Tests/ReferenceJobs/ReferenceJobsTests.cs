@@ -252,6 +252,19 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         Assert.Equal(2, (await Send(new GetAccountOperationBasesQuery())).Value.Length);
     }
 
+    // POST /api/user/authorize-by-code logs the previous employee out and signs in by code at
+    // the back end; the syncs after it still reach the back end signed.
+    [Fact]
+    public async Task After_the_sign_in_by_code_the_syncs_still_reach_the_back_end()
+    {
+        await SignInToCompany();
+
+        Assert.True((await Send(new AuthorizeEmployeeByCodeCommand("1234"))).IsSuccess);
+        var synced = await Send(new SyncAccountsCommand());
+
+        Assert.True(synced.IsSuccess, synced.IsFailure ? synced.Error : null);
+    }
+
     // POST /api/buyer/sync downloads the company's buyers with their balances; the buyer list
     // (POST /api/buyer/all) then shows them.
     [Fact]
