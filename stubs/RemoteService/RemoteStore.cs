@@ -63,7 +63,7 @@ public class RemoteStore
         var payload = new JsonObject
         {
             ["sub"] = userId.ToString(),
-            ["unique_name"] = userId.ToString(),
+            ["unique_name"] = Find("users", userId)?["name"]?.ToString() ?? userId.ToString(),
             ["cmp"] = companyId?.ToString(),
             ["jti"] = accessId,
             ["nbf"] = now.ToUnixTimeSeconds(),
