@@ -11,6 +11,7 @@ using Raltefen.Connector.UseCases.Stores.SyncStatus;
 using Raltefen.Connector.UseCases.Services;
 using Raltefen.Connector.UseCases.Stores.GetFiltered;
 using Raltefen.Connector.UseCases.Synchronization.Stores;
+using Raltefen.Connector.UseCases.Synchronization.Nomenclature;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Stores;
 using MediatR;
@@ -81,6 +82,14 @@ namespace Raltefen.Connector.Tray.Controllers
             // The trailing true is passed the same way by every sync endpoint in these
             // controllers.
             var result = await _mediator.Send(new SyncStoresCommand(_employeeContext.EmployeeId, true), ct);
+            return HandleResult(result);
+        }
+
+        [HttpPost("{storeId}/nomenclature/sync")]
+        [ProducesResponseType(StatusCodes.Status204NoContent)]
+        public async Task<IActionResult> SyncNomenclature(Guid storeId, CancellationToken ct)
+        {
+            var result = await _mediator.Send(new SyncNomenclatureCommand(new StoreId(storeId), true), ct);
             return HandleResult(result);
         }
     }

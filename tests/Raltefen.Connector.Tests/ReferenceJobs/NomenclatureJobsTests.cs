@@ -13,11 +13,11 @@ using Raltefen.Connector.UseCases.Nomenclatures.GetUniversalNames;
 using Raltefen.Connector.UseCases.Prices.GetAll;
 using Raltefen.Connector.UseCases.QuickGroups.GetAll;
 using Raltefen.Connector.UseCases.Services.Images;
-using Raltefen.Connector.UseCases.Synchronization.Nomenclature;
 using Raltefen.Connector.UseCases.Synchronization.Prices;
 using Raltefen.Connector.UseCases.Synchronization.Units;
 using Raltefen.Connector.UseCases.Synchronization.UniversalNames;
 using Raltefen.Connector.UseCases.SyncRemoteData.SyncNomenclatureDiscounts;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace Raltefen.Connector.Tests.ReferenceJobs;
@@ -45,11 +45,13 @@ public sealed class NomenclatureJobsTests : IAsyncLifetime
         System.Globalization.CultureInfo.CurrentCulture = new("ru-RU");
         // Units come with sign-in; the items refer to them.
         Assert.True((await _connector.Send(new SyncUnitsCommand(OnlineRequired: true))).IsSuccess);
-        Assert.True((await _connector.Send(new SyncNomenclatureCommand(StoreId, OnlineRequired: true))).IsSuccess);
+        var synced = await _connector.Read(x => new Raltefen.Connector.Tray.Controllers.StoreController(x.GetRequiredService<MediatR.IMediator>(), null!,
+            x.GetRequiredService<Raltefen.Connector.UseCases.Services.IEmployeeContext>()).SyncNomenclature(StoreId.Value, CancellationToken.None));
+        Assert.IsType<NoContentResult>(synced);
         Assert.True((await _connector.Send(new SyncPricesCommand())).IsSuccess);
     }
 
-    // The catalogue sync and POST /api/price/sync fill the local tables; GET /api/category,
+    // POST /api/store/{storeId}/nomenclature/sync and POST /api/price/sync fill the local tables; GET /api/category,
     // GET /api/quick-group/all and POST /api/price/all then list them, and the store's items carry
     // the server's prices. Universal names (no endpoint sends their sync) are listed after theirs.
     [Fact]
