@@ -1,4 +1,5 @@
 using Raltefen.Connector.LabelPrinters.Abstractions;
+using HorizontalAlignment = Raltefen.Connector.LabelPrinters.Abstractions.HorizontalAlignment;
 
 namespace Raltefen.Connector.Tray.LabelPrinters.Contracts;
 
