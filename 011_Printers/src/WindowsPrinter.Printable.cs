@@ -26,14 +26,16 @@ internal class ImagePrintElement : PrintElement
 
     public override void Draw(PrintPageEventArgs e, float totalPrintedSoFar)
     {
-        e.Graphics!.DrawImage(content, new PointF(0, totalPrintedSoFar));
+        // Off Windows libgdiplus draws text in points but images in the page's pixels (DpiY per inch).
+        e.Graphics!.DrawImage(content, new PointF(0, OperatingSystem.IsWindows() ? totalPrintedSoFar : totalPrintedSoFar * e.Graphics.DpiY / WindowsPrinter.PointsPerInch));
     }
 
     public override float GetPrintHeight(Graphics graphics)
     {
         // The page is drawn in pixels, and DrawImage keeps the bitmap's physical height: 406 px at
-        // 203 dpi is 2 inches, so 406 px on a 203 dpi page and 600 px on a 300 dpi page.
-        return content.Height / (float)content.VerticalResolution * graphics.DpiY;
+        // 203 dpi is 2 inches, so 406 px on a 203 dpi page and 600 px on a 300 dpi page. Off Windows
+        // the heights are summed in the points the text is drawn in, 144 for those 2 inches.
+        return content.Height / (float)content.VerticalResolution * (OperatingSystem.IsWindows() ? graphics.DpiY : WindowsPrinter.PointsPerInch);
     }
 
     /// <summary>

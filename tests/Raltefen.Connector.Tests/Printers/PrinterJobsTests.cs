@@ -86,12 +86,15 @@ public class PrinterJobsTests(TrayProgram program)
     }
 
     [Fact]
-    public async Task A_windows_printer_tried_with_unsaved_settings_gives_a_pdf_with_the_text_and_qr_and_an_unknown_one_is_unavailable()
+    public async Task A_windows_printer_tried_with_unsaved_settings_gives_a_pdf_with_a_long_receipt_whole_and_its_qr_and_an_unknown_one_is_unavailable()
     {
+        // A header, 40 lines of 42 symbols with the amount in the right column, then the QR.
+        string[] receipt = ["Receipt 42", .. Enumerable.Range(1, 40).Select(i => $"Item {i:00}".PadRight(34) + $"{i * 100}.00".PadLeft(8))];
         object TryPrint(string printer) => new
         {
-            lines = new object[] { new { order = 1, type = 0, style = 0, value = "Receipt 42" }, new { order = 2, type = 3, style = 0, value = "https://check.example/42" } },
-            settings = new { name = printer, printerType = 0, qrSize = 2, windowsPrinter = new { symbolsPerLine = 32 } }
+            lines = receipt.Select((line, i) => (object)new { order = i + 1, type = 0, style = 0, value = line })
+                .Append(new { order = 99, type = 3, style = 0, value = "https://check.example/42" }).ToArray(),
+            settings = new { name = printer, printerType = 0, qrSize = 2, windowsPrinter = new { symbolsPerLine = 42 } }
         };
         HttpResponseMessage printed = null!;
 
@@ -99,8 +102,10 @@ public class PrinterJobsTests(TrayProgram program)
         var refused = await _http.PostAsJsonAsync("/api/printers/try-print", TryPrint("No such printer"));
 
         Assert.True(printed.StatusCode == HttpStatusCode.NoContent, await printed.Content.ReadAsStringAsync());
-        Assert.Contains("Receipt 42", TrayProgram.Run("pdftotext", pdf, "-"));
-        Assert.Equal("https://check.example/42", TrayProgram.Barcode(pdf, 1, BarcodeFormat.QR_CODE));
+        // Every line whole and in order, down to "Item 40  4000.00"; the QR after them is on the second page.
+        string Words(string text) => string.Join(' ', text.Split((char[]?)null, StringSplitOptions.RemoveEmptyEntries));
+        Assert.Equal(Words(string.Join(' ', receipt)), Words(TrayProgram.Run("pdftotext", "-layout", pdf, "-")));
+        Assert.Equal("https://check.example/42", TrayProgram.Barcode(pdf, 2, BarcodeFormat.QR_CODE));
         Assert.Equal("Принтер 'No such printer' недоступен. Убедитесь, что он подключен и включен", (string)(await refused.Content.ReadFromJsonAsync<JsonObject>())!["text"]!);
     }
 }

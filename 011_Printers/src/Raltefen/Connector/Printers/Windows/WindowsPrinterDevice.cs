@@ -86,22 +86,28 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
             // When only SymbolsPerLine is given, the font is scaled so that many symbols fill the
             // measured width.
             var fontSize = settings.FontSize ?? CalculateOptimalFontSize(g, settings.SymbolsPerLine!.Value);
+            // Off Windows a symbol is a whole number of points wide, not in proportion to the size
+            // (6 points at 8 pt, 15 at 18.67 pt), so the size shrinks until the line fits.
+            while (!OperatingSystem.IsWindows() && settings.FontSize == null && g.MeasureString(new string('X', settings.SymbolsPerLine!.Value), new Font(DefaultFontFamily, fontSize)).Width > g.VisibleClipBounds.Width)
+                fontSize -= 0.25f;
             fonts = new FontStyleCache(DefaultFontFamily, fontSize, g);
 
             // A fixed symbol count sets the paper width to the pixel width of that many 'X'
             // glyphs. Otherwise the count is derived from the page and the width comes from the
-            // printable area.
+            // printable area. Off Windows the width is measured in points and the printable area
+            // is empty, so it is the text's or the paper's width in printer pixels, the unit the
+            // page draws images in.
             if (settings.SymbolsPerLine != null)
             {
                 symbolsPerLine = settings.SymbolsPerLine.Value;
                 g.PageUnit = GraphicsUnit.Pixel;
                 var expectedPageSize = g.MeasureString(new string('X', this.symbolsPerLine), new Font(DefaultFontFamily, fontSize));
-                paperWidth = expectedPageSize.Width;
+                paperWidth = OperatingSystem.IsWindows() ? expectedPageSize.Width : expectedPageSize.Width * resolution.X / WindowsPrinter.PointsPerInch;
             }
             else
             {
                 symbolsPerLine = GetMaxSymbolsPerLine(g, fontSize);
-                paperWidth = pageSettings.PrintableArea.Width; // in 1/100"
+                paperWidth = OperatingSystem.IsWindows() ? pageSettings.PrintableArea.Width : pageSettings.PaperSize.Width * resolution.X / 100f; // in 1/100" on Windows
             }
         }
         catch (InvalidPrinterException ex)
@@ -150,9 +156,10 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
 
     /// <summary>
     /// Off Windows (libgdiplus) CreateMeasurementGraphics is not implemented and the printable area
-    /// is empty; a bitmap as wide as the paper then measures in its place. libgdiplus measures in
-    /// 96 dpi pixels whatever the page unit, so the bitmap is the paper's width at 96 dpi (only the
-    /// width is measured, so it is one pixel high).
+    /// is empty; a bitmap as wide as the paper then measures in its place. The page libgdiplus prints
+    /// draws and measures text in points whatever the page unit, and a bitmap measures text in the
+    /// same numbers, so the bitmap is the paper's width in points (only the width is measured, so it
+    /// is one pixel high).
     /// </summary>
     private Graphics CreateMeasurementGraphics(PageSettings pageSettings)
     {
@@ -162,7 +169,7 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
         }
         catch (NotImplementedException)
         {
-            return Graphics.FromImage(new Bitmap(Math.Max(1, pageSettings.PaperSize.Width * 96 / 100), 1));
+            return Graphics.FromImage(new Bitmap(Math.Max(1, (int)(pageSettings.PaperSize.Width * WindowsPrinter.PointsPerInch / 100)), 1));
         }
     }
 
@@ -431,7 +438,7 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
 
         try
         {
-            var remainingPrinterDocumentHeight = e.Graphics!.VisibleClipBounds.Height;
+            var remainingPrinterDocumentHeight = OperatingSystem.IsWindows() ? e.Graphics!.VisibleClipBounds.Height : e.PageBounds.Height * WindowsPrinter.PointsPerInch / 100;
 
             float totalHeightPrintedSoFar = 0f; // in pixels
             // Peek before dequeue means an element leaves the queue only after it is drawn. One
