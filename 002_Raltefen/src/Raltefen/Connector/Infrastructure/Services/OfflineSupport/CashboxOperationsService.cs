@@ -80,7 +80,7 @@ internal class OnlineCashboxOperationsService : ICashboxOperationsService
 
     public async Task<Result<DocumentPrintLineDto[], OperationError>> GetFiscalXReportForPrint(CashboxId cashboxId, CompanyId companyId,
         int symbols, CancellationToken ct) =>
-        (await _api.Execute(x => x.GetFiscalXReportPrintView(new XReportRequest(cashboxId.Value, companyId.Value), ct))).Map(CashboxRequests.Lines);
+        (await _api.Execute(x => x.GetFiscalXReportPrintView(new XReportRequest(cashboxId.Value, companyId.Value), symbols, ct))).Map(CashboxRequests.Lines);
 
     public async Task<Result<DocumentPrintLineDto[], OperationError>> GetFiscalShiftReportPrintView(FiscalShiftId fiscalShiftId,
         CompanyId companyId, int symbols, CancellationToken ct) =>

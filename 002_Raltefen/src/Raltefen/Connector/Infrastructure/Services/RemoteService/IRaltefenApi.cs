@@ -169,7 +169,7 @@ public interface IRaltefenApi
     Task<IApiResponse<PrintDocumentFormatDto[]>> GetXReportPrintView(Guid shiftId, [Query] int? symbols, CancellationToken ct);
 
     [Post("/api/fiscal-shift/x-report")]
-    Task<PrintDocumentFormatDto[]> GetFiscalXReportPrintView([Body] XReportRequest request, CancellationToken ct);
+    Task<PrintDocumentFormatDto[]> GetFiscalXReportPrintView([Body] XReportRequest request, [Query] int? symbols, CancellationToken ct);
 
     [Post("/api/fiscal-shift/close")]
     Task<CloseFiscalShiftResponse> CloseFiscalShift([Body] CloseFiscalShiftRequest request, CancellationToken ct);
