@@ -1,6 +1,7 @@
 // Stand-in for the company's remote back end (sign-in, reference data, documents, reports, module
-// updates), which cannot be had here. It serves the routes of the connector's IRaltefenApi,
-// IRaltefenAuthApi and IRaltefenOfflineEventsApi on the address given on its command line, e.g.
+// updates, and its fiscal service in small), which cannot be had here. It serves the routes of the
+// connector's IRaltefenApi, IRaltefenAuthApi and IRaltefenOfflineEventsApi on the address given on
+// its command line, e.g.
 //   dotnet run --project stubs/RemoteService -- --urls http://127.0.0.1:5290
 // (the port that RemoteService:BaseAddress in 006's appsettings.json names).
 // Data comes from seed.json beside it (or --seed <path>); what is posted is kept in memory.
@@ -139,7 +140,8 @@ namespace RemoteService
             api.MapGet("/sell-restriction/{cashboxId}/all", (Guid cashboxId) => Get(() => store.Find("cashboxes", cashboxId)?["sellRestrictions"]?.DeepClone()));
             foreach (var (route, list) in new[] { ("/bank", "banks"), ("/unit", "units"), ("/category", "categories"), ("/quick-group", "quickGroups"), ("/account-operation-basis", "accountOperationBases") })
                 api.MapGet(route, () => Get(() => Copy(store.Items(list))));
-            api.MapPost("/price/all", () => Get(() => Copy(store.Items("prices"))));
+            // The connector reads the price lists as a bare list: the page of them is answered as one.
+            api.MapPost("/price/all", (JsonObject? request) => Get(() => RemoteStore.Page(store.Items("prices"), request ?? new JsonObject())["data"]!.DeepClone()));
 
             // ---- paged lists ----
 
@@ -193,10 +195,11 @@ namespace RemoteService
             api.MapGet("/return-sell-document/print-view", (HttpContext http) => Get(() => store.PrintView("returnSellDocuments", http.Request.Query["dc"].ToString(), Symbols(http))));
             api.MapGet("/shift/{shiftId}/x-report", (HttpContext http, Guid shiftId) => Get(() => store.XReport(shiftId.ToString(), Symbols(http))));
 
-            // No cashbox here is joined to a fiscal service.
-            api.MapPost("/fiscal-shift/x-report", () => Results.Json(new JsonObject { ["code"] = 0, ["text"] = RemoteStore.NoFiscalService }, statusCode: 400));
-            api.MapGet("/fiscal-shift/print-view", () => Results.Json(new JsonObject { ["code"] = 0, ["text"] = RemoteStore.NoFiscalService }, statusCode: 400));
-            api.MapPost("/fiscal-shift/close", () => Results.Json(new JsonObject { ["fiscalShiftId"] = null, ["fiscalShiftError"] = RemoteStore.NoFiscalService }));
+            // The fiscal service: the open fiscal shift's X-report, closing it, a closed one's report.
+            api.MapPost("/fiscal-shift/x-report", (HttpContext http, JsonObject body) => store.Locked(() => Reply(store.FiscalXReport(Caller(http), body["cashboxId"]!.ToString(), Symbols(http)))));
+            api.MapPost("/fiscal-shift/close", (HttpContext http, JsonObject body) => store.Locked(() => Reply(store.CloseFiscalShift(Caller(http), body["cashboxId"]!.ToString()))));
+            api.MapGet("/fiscal-shift/print-view", (HttpContext http) => store.Locked(() =>
+                Reply(store.FiscalShiftReport(http.Request.Query["fs"].ToString(), http.Request.Query["cmp"].ToString(), Symbols(http)))));
 
             return app;
         }

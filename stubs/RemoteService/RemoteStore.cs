@@ -29,7 +29,7 @@ public class RemoteStore
     public RemoteStore(string seedPath)
     {
         _data = JsonNode.Parse(File.ReadAllText(seedPath))!.AsObject();
-        foreach (var name in new[] { "shifts", "sellDocuments", "returnSellDocuments", "balanceHistory", "moneyOperations", "canceledPositions", "offlineEvents" })
+        foreach (var name in new[] { "shifts", "sellDocuments", "returnSellDocuments", "balanceHistory", "moneyOperations", "canceledPositions", "offlineEvents", "fiscalShifts" })
             _data[name] ??= new JsonArray();
     }
 
@@ -314,14 +314,15 @@ public class RemoteStore
         "CreateWithdrawFromAccount" => MoneyOperation(caller, id!, body, 1, entityId),
         "CreateSellDocument" => CreateSellDocument(caller, body, entityId),
         "CreateReturnSellDocument" => CreateReturnSellDocument(caller, body, entityId),
-        "FiscalizeSellDocument" => Find("sellDocuments", body["documentId"]!.ToString()) is null
+        "FiscalizeSellDocument" => Find("sellDocuments", body["documentId"]!.ToString()) is not { } document
             ? Fail(404, "Документ не найден")
-            : Ok(new JsonObject { ["documentId"] = body["documentId"]!.DeepClone(), ["fiscalizationError"] = NoFiscalService }),
+            : Ok(new JsonObject { ["documentId"] = Fiscalize("sellDocuments", document, caller)["id"]!.DeepClone(), ["fiscalizationError"] = null }),
         _ => Fail(400, $"Операция {operation} не поддерживается"),
     };
 
     /// <summary>
-    /// No cashbox here is joined to a fiscal service, so a fiscal request always gets this answer.
+    /// A money operation names an account, not a cashbox, so it has no fiscal shift to go to: asked
+    /// to fiscalize one, the fiscal service gives this answer.
     /// </summary>
     public const string NoFiscalService = "Касса не подключена к фискальному сервису";
 
@@ -354,8 +355,8 @@ public class RemoteStore
         var closeFiscal = body["closeFiscalShift"]?.GetValue<bool>() == true;
         return Ok(new JsonObject
         {
-            ["fiscalizationStatus"] = 0,
-            ["fiscalData"] = closeFiscal ? new JsonObject { ["fiscalShiftId"] = null, ["fiscalShiftError"] = NoFiscalService } : null,
+            ["fiscalizationStatus"] = closeFiscal ? 1 : 0,
+            ["fiscalData"] = closeFiscal ? CloseFiscalShift(caller, shift["cashboxId"]!.ToString()).Body : null,
         });
     }
 
@@ -509,8 +510,9 @@ public class RemoteStore
                 return debt;
         }
         List("sellDocuments").Add(document);
-        var fiscalize = body["fiscalizeDocument"]?.GetValue<bool>() == true;
-        return Ok(new JsonObject { ["documentId"] = id, ["fiscalizationStatus"] = 0, ["fiscalizationError"] = fiscalize ? NoFiscalService : null });
+        if (body["fiscalizeDocument"]?.GetValue<bool>() == true)
+            Fiscalize("sellDocuments", document, caller);
+        return Ok(new JsonObject { ["documentId"] = id, ["fiscalizationStatus"] = document["fiscalizationStatus"]!.DeepClone(), ["fiscalizationError"] = null });
     }
 
     /// <summary>
@@ -534,7 +536,7 @@ public class RemoteStore
                 return Fail(400, "Количество возврата больше проданного");
         }
         var id = entityId ?? Guid.NewGuid();
-        List("returnSellDocuments").Add(new JsonObject
+        var document = new JsonObject
         {
             ["id"] = id.ToString(), ["number"] = NextNumber("returnSellDocuments", cashbox), ["sellDocumentId"] = sell["id"]!.DeepClone(),
             ["operationDate"] = body["date"]!.DeepClone(), ["employeeId"] = EmployeeRef(caller)["id"]!.DeepClone(),
@@ -552,13 +554,15 @@ public class RemoteStore
                 ["order"] = x!["order"]?.DeepClone() ?? i + 1, ["paymentMethod"] = x["paymentMethodId"]!.DeepClone(), ["sum"] = x["sum"]!.DeepClone(),
             }).ToArray()),
             ["fiscalizationStatus"] = 0,
-        });
+        };
+        List("returnSellDocuments").Add(document);
         var fullyReturned = sell["positions"]!.AsArray().All(x =>
             Returned(x!["nomenclature"]!.ToString()) + body["positions"]!.AsArray().Where(y => y!["nomenclatureId"]!.ToString() == x["nomenclature"]!.ToString()).Sum(y => Decimal(y!["quantity"]))
             >= Decimal(x["quantity"]));
         sell["returnType"] = fullyReturned ? 1 : 2;
-        var fiscalize = body["fiscalizeDocument"]?.GetValue<bool>() == true;
-        return Ok(new JsonObject { ["documentId"] = id, ["fiscalizationStatus"] = 0, ["fiscalizationError"] = fiscalize ? NoFiscalService : null });
+        if (body["fiscalizeDocument"]?.GetValue<bool>() == true)
+            Fiscalize("returnSellDocuments", document, caller);
+        return Ok(new JsonObject { ["documentId"] = id, ["fiscalizationStatus"] = document["fiscalizationStatus"]!.DeepClone(), ["fiscalizationError"] = null });
     }
 
     /// <summary>
@@ -634,19 +638,92 @@ public class RemoteStore
         var shift = Find("shifts", shiftId);
         if (shift is null)
             return null;
-        var width = symbols ?? 32;
-        var sells = Items("sellDocuments").Where(x => x["shiftId"]?.ToString() == shiftId).ToList();
-        var returns = Items("returnSellDocuments").Where(x => x["shiftId"]?.ToString() == shiftId).ToList();
+        return Report("X-отчёт", $"Смена № {shift["number"]}", shift,
+            Items("sellDocuments").Where(x => x["shiftId"]?.ToString() == shiftId).ToList(),
+            Items("returnSellDocuments").Where(x => x["shiftId"]?.ToString() == shiftId).ToList(), symbols ?? 32);
+    }
+
+    /// <summary>
+    /// A shift's report: the count and sum of its sales and of its returns, and what they leave.
+    /// </summary>
+    private static JsonArray Report(string title, string shiftLine, JsonObject shift, List<JsonObject> sells, List<JsonObject> returns, int width)
+    {
+        var sold = sells.Sum(x => Decimal(x["total"]));
+        var returned = returns.Sum(x => Decimal(x["total"]));
         return Lines(new List<(string, int)>
         {
-            ("X-отчёт", 8),
-            ($"Смена № {shift["number"]}", 0),
+            (title, 8),
+            (shiftLine, 0),
             ($"Открыта {shift["openedDate"]}", 0),
-            (Columns($"Продажи ({sells.Count})", sells.Sum(x => Decimal(x["total"])).ToString("0.00"), width), 0),
-            (Columns($"Возвраты ({returns.Count})", returns.Sum(x => Decimal(x["total"])).ToString("0.00"), width), 0),
-            (Columns("ИТОГО", (sells.Sum(x => Decimal(x["total"])) - returns.Sum(x => Decimal(x["total"]))).ToString("0.00"), width), 8),
+            (Columns($"Продажи ({sells.Count})", sold.ToString("0.00"), width), 0),
+            (Columns($"Возвраты ({returns.Count})", returned.ToString("0.00"), width), 0),
+            (Columns("ИТОГО", (sold - returned).ToString("0.00"), width), 8),
         });
     }
+
+    // ---- the fiscal service, in small: per cashbox an open fiscal shift that takes the documents fiscalized ----
+
+    /// <summary>
+    /// The cashbox's open fiscal shift; the first fiscal request of a cashbox opens its first one.
+    /// </summary>
+    private JsonObject FiscalShift(string cashboxId, Caller caller)
+    {
+        var shifts = Items("fiscalShifts").Where(x => x["cashboxId"]!.ToString() == cashboxId).ToList();
+        if (shifts.LastOrDefault(x => x["closedDate"] is null) is { } current)
+            return current;
+        var opened = new JsonObject
+        {
+            ["id"] = Guid.NewGuid().ToString(), ["cashboxId"] = cashboxId, ["companyId"] = CompanyOf(caller).ToString(),
+            ["number"] = shifts.Count + 1, ["openedDate"] = DateTimeOffset.Now.ToString("O"), ["closedDate"] = null, ["documents"] = new JsonArray(),
+        };
+        List("fiscalShifts").Add(opened);
+        return opened;
+    }
+
+    /// <summary>
+    /// The document goes to its cashbox's open fiscal shift and is marked fiscalized
+    /// (FiscalizationStatus 1); a document fiscalized before is not counted again.
+    /// </summary>
+    private JsonObject Fiscalize(string list, JsonObject document, Caller caller)
+    {
+        if (document["fiscalizationStatus"]?.GetValue<int>() != 1)
+            FiscalShift(document["cashboxId"]!.ToString(), caller)["documents"]!.AsArray().Add(new JsonObject { ["list"] = list, ["id"] = document["id"]!.DeepClone() });
+        document["fiscalizationStatus"] = 1;
+        return document;
+    }
+
+    private JsonArray FiscalReport(string title, JsonObject fiscalShift, int width)
+    {
+        List<JsonObject> Documents(string list) => fiscalShift["documents"]!.AsArray()
+            .Where(x => x!["list"]!.ToString() == list).Select(x => Find(list, x!["id"]!.ToString())!).ToList();
+        return Report(title, $"Фискальная смена № {fiscalShift["number"]}", fiscalShift, Documents("sellDocuments"), Documents("returnSellDocuments"), width);
+    }
+
+    public Outcome FiscalXReport(Caller caller, string cashboxId, int? symbols) => Find("cashboxes", cashboxId) is null
+        ? Fail(404, "Касса не найдена")
+        : Ok(FiscalReport("X-отчёт", FiscalShift(cashboxId, caller), symbols ?? 32));
+
+    /// <summary>
+    /// Closes the cashbox's open fiscal shift, answers its id and opens the next one.
+    /// </summary>
+    public Outcome CloseFiscalShift(Caller caller, string cashboxId)
+    {
+        if (Find("cashboxes", cashboxId) is null)
+            return Fail(404, "Касса не найдена");
+        var closed = FiscalShift(cashboxId, caller);
+        closed["closedDate"] = DateTimeOffset.Now.ToString("O");
+        FiscalShift(cashboxId, caller);
+        return Ok(new JsonObject { ["fiscalShiftId"] = closed["id"]!.DeepClone(), ["fiscalShiftError"] = null });
+    }
+
+    /// <summary>
+    /// A closed fiscal shift's report, for the company it was kept for.
+    /// </summary>
+    public Outcome FiscalShiftReport(string fiscalShiftId, string companyId, int? symbols) =>
+        Find("fiscalShifts", fiscalShiftId) is { } shift && shift["closedDate"] is not null
+        && string.Equals(shift["companyId"]!.ToString(), companyId, StringComparison.OrdinalIgnoreCase)
+            ? Ok(FiscalReport("Z-отчёт", shift, symbols ?? 32))
+            : Fail(404, "Фискальная смена не найдена");
 
     /// <summary>
     /// What a nomenclature item has left in each warehouse: the seed's quantity less what was sold

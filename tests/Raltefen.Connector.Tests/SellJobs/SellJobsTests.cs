@@ -18,6 +18,9 @@ using Raltefen.Connector.Tray.Services.PrintDocumentsView;
 using Raltefen.Connector.UseCases.Sells.Print;
 using Raltefen.Connector.UseCases.Sells.PrintView;
 using Raltefen.Connector.UseCases.Services;
+using Raltefen.Connector.UseCases.Shifts.CloseFiscalShift;
+using Raltefen.Connector.UseCases.Shifts.GetFiscalShiftPrintView;
+using Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
 using Raltefen.Contracts.Base;
 using Raltefen.Contracts.Documents.Common;
 using Raltefen.Contracts.Documents.ReturnSellDocuments;
@@ -37,7 +40,7 @@ public class SellJobsTests : IAsyncLifetime
     private static readonly NomenclatureId Milk = new(Guid.Parse("70000000-0000-4000-8000-000000000002"));
     private static readonly PaymentMethodId Cash = new(Guid.Parse("d0000000-0000-4000-8000-000000000001"));
 
-    private readonly Host _connector = new(PermissionCode.CreateSell, PermissionCode.ViewSellList, PermissionCode.CreateReturnSell);
+    private readonly Host _connector = new(PermissionCode.CreateSell, PermissionCode.ViewSellList, PermissionCode.CreateReturnSell, PermissionCode.OpenCashRegister);
 
     /// <summary>
     /// The pieces a sale names (the store's warehouse, the milk, its unit, the cash payment method)
@@ -144,13 +147,25 @@ public class SellJobsTests : IAsyncLifetime
         Assert.Matches($"^http://127.0.0.1:[0-9]+/product-receipt-view/sell\\?cmp={Host.CompanyId}&dc={SeedSell}&stmp=[0-9]+$", view.Value.QrCodeUrl);
     }
 
+    // The back end's fiscal service takes the sale into the cashbox's open fiscal shift: the next
+    // sync shows it fiscalised, the X-report sums it at the width asked for, and closing the fiscal
+    // shift answers an id whose report has the same sum. An id the service never gave is refused.
     [Fact]
-    public async Task Fiscalising_a_sell_asks_the_back_end_and_gives_its_answer()
+    public async Task A_fiscalised_sell_is_synced_as_fiscalised_and_summed_in_the_fiscal_shift_reports()
     {
         var fiscalised = await Call<Raltefen.Contracts.Documents.SellDocuments.FiscalizeDocumentResponse>((s, _) => s.Fiscalize(new Raltefen.Contracts.Documents.SellDocuments.FiscalizeDocumentRequest(SeedSell.Value), default));
+        Assert.IsType<NoContentResult>(await Call<IActionResult>((s, _) => s.Sync(Host.CashboxId.Value, default)));
+        var opened = await Call<SellDocumentResponse>((s, _) => s.ById(SeedSell.Value, default));
+        var report = await _connector.Send(new GetFiscalXReportForPrintQuery(Host.CashboxId, Host.CompanyId, 40));
+        var closed = await _connector.Send(new CloseFiscalShiftCommand(Host.CashboxId));
+        var view = await _connector.Send(new GetFiscalShiftPrintViewQuery(closed.Value.FiscalShiftId, Host.CompanyId, 40));
+        var unknown = await _connector.Send(new GetFiscalShiftPrintViewQuery(new FiscalShiftId(Guid.NewGuid()), Host.CompanyId, 40));
 
-        Assert.Equal(SeedSell.Value, fiscalised.DocumentId);
-        Assert.Equal(global::RemoteService.RemoteStore.NoFiscalService, fiscalised.FiscalizationError);
+        Assert.Null(fiscalised.FiscalizationError);
+        Assert.Equal((int)FiscalizationStatus.Fiscalized, opened.FiscalizationStatus);
+        Assert.Contains("Продажи (1)" + "900.00".PadLeft(29), report.Value.Select(x => x.Value));
+        Assert.Contains("Продажи (1)" + "900.00".PadLeft(29), view.Value.Select(x => x.Value));
+        Assert.Equal("Фискальная смена не найдена", unknown.Error);
     }
 
     [Fact]

@@ -11,7 +11,6 @@ using Raltefen.Connector.UseCases.Cashboxes.Unbind;
 using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Raltefen.Connector.UseCases.Shifts.Close;
 using Raltefen.Connector.UseCases.Shifts.CloseShift;
-using Raltefen.Connector.UseCases.Shifts.CloseFiscalShift;
 using Raltefen.Connector.UseCases.Shifts.GetFiscalShiftPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetFiscalXReportPrintView;
 using Raltefen.Connector.UseCases.Shifts.GetLast;
@@ -24,8 +23,6 @@ namespace Raltefen.Connector.Tests.ShiftJobs;
 
 public class ShiftTests : IAsyncLifetime
 {
-    private const string NoFiscalService = global::RemoteService.RemoteStore.NoFiscalService;
-
     private readonly Connector _connector = new();
 
     public Task InitializeAsync() => _connector.InitializeAsync();
@@ -63,21 +60,20 @@ public class ShiftTests : IAsyncLifetime
         Assert.NotNull(Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!["closedDate"]);
     }
 
-    // No cashbox of the back end is joined to a fiscal service: a fiscal shift closes with its
-    // error, and its X-report and print view are refused with it.
+    // Closing a shift with its fiscal shift closes the cashbox's fiscal shift at the back end's
+    // fiscal service, which answers the closed one's id (its report prints by it) and opens the next.
     [Fact]
-    public async Task A_fiscal_shift_is_closed_and_reported_by_the_back_end_which_joins_no_fiscal_service()
+    public async Task A_shift_closed_with_its_fiscal_shift_answers_the_closed_fiscal_shift_and_the_next_one_is_opened()
     {
         await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now), new PositiveMoney(100)));
         var closed = await Close(true);
-        var fiscalClosed = await _connector.Send(new CloseFiscalShiftCommand(Connector.CashboxId));
+        var view = await _connector.Send(new GetFiscalShiftPrintViewQuery(closed.Value.FiscalData!.FiscalShiftId, Connector.CompanyId, null));
         var report = await _connector.Send(new GetFiscalXReportForPrintQuery(Connector.CashboxId, Connector.CompanyId, null));
-        var view = await _connector.Send(new GetFiscalShiftPrintViewQuery(new FiscalShiftId(Guid.NewGuid()), Connector.CompanyId, null));
 
-        Assert.Equal(NoFiscalService, closed.Value.FiscalData!.FiscalShiftError);
-        Assert.Equal(NoFiscalService, fiscalClosed.Value.FiscalShiftError);
-        Assert.Equal(NoFiscalService, report.Error);
-        Assert.Equal(NoFiscalService, view.Error);
+        Assert.Equal(FiscalizationStatus.Fiscalized, closed.Value.FiscalizationStatus);
+        Assert.Null(closed.Value.FiscalData.FiscalShiftError);
+        Assert.Contains("Фискальная смена № 1", view.Value.Select(x => x.Value));
+        Assert.Contains("Фискальная смена № 2", report.Value.Select(x => x.Value));
     }
 
     [Fact]

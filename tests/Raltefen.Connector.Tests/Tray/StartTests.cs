@@ -69,6 +69,64 @@ public class StartTests
         }
     }
 
+    // The back end offers the front end module: half a minute after the start the program downloads
+    // it, the next start installs it under the data folder and starts the program anew, which serves
+    // its index.html. The program runs as a process of its own (its apphost, in a session of its own),
+    // since installing ends it; the settings go by environment, which the new start inherits.
+    [Fact]
+    public async Task The_front_end_module_the_back_end_offers_is_downloaded_installed_at_the_next_start_and_served()
+    {
+        await using var remote = RemoteServiceHost.Build(["--urls", "http://127.0.0.1:0"]);
+        await remote.StartAsync();
+        string dataHome = Path.Combine(Path.GetTempPath(), "raltefen-tray-" + Guid.NewGuid().ToString("N"));
+        string data = Path.Combine(dataHome, "Raltefen", "Connector"), program = Path.ChangeExtension(typeof(WebServer).Assembly.Location, null);
+        int port = FreePort();
+        var output = new System.Text.StringBuilder();
+        System.Diagnostics.Process Start()
+        {
+            var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("setsid", [program])
+            {
+                WorkingDirectory = Path.GetDirectoryName(program)!, RedirectStandardOutput = true,
+                Environment = { ["XDG_DATA_HOME"] = dataHome, ["App__Port"] = $"{port}", ["RemoteService__BaseAddress"] = remote.Urls.Single() }
+            })!;
+            process.OutputDataReceived += (_, line) => { lock (output) output.AppendLine(line.Data); };
+            process.BeginOutputReadLine();
+            return process;
+        }
+        using var http = new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}") };
+        string settings = Path.Combine(data, "settings.json");
+        using var first = Start();
+        try
+        {
+            for (var wait = 0; wait < 90 && !(File.Exists(settings) && File.ReadAllText(settings).Contains("frontend-1.0.0.zip")); wait++)
+                await Task.Delay(1000);
+            first.Kill();
+            await first.WaitForExitAsync();
+            using var second = Start();
+            string? page = await Poll(async () => (await http.GetAsync("/")) is { StatusCode: HttpStatusCode.OK } answer ? await answer.Content.ReadAsStringAsync() : null);
+
+            Assert.Contains("<title>Raltefen Desktop</title>", page);
+            Assert.Equal(File.ReadAllText(Path.Combine(data, "Modules", "frontend", "index.html")), page);
+        }
+        finally
+        {
+            // The starts log their process ids; the one started anew is ended here.
+            lock (output)
+                foreach (var id in System.Text.RegularExpressions.Regex.Matches(output.ToString(), @"ProcessId: (\d+)").Select(x => int.Parse(x.Groups[1].Value)).Where(x => x != first.Id))
+                    try
+                    {
+                        using var started = System.Diagnostics.Process.GetProcessById(id);
+                        started.Kill();
+                        started.WaitForExit(10000);
+                    }
+                    catch (ArgumentException)
+                    {
+                        // It has ended already.
+                    }
+            Directory.Delete(dataHome, true);
+        }
+    }
+
     private static int FreePort()
     {
         using var listener = new TcpListener(IPAddress.Loopback, 0);
