@@ -8,8 +8,9 @@ using UseCasesEmployeeDto = Raltefen.Connector.UseCases.Employees.GetById.Employ
 namespace Raltefen.Connector.Tray.Mappings;
 
 /// <summary>
-/// Registered by AddPresentation. An employee goes out with its company, role and the ids of the
-/// stores and cashboxes it may use; the signed-in response adds the tokens the caller sets.
+/// Registered by AddPresentation. An employee goes out with its company, role, access flags and the
+/// ids of the stores, warehouses and cashboxes it may use; the signed-in response adds the tokens
+/// the caller sets.
 /// </summary>
 public class EmployeeMappingProfile : Profile
 {
@@ -29,9 +30,9 @@ public class EmployeeMappingProfile : Profile
             .ForMember(d => d.RoleInCompany, m => m.MapFrom(s => s.Role))
             .ForMember(d => d.Stores, m => m.MapFrom(s => s.ResourceAccess.StoreIds.Select(x => new AccessDto { Id = x.Value }).ToArray()))
             .ForMember(d => d.Cashboxes, m => m.MapFrom(s => s.ResourceAccess.CashboxIds.Select(x => new AccessDto { Id = x.Value }).ToArray()))
-            .ForMember(d => d.Warehouses, m => m.Ignore())
-            .ForMember(d => d.AccessToSalesMode, m => m.Ignore())
-            .ForMember(d => d.AccessToCabinet, m => m.Ignore())
+            .ForMember(d => d.Warehouses, m => m.MapFrom<EmployeeWarehousesResolver>())
+            .ForMember(d => d.AccessToSalesMode, m => m.MapFrom(s => s.ResourceAccess.AccessToSalesMode))
+            .ForMember(d => d.AccessToCabinet, m => m.MapFrom(s => s.ResourceAccess.AccessToCabinet))
             .ForMember(d => d.IsArchive, m => m.MapFrom(s => s.IsArchive))
             .ForMember(d => d.AuthorizationCode, m => m.MapFrom(s => s.AuthorizationCode));
 

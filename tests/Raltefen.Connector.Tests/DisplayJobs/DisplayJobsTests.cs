@@ -109,6 +109,20 @@ public sealed class DisplayJobsTests : IAsyncLifetime
         await Assert.ThrowsAnyAsync<Exception>(() => _host.Send(new ShowOnCustomerDisplayQuery("Итого")));
     }
 
+    // PUT /api/customer-display/{id}/default drops the display in use: the next show goes to the
+    // new default's port, which here does not exist.
+    [Fact]
+    public async Task After_another_display_is_made_default_showing_goes_to_its_port()
+    {
+        await _host.Send(new SetDefaultCustomerDisplayCommand(await Create("Касса", $"{_dir}/display")));
+        await _host.Send(new ShowOnCustomerDisplayQuery("Итого"));
+        Read(41);
+
+        await _host.Send(new SetDefaultCustomerDisplayCommand(await Create("Касса 2", $"{_dir}/absent")));
+
+        await Assert.ThrowsAnyAsync<Exception>(() => _host.Send(new ShowOnCustomerDisplayQuery("Итого")));
+    }
+
     public async Task DisposeAsync()
     {
         await _host.DisposeAsync();

@@ -20,6 +20,8 @@ using Raltefen.Connector.Domain.Repositories.Criteria;
 using Raltefen.Connector.Domain.Repositories.PagingView;
 using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.UseCases.AccountOperationBases;
+using Raltefen.Connector.UseCases.Buyers.ActualizeById;
+using Raltefen.Connector.UseCases.Buyers.Create;
 using Raltefen.Connector.UseCases.Accounts.GetAll;
 using Raltefen.Connector.UseCases.Accounts.GetById;
 using Raltefen.Connector.UseCases.Accounts.GetDefaultCashAccount;
@@ -31,6 +33,7 @@ using Raltefen.Connector.UseCases.Stores.GetFiltered;
 using Raltefen.Connector.UseCases.Synchronization.AccountOperationBasises;
 using Raltefen.Connector.UseCases.Synchronization.Accounts;
 using Raltefen.Connector.UseCases.Synchronization.Buyers;
+using Raltefen.Connector.UseCases.Synchronization.Prices;
 using Raltefen.Connector.UseCases.Synchronization.SellRestrictions;
 using Raltefen.Connector.UseCases.Synchronization.TicketTemplates;
 using Raltefen.Connector.UseCases.Users.AuthorizeEmployee;
@@ -44,6 +47,7 @@ using Raltefen.Connector.UseCases.Services.OfflineSync;
 using Raltefen.Connector.UseCases.Synchronization.Banks;
 using Raltefen.Connector.UseCases.Synchronization.Units;
 using Raltefen.Connector.UseCases.Stores.SyncStatus;
+using Raltefen.Connector.UseCases.Synchronization.Stores;
 using Raltefen.Connector.UseCases.Units;
 using Raltefen.Connector.UseCases.Users.Authenticate;
 using Raltefen.Connector.UseCases.Users.AuthorizeByCode;
@@ -85,6 +89,7 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         var configurator = new CrossApplicationConfigurator();
         configurator.AddAutomapperProfile<CompanyMappingProfile>();
         configurator.AddAutomapperProfile<ReferencesMappingProfile>();
+        configurator.AddAutomapperProfile<EmployeeMappingProfile>();
 
         var services = new ServiceCollection()
             .AddSingleton<IConfiguration>(configuration)
@@ -233,6 +238,54 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         Assert.Equal([AccountType.Cash, AccountType.Cashless], paymentMethods.Select(x => x.AccountType).Order());
     }
 
+    // GET /api/user/companies/{id}/authorize answers the employee's access as GET /api/employee/{id}
+    // does: sales mode from the back end's profile and the warehouses of its stores.
+    [Fact]
+    public async Task The_authorize_answer_carries_the_employees_sales_mode_and_warehouses()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        Assert.True((await Send(new AuthenticateUserCommand(new Phone("77010000001"), "secret-1"))).IsSuccess);
+        Assert.True((await Send(new GetUserAvailableCompaniesQuery(ViewArchive: false))).IsSuccess);
+
+        await using var scope = _services.CreateAsyncScope();
+        var employee = await scope.ServiceProvider.GetRequiredService<IMediator>().Send(new AuthorizeEmployeeCommand(_companyId));
+        var response = scope.ServiceProvider.GetRequiredService<IMapper>().Map(employee.Value, new AuthorizedEmployeeResponse());
+
+        Assert.True(response.AccessToSalesMode);
+        Assert.Equal([Guid.Parse("40000000-0000-4000-8000-000000000001")], response.Warehouses.Select(x => x.Id));
+    }
+
+    // POST /api/price/sync and /api/store/sync store the store's price lists; GET /api/store then
+    // answers its default one.
+    [Fact]
+    public async Task The_store_list_answers_the_stores_default_price_list()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+
+        Assert.True((await Send(new SyncPricesCommand())).IsSuccess);
+        Assert.True((await Send(new SyncStoresCommand(_employeeId, OnlineRequired: true))).IsSuccess);
+
+        Assert.Equal(1, Assert.Single((await Send(new GetAllStoreQuery(ViewArchive: false))).Value).DefaultPriceId);
+    }
+
+    // POST /api/account/all and /api/cashbox/all ordered by "name" order by the name's text in the
+    // interface language.
+    [Fact]
+    public async Task Accounts_and_cashboxes_are_ordered_by_name()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+        Assert.True((await Send(new SyncAccountsCommand())).IsSuccess);
+
+        var accounts = await Send(new GetAccountsQuery(new PagingViewQuery<AccountCriteria>(
+            new AccountCriteria { Search = new(), Filter = new() }, 0, 10, "name", false)));
+        var cashboxes = await Send(new GetCashboxesQuery(new PagingViewQuery<CashboxCriteria>(new CashboxCriteria(), 0, 10, "name", false)));
+
+        Assert.Equal(["Расчётный счёт", "Касса наличных"], accounts.Value.Data.Select(x => x.Name.Ru));
+        Assert.Equal("Касса 1", Assert.Single(cashboxes.Value.Data).Name.Ru);
+    }
+
     // POST /api/account/sync and /api/account-operation-basis/sync download the company's
     // accounts and bases; the account list, the cashbox's default cash account and the bases
     // then come from the local database.
@@ -277,6 +330,24 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
 
         var buyers = (await Send(new GetBuyersQuery(new PagingViewQuery<BuyerCriteria>(new BuyerCriteria { Search = new() }, 0, 10, "", true)))).Value;
         Assert.Equal([-3500m, 0m], buyers.Data.Select(x => x.Balance.Value).Order());
+    }
+
+    // A buyer made without a XIN (POST /api/buyer) comes back in POST /api/buyer/sync and
+    // POST /api/buyer/{id}/actualize without one.
+    [Fact]
+    public async Task A_buyer_without_a_xin_is_synced_and_actualized()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        await SignInToCompany();
+        var created = await Send(new CreateBuyerCommand(null!, "Без ИИН", new Phone("77030000003"), "B-9", ""));
+        Assert.True(created.IsSuccess, created.IsFailure ? created.Error : null);
+
+        var synced = await Send(new SyncBuyersCommand(OnlineRequired: true));
+        var actualized = await Send(new ActualizeByIdCommand(created.Value));
+
+        Assert.True(synced.IsSuccess, synced.IsFailure ? synced.Error : null);
+        Assert.True(actualized.IsSuccess, actualized.IsFailure ? actualized.Error : null);
+        Assert.Equal(("Без ИИН", null), (actualized.Value.Name, actualized.Value.Xin));
     }
 
     // POST /api/sell-restriction/{cashboxId}/sync and /api/ticket-template/sync store the

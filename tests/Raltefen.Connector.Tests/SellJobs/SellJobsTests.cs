@@ -105,6 +105,8 @@ public class SellJobsTests : IAsyncLifetime
 
         Assert.Equal("A1-000001", Assert.Single(page.Data).Number);
         Assert.Equal("Молоко 2,5%", Assert.Single(opened.Positions!).Nomenclature!.Name);
+        // Synced, as the list says.
+        Assert.True(opened.IsSynced);
         Assert.Contains("1. Молоко 2,5%", Lines(view));
         Assert.Contains(Lines(view), x => x.StartsWith("Сдача:") && x.EndsWith("100.00"));
         Assert.Equal(2m, Assert.Single(found.Positions).LeftQuantity);

@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.Linq.Expressions;
 using Raltefen.Connector.Domain.Repositories.PagingView;
+using Raltefen.Connector.Domain.ValueObjects;
 using Microsoft.EntityFrameworkCore;
 
 namespace Raltefen.Connector.Infrastructure.DataAccess.Repositories;
@@ -8,8 +10,8 @@ internal static class PagingExtensions
 {
     /// <summary>
     /// Counts every matching row, then reads the page: ordered by the OrderBy property (a path
-    /// such as "Name.Ru" is allowed; an empty or unknown name keeps the given order), then Skip
-    /// and Take.
+    /// such as "Name.Ru" is allowed; a localized name such as "Name" orders by its text in the
+    /// interface language; an empty or unknown name keeps the given order), then Skip and Take.
     /// </summary>
     public static async Task<PagingViewResult<T>> ToPage<T, TCriteria>(
         this IQueryable<T> query,
@@ -62,6 +64,11 @@ internal static class PagingExtensions
                 return query;
             body = Expression.Property(body, property);
         }
+
+        if (body.Type == typeof(LocalizableString))
+            body = Expression.Property(body, CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "kk"
+                ? nameof(LocalizableString.Kk)
+                : nameof(LocalizableString.Ru));
 
         var method = isAscending ? nameof(Queryable.OrderBy) : nameof(Queryable.OrderByDescending);
         var call = Expression.Call(typeof(Queryable), method, [typeof(T), body.Type],

@@ -17,7 +17,8 @@ namespace Raltefen.Connector.Infrastructure.Services.Downloaders;
 
 /// <summary>
 /// Mirrors the company's buyers with their balances, one buyer again, or one buyer's balance
-/// history. A buyer made here whose id the back end replaced is kept under its local id.
+/// history. A buyer made here whose id the back end replaced is kept under its local id and asked
+/// for under the back end's.
 /// </summary>
 internal class BuyersDownloader : IBuyersDownloader
 {
@@ -75,7 +76,7 @@ internal class BuyersDownloader : IBuyersDownloader
             var buyer = await _buyersRepository.GetById(id, ct);
             if (buyer is null)
             {
-                buyer = new Buyer(id, x.Name, new Phone(x.PhoneNumber), company, new Money(x.Balance), x.BalanceUpdatedDate, new Xin(x.Xin), x.Code, x.Comment);
+                buyer = new Buyer(id, x.Name, new Phone(x.PhoneNumber), company, new Money(x.Balance), x.BalanceUpdatedDate, !string.IsNullOrEmpty(x.Xin) ? new Xin(x.Xin) : null, x.Code, x.Comment);
                 await _buyersRepository.Save(buyer, ct);
                 ++totalInsert;
             }
@@ -93,7 +94,8 @@ internal class BuyersDownloader : IBuyersDownloader
 
     public async Task<UnitResult<OperationError>> SyncBuyer(Buyer buyer, CancellationToken ct)
     {
-        var remoteCallResult = await _api.Execute(x => x.GetBuyerById(buyer.Id.Value, ct));
+        var remoteId = await _entityIdMapper.ToRemote(EntityType.Buyer, buyer.Id.Value, ct);
+        var remoteCallResult = await _api.Execute(x => x.GetBuyerById(remoteId, ct));
         if (remoteCallResult.IsFailure)
         {
             _logger.LogError(EventId.Download, "Ошибка соединения с сервером: {error}", remoteCallResult.Error.Text);
@@ -112,9 +114,10 @@ internal class BuyersDownloader : IBuyersDownloader
     /// </summary>
     public async Task<UnitResult<OperationError>> SyncBuyerOperations(Buyer buyer, CancellationToken ct)
     {
+        var remoteId = await _entityIdMapper.ToRemote(EntityType.Buyer, buyer.Id.Value, ct);
         var remoteCallResult = await _pagedFetcher.GetAll<BuyerBalanceItemResponse, BuyerBalanceItemCriteriaRequest>(
             new BuyerBalanceItemCriteriaRequest { Filter = new BuyerBalanceItemCriteriaRequest.FilterCriteriaRequest() },
-            x => _api.Execute(a => a.GetBuyerBalanceHistory(buyer.Id.Value, x, ct)), MaxPageSize);
+            x => _api.Execute(a => a.GetBuyerBalanceHistory(remoteId, x, ct)), MaxPageSize);
         if (remoteCallResult.IsFailure)
         {
             _logger.LogError(EventId.Download, "Ошибка соединения с сервером: {error}", remoteCallResult.Error.Text);
@@ -142,5 +145,5 @@ internal class BuyersDownloader : IBuyersDownloader
     }
 
     private static void Update(Buyer buyer, BuyerDto x) =>
-        buyer.Update(x.Name, new Phone(x.PhoneNumber), new Money(x.Balance), new Xin(x.Xin), x.Code, x.Comment);
+        buyer.Update(x.Name, new Phone(x.PhoneNumber), new Money(x.Balance), !string.IsNullOrEmpty(x.Xin) ? new Xin(x.Xin) : null, x.Code, x.Comment);
 }

@@ -6,7 +6,8 @@ namespace Raltefen.Connector.Infrastructure.Services.OfflineSync;
 
 /// <summary>
 /// The ids the back end gave entities made offline in place of their local ids
-/// (EntityIdReplaceMapping): a downloaded entity is looked up under the local id it stands under.
+/// (EntityIdReplaceMapping): a downloaded entity is looked up under the local id it stands under,
+/// and an id sent to the back end is the one the back end knows.
 /// </summary>
 internal class EntityIdMapper
 {
@@ -26,6 +27,17 @@ internal class EntityIdMapper
         var mapping = await _session.Query<EntityIdReplaceMapping>()
             .FirstOrDefaultAsync(x => x.EntityType == entityType && x.RemoteId == remoteId, ct);
         return mapping?.LocalId ?? remoteId;
+    }
+
+    /// <summary>
+    /// The id the back end knows the entity made under localId by; localId itself when the back
+    /// end replaced no id.
+    /// </summary>
+    public async Task<Guid> ToRemote(EntityType entityType, Guid localId, CancellationToken ct)
+    {
+        var mapping = await _session.Query<EntityIdReplaceMapping>()
+            .FirstOrDefaultAsync(x => x.EntityType == entityType && x.LocalId == localId, ct);
+        return mapping?.RemoteId ?? localId;
     }
 
     /// <summary>

@@ -1,19 +1,23 @@
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.UseCases.Abstractions.Commands;
+using Raltefen.Connector.UseCases.Services;
 using CSharpFunctionalExtensions;
 
 namespace Raltefen.Connector.UseCases.CustomerDisplays.SetDefault;
 
 /// <summary>
-/// Makes the saved display the only default one, clearing the flag on the display that had it.
+/// Makes the saved display the only default one, clearing the flag on the display that had it;
+/// the device in use is dropped, so the next show or clear opens the new default.
 /// </summary>
 internal class SetDefaultCustomerDisplayCommandHandler : ICommandHandler<SetDefaultCustomerDisplayCommand>
 {
     private readonly IKnownCustomerDisplaysRepository _repository;
+    private readonly ICustomerDisplayDeviceProvider _deviceProvider;
 
-    public SetDefaultCustomerDisplayCommandHandler(IKnownCustomerDisplaysRepository repository)
+    public SetDefaultCustomerDisplayCommandHandler(IKnownCustomerDisplaysRepository repository, ICustomerDisplayDeviceProvider deviceProvider)
     {
         _repository = repository;
+        _deviceProvider = deviceProvider;
     }
 
     public async Task<Result> Handle(SetDefaultCustomerDisplayCommand request, CancellationToken cancellationToken)
@@ -32,6 +36,9 @@ internal class SetDefaultCustomerDisplayCommandHandler : ICommandHandler<SetDefa
 
         display.IsDefault = true;
         await _repository.Update(display, cancellationToken);
+
+        if (_deviceProvider.Initialized)
+            _deviceProvider.Reset();
 
         return Result.Success();
     }

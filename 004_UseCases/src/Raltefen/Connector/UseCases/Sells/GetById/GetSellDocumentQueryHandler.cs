@@ -1,13 +1,16 @@
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.UseCases.Abstractions.Queries;
 using Raltefen.Connector.UseCases.Sells.GetById.Dtos;
+using Raltefen.Connector.UseCases.Services.OfflineSync;
 using CSharpFunctionalExtensions;
+using NSpecifications;
 
 namespace Raltefen.Connector.UseCases.Sells.GetById;
 
 /// <summary>
 /// Opens one stored sale with its employee, cashbox, store, shift, goods and buyer; the access
-/// check is the validator named on the query.
+/// check is the validator named on the query. A sale still waiting in the offline queue is not
+/// synced.
 /// </summary>
 internal class GetSellDocumentByIdQueryHandler : IQueryHandler<GetSellDocumentQuery, SellDocumentEntityDto>
 {
@@ -17,11 +20,12 @@ internal class GetSellDocumentByIdQueryHandler : IQueryHandler<GetSellDocumentQu
     private readonly IShiftsRepository _shiftsRepository;
     private readonly INomenclatureRepository _nomenclatureRepository;
     private readonly IBuyersRepository _buyersRepository;
+    private readonly IOfflineQueueRepository _offlineQueue;
 
     public GetSellDocumentByIdQueryHandler(ISellDocumentsRepository sellDocumentsRepository,
         IEmployeesRepository employeesRepository, ICashboxesRepository cashboxesRepository,
         IShiftsRepository shiftsRepository, INomenclatureRepository nomenclatureRepository,
-        IBuyersRepository buyersRepository)
+        IBuyersRepository buyersRepository, IOfflineQueueRepository offlineQueue)
     {
         _sellDocumentsRepository = sellDocumentsRepository;
         _employeesRepository = employeesRepository;
@@ -29,6 +33,7 @@ internal class GetSellDocumentByIdQueryHandler : IQueryHandler<GetSellDocumentQu
         _shiftsRepository = shiftsRepository;
         _nomenclatureRepository = nomenclatureRepository;
         _buyersRepository = buyersRepository;
+        _offlineQueue = offlineQueue;
     }
 
     public async Task<Result<SellDocumentEntityDto>> Handle(GetSellDocumentQuery request, CancellationToken cancellationToken)
@@ -90,7 +95,8 @@ internal class GetSellDocumentByIdQueryHandler : IQueryHandler<GetSellDocumentQu
             FiscalizationStatus = document.FiscalizationStatus,
             Buyer = buyer,
             Debt = document.Debt,
-            ReturnType = document.ReturnType
+            ReturnType = document.ReturnType,
+            IsSynced = !await _offlineQueue.Any(new Spec<IOfflineEvent>(x => x.EntityId == document.Id.Value), cancellationToken)
         });
     }
 }

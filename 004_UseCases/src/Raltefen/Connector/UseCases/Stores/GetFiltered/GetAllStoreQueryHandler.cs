@@ -36,6 +36,7 @@ internal class GetAllStoreQueryHandler : IQueryHandler<GetAllStoreQuery, StoreEn
                 Company = x.Company.Name.Text,
                 Archived = x.IsArchive,
                 License = x.License,
+                DefaultPriceId = x.DefaultPrice?.Id.Value,
                 AvailablePrices = x.AvailablePrices.ToArray(),
                 Warehouses = x.GetWarehouses().ToArray(),
                 Cashboxes = x.GetCashboxes(employee.ResourceAccess).ToArray(),
