@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Text.Json.Nodes;
 using AutoMapper;
 using MediatR;
 using Microsoft.AspNetCore.Builder;
@@ -21,6 +22,12 @@ using Raltefen.Connector.Domain.Repositories.PagingView;
 using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.UseCases.AccountOperationBases;
 using Raltefen.Connector.UseCases.Buyers.ActualizeById;
+using Raltefen.Connector.UseCases.Buyers.BalanceHistory;
+using Raltefen.Connector.UseCases.NomenclatureDiscounts.GetFiltered;
+using Raltefen.Connector.UseCases.Sells.GetFiltered;
+using Raltefen.Connector.UseCases.SyncRemoteData.SyncNomenclatureDiscounts;
+using Raltefen.Connector.UseCases.Synchronization.Nomenclature;
+using Raltefen.Connector.UseCases.Synchronization.SellDocuments;
 using Raltefen.Connector.UseCases.Buyers.Create;
 using Raltefen.Connector.UseCases.Accounts.GetAll;
 using Raltefen.Connector.UseCases.Accounts.GetById;
@@ -55,6 +62,7 @@ using Raltefen.Connector.UseCases.Users.GetAvailableCompanies;
 using Raltefen.Contracts.Companies;
 using Raltefen.Contracts.Units;
 using RemoteServiceHost = global::RemoteService.RemoteServiceHost;
+using RemoteStore = global::RemoteService.RemoteStore;
 
 namespace Raltefen.Connector.Tests.ReferenceJobs;
 
@@ -283,6 +291,48 @@ public sealed class ReferenceJobsTests : IAsyncLifetime
         var cashboxes = await Send(new GetCashboxesQuery(new PagingViewQuery<CashboxCriteria>(new CashboxCriteria(), 0, 10, "name", false)));
 
         Assert.Equal(["Расчётный счёт", "Касса наличных"], accounts.Value.Data.Select(x => x.Name.Ru));
+        Assert.Equal("Касса 1", Assert.Single(cashboxes.Value.Data).Name.Ru);
+    }
+
+    // POST /api/sell-document/all, /api/nomenclature-discount/all and /api/buyer/{id}/balance-history
+    // ordered by a date or an amount follow its time or value; /api/cashbox/all ordered by its
+    // licence, and the sales by their payment types, keep the given order.
+    [Fact]
+    public async Task Lists_are_ordered_by_dates_and_amounts()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+        var buyerId = new BuyerId(Guid.Parse("bb000000-0000-4000-8000-000000000001"));
+        var remote = _remote.Services.GetRequiredService<RemoteStore>();
+        remote.Locked(() =>
+        {
+            var sale = remote.List("sellDocuments")[0]!.DeepClone().AsObject();
+            (sale["id"], sale["number"], sale["operationDate"]) = ("5e110000-0000-4000-8000-000000000002", "A1-000002", "2026-02-01T12:00:00+05:00");
+            remote.List("sellDocuments").Add(sale);
+            var discount = remote.List("discounts")[0]!.DeepClone().AsObject();
+            (discount["id"], discount["startDate"]) = ("d1000000-0000-4000-8000-000000000002", "2025-06-01T00:00:00+05:00");
+            remote.List("discounts").Add(discount);
+            var caller = new RemoteStore.Caller(Guid.Empty, _companyId.Value);
+            remote.Execute("AddDebt", caller, buyerId.Value.ToString(), new JsonObject { ["sum"] = 1000m, ["operationDate"] = "2026-03-01T10:00:00+05:00" });
+            return remote.Execute("PayDebt", caller, buyerId.Value.ToString(), new JsonObject { ["sum"] = 200m, ["operationDate"] = "2026-03-02T10:00:00+05:00" });
+        });
+        await SignInToCompany();
+        Assert.True((await Send(new SyncUnitsCommand(OnlineRequired: true))).IsSuccess);
+        Assert.True((await Send(new SyncNomenclatureCommand(new StoreId(Guid.Parse("50000000-0000-4000-8000-000000000001")), OnlineRequired: true))).IsSuccess);
+        Assert.True((await Send(new SyncNomenclatureDiscountsCommand())).IsSuccess);
+        Assert.True((await Send(new SyncSellDocumentsCommand(_cashboxId))).IsSuccess);
+        Assert.True((await Send(new SyncBuyersCommand(OnlineRequired: true))).IsSuccess);
+        Assert.True((await Send(new ActualizeByIdCommand(buyerId))).IsSuccess);
+
+        var salesByDate = await Send(new GetFilteredSellDocumentQuery(new PagingViewQuery<SellDocumentItemCriteria>(new(), 0, 10, "operationDate", true)));
+        var salesByPayment = await Send(new GetFilteredSellDocumentQuery(new PagingViewQuery<SellDocumentItemCriteria>(new(), 0, 10, "paymentTypes", true)));
+        var discounts = await Send(new GetFilteredNomenclatureDiscountsQuery(new PagingViewQuery<NomenclatureDiscountCriteria>(new(), 0, 10, "startDate", true)));
+        var history = await Send(new GetBuyerBalanceHistoryQuery(buyerId, new PagingViewQuery<BuyerBalanceItemCriteria>(new(), 0, 10, "balanceAfter", true)));
+        var cashboxes = await Send(new GetCashboxesQuery(new PagingViewQuery<CashboxCriteria>(new CashboxCriteria(), 0, 10, "license", false)));
+
+        Assert.Equal(["A1-000002", "A1-000001"], salesByDate.Value.Data.Select(x => x.Number.Value));
+        Assert.Equal(["A1-000001", "A1-000002"], salesByPayment.Value.Data.Select(x => x.Number.Value));
+        Assert.Equal(["2025-06-01", "2026-01-01"], discounts.Value.Data.Select(x => $"{(DateTimeOffset)x.StartDate:yyyy-MM-dd}"));
+        Assert.Equal([-1000m, -800m], history.Value.Data.Select(x => x.BalanceAfter.Value));
         Assert.Equal("Касса 1", Assert.Single(cashboxes.Value.Data).Name.Ru);
     }
 

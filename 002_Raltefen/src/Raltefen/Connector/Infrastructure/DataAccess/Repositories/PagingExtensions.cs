@@ -11,7 +11,8 @@ internal static class PagingExtensions
     /// <summary>
     /// Counts every matching row, then reads the page: ordered by the OrderBy property (a path
     /// such as "Name.Ru" is allowed; a localized name such as "Name" orders by its text in the
-    /// interface language; an empty or unknown name keeps the given order), then Skip and Take.
+    /// interface language, a date by its UTC time, an amount by its value; an empty or unknown name,
+    /// or a property with no order of its own, keeps the given order), then Skip and Take.
     /// </summary>
     public static async Task<PagingViewResult<T>> ToPage<T, TCriteria>(
         this IQueryable<T> query,
@@ -69,6 +70,20 @@ internal static class PagingExtensions
             body = Expression.Property(body, CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "kk"
                 ? nameof(LocalizableString.Kk)
                 : nameof(LocalizableString.Ru));
+        else if (body.Type == typeof(ClientDateTime) && query is EnumerableQuery)
+            body = Expression.Condition(Expression.ReferenceEqual(body, Expression.Constant(null)),
+                Expression.Constant(null, typeof(DateTime?)),
+                Expression.Convert(Expression.Property(body, nameof(ClientDateTime.Utc)), typeof(DateTime?)));
+        else if (body.Type == typeof(ClientDateTime))
+            body = Expression.Property(body, nameof(ClientDateTime.Utc));
+        else if (typeof(Money).IsAssignableFrom(body.Type) && query is not EnumerableQuery)
+            body = Expression.Convert(body, typeof(object));
+
+        // SQLite orders no decimal, so an amount in the query orders as a double.
+        if ((body.Type == typeof(object) || body.Type == typeof(decimal)) && query is not EnumerableQuery)
+            body = Expression.Convert(body, typeof(double));
+        else if (!typeof(IComparable).IsAssignableFrom(Nullable.GetUnderlyingType(body.Type) ?? body.Type))
+            return query;
 
         var method = isAscending ? nameof(Queryable.OrderBy) : nameof(Queryable.OrderByDescending);
         var call = Expression.Call(typeof(Queryable), method, [typeof(T), body.Type],
