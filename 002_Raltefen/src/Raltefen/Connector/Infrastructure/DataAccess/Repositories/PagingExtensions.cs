@@ -76,11 +76,11 @@ internal static class PagingExtensions
                 Expression.Convert(Expression.Property(body, nameof(ClientDateTime.Utc)), typeof(DateTime?)));
         else if (body.Type == typeof(ClientDateTime))
             body = Expression.Property(body, nameof(ClientDateTime.Utc));
-        else if (typeof(Money).IsAssignableFrom(body.Type) && query is not EnumerableQuery)
-            body = Expression.Convert(body, typeof(object));
-
         // SQLite orders no decimal, so an amount in the query orders as a double.
-        if ((body.Type == typeof(object) || body.Type == typeof(decimal)) && query is not EnumerableQuery)
+        else if (typeof(Money).IsAssignableFrom(body.Type) && query is not EnumerableQuery)
+            body = Expression.Convert(Expression.Convert(body, typeof(object)), typeof(double));
+
+        if (body.Type == typeof(decimal) && query is not EnumerableQuery)
             body = Expression.Convert(body, typeof(double));
         else if (!typeof(IComparable).IsAssignableFrom(Nullable.GetUnderlyingType(body.Type) ?? body.Type))
             return query;
