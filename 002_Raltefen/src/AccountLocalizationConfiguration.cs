@@ -61,12 +61,12 @@ internal class AccountLocalizationConfiguration
     }
 
     /// <summary>
-    /// AccountCategoryId on the dependent references the principal Id: a required, unique, owned
+    /// Id on the dependent references the principal Id: a required, unique, owned
     /// link whose text is removed when the owner is deleted.
     /// </summary>
     public static RuntimeForeignKey AddAccountRelationship(RuntimeEntityType declaringEntityType, RuntimeEntityType principalEntityType)
     {
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("AccountCategoryId") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
