@@ -59,8 +59,8 @@ internal class AccountOperationBasisModel
         // Lets the lazy-loading proxy receive its loader, so Company is fetched on first access
         // instead of with the basis.
         var lazyLoader = runtimeEntityType.AddServiceProperty(
-            "Loader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("Loader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
         var key = runtimeEntityType.AddKey(
             new[] { id });
