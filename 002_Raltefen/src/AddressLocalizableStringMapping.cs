@@ -77,7 +77,7 @@ internal class AddressLocalizableStringMapping
     public static RuntimeForeignKey AddForeignKeyNavigation(RuntimeEntityType localizableStringEntityType, RuntimeEntityType addressEntityType)
     {
         // Cascade delete with ownership removes the text record whenever its Address is deleted.
-        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("StoreId")! },
+        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("Id")! },
             addressEntityType.FindKey(new[] { addressEntityType.FindProperty("Id")! })!,
             addressEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
