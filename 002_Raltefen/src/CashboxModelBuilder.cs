@@ -74,8 +74,8 @@ internal class CashboxModelBuilder
         // Lets the lazy-loading proxy receive its loader, so Company and Store load on first
         // access instead of staying null.
         runtimeEntityType.AddServiceProperty(
-            "EntityFrameworkLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("EntityFrameworkLazyLoader", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.DeclaredOnly)!,
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.DeclaredOnly)!,
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         var key = runtimeEntityType.AddKey(
