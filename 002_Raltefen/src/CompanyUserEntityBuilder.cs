@@ -45,7 +45,7 @@ internal class CompanyUserEntityBuilder
         // apart from others using the same type. Values are read and written through the indexer
         // by property name.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.Entities.Users.User",
+            "UserCompanies",
             typeof(Dictionary<string, object>),
             owner,
             sharedClrType: true,
@@ -115,7 +115,7 @@ internal class CompanyUserEntityBuilder
     /// </summary>
     public static RuntimeForeignKey AddCompanyForeignKey(RuntimeEntityType declaringEntityType, RuntimeEntityType principalEntityType)
     {
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("UserId") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
