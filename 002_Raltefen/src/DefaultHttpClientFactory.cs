@@ -61,10 +61,9 @@ internal class DefaultHttpClientFactory : IHttpClientFactory
                 throw new ArgumentException($"The supplied type {handlerType.Name} is not a DelegatingHandler");
             }
 
-            // Handlers come from the root provider, so a transient registration yields a new
-            // instance each time; a singleton would already carry an inner handler on the second
-            // client and fail below.
-            var scopedHandler = (DelegatingHandler)_serviceProvider.GetRequiredService(handlerType);
+            // Handlers are constructed with dependencies from the root provider, so each call yields
+            // a new instance that the container does not keep alive.
+            var scopedHandler = (DelegatingHandler)ActivatorUtilities.CreateInstance(_serviceProvider, handlerType);
 
             // A DelegatingHandler can have only one inner handler, and resetting it after use
             // throws, so a reused instance is rejected here.
