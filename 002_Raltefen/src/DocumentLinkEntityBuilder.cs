@@ -84,7 +84,7 @@ internal class DocumentLinkEntityBuilder
 
         runtimeEntityType.AddServiceProperty(
             "ProxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("ProxyLazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         // The primary key is the same column as the foreign key, so each owner has at most one
