@@ -35,10 +35,10 @@ internal class FiscalizationSettingsConfiguration
             afterSaveBehavior: PropertySaveBehavior.Throw,
             valueConverter: new CashboxIdConverter());
         runtimeEntityType.AddProperty(
-            "CompanyId",
+            "CashboxUniqueNumber",
             typeof(string),
-            propertyInfo: typeof(FiscalizationSettings).GetProperty("CompanyId", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
-            fieldInfo: typeof(FiscalizationSettings).GetField("CompanyId", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            propertyInfo: typeof(FiscalizationSettings).GetProperty("CashboxUniqueNumber", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            fieldInfo: typeof(FiscalizationSettings).GetField("<CashboxUniqueNumber>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
         runtimeEntityType.AddProperty(
             "IntegrationSystem",
             typeof(IntegrationSystem),
