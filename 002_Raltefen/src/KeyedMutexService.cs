@@ -42,14 +42,14 @@ internal class KeyedMutexService : IMutexService, IDisposable
         await semaphore.WaitAsync(cancellationToken);
 
         // Marked only after the wait succeeds, so a cancelled wait leaves no entry behind.
-        _entryTracker.Add(lockId);
+        EntryTracker.Value = new HashSet<string>(_entryTracker) { lockId };
         try
         {
             return await work();
         }
         finally
         {
-            _entryTracker.Remove(lockId);
+            EntryTracker.Value = new HashSet<string>(_entryTracker.Where(id => id != lockId));
             semaphore.Release();
         }
     }
@@ -67,21 +67,21 @@ internal class KeyedMutexService : IMutexService, IDisposable
 
         await semaphore.WaitAsync(cancellationToken);
 
-        _entryTracker.Add(lockId);
+        EntryTracker.Value = new HashSet<string>(_entryTracker) { lockId };
         try
         {
             await work();
         }
         finally
         {
-            _entryTracker.Remove(lockId);
+            EntryTracker.Value = new HashSet<string>(_entryTracker.Where(id => id != lockId));
             semaphore.Release();
         }
     }
 
     public async Task<(bool, T)> TryLockAsync<T>(string lockId, Func<Task<T>> work, CancellationToken cancellationToken)
     {
-        // Ignores the entry tracker, so a nested try on a key this flow already holds returns
+        // Does not check the entry tracker, so a nested try on a key this flow already holds returns
         // false.
         var semaphore = _locks.GetOrAdd(lockId, new SemaphoreSlim(1));
 
@@ -92,12 +92,14 @@ internal class KeyedMutexService : IMutexService, IDisposable
             return(false, default)!;
         }
 
+        EntryTracker.Value = new HashSet<string>(_entryTracker) { lockId };
         try
         {
             return (true, await work());
         }
         finally
         {
+            EntryTracker.Value = new HashSet<string>(_entryTracker.Where(id => id != lockId));
             semaphore.Release();
         }
     }
@@ -111,6 +113,7 @@ internal class KeyedMutexService : IMutexService, IDisposable
             return false;
         }
 
+        EntryTracker.Value = new HashSet<string>(_entryTracker) { lockId };
         try
         {
             await work();
@@ -119,6 +122,7 @@ internal class KeyedMutexService : IMutexService, IDisposable
         }
         finally
         {
+            EntryTracker.Value = new HashSet<string>(_entryTracker.Where(id => id != lockId));
             semaphore.Release();
         }
     }
