@@ -58,7 +58,7 @@ internal class KnownScaleEntityConfiguration
             keyComparer: null,
             typeMapping: null);
 
-        // Model and ConnectionType are enums with no converter given, so they are stored through
+        // Model and ScaleType are enums with no converter given, so they are stored through
         // EF Core's default enum mapping. Renumbering enum members would change how stored rows
         // are read back.
         var model_ = runtimeEntityType.AddProperty(
@@ -99,10 +99,10 @@ internal class KnownScaleEntityConfiguration
             typeMapping: null);
 
         var connectionType = runtimeEntityType.AddProperty(
-            "ConnectionType",
+            "ScaleType",
             typeof(ScaleConnectionType),
-            propertyInfo: typeof(KnownScale).GetProperty("ConnectionType", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
-            fieldInfo: typeof(KnownScale).GetField("<ConnectionType>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            propertyInfo: typeof(KnownScale).GetProperty("ScaleType", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            fieldInfo: typeof(KnownScale).GetField("<ScaleType>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField,
             nullable: false,
             concurrencyToken: false,
@@ -120,10 +120,10 @@ internal class KnownScaleEntityConfiguration
         // ScaleSpecificSettingsConverter. No value comparer is given, so change detection for this
         // column falls back to EF Core's default comparison of the settings object.
         var scaleSpecificSettings = runtimeEntityType.AddProperty(
-            "ScaleSpecificSettings",
+            "SpecificSettings",
             typeof(ScaleSpecificSettings),
-            propertyInfo: typeof(KnownScale).GetProperty("ScaleSpecificSettings", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
-            fieldInfo: typeof(KnownScale).GetField("<ScaleSpecificSettings>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            propertyInfo: typeof(KnownScale).GetProperty("SpecificSettings", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            fieldInfo: typeof(KnownScale).GetField("<SpecificSettings>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField,
             nullable: false,
             concurrencyToken: false,
