@@ -113,7 +113,7 @@ internal class LicenseEntityBuilder
         // Each cashbox owns at most one licence row (unique), and deleting the cashbox deletes
         // that row (cascade). requiredDependent is false, so a cashbox may be saved with no
         // licence and its License can be null.
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("CashboxId") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: global::Microsoft.EntityFrameworkCore.DeleteBehavior.Cascade,
