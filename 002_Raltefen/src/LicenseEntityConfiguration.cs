@@ -178,8 +178,8 @@ internal class LicenseEntityConfiguration
             typeMapping: null);
 
         runtimeEntityType.AddServiceProperty(
-            "CreationLazyLoader",
-            typeof(IProxyLazyLoader).GetProperty("CreationLazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            "LazyLoader",
+            typeof(IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
             fieldInfo: null,
             PropertyAccessMode.PreferField);
 
