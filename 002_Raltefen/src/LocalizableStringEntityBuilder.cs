@@ -61,7 +61,7 @@ internal class LocalizableStringEntityBuilder
     {
         // requiredDependent is true, so every account operation basis must carry its localizable
         // string. The string is unique to that basis and is deleted with it through the cascade.
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("LocalizableStringId1") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: global::Microsoft.EntityFrameworkCore.DeleteBehavior.Cascade,
