@@ -19,7 +19,7 @@ internal class PaymentMethodEntityConfiguration
         // sharedClrType is true because the same CLR type is also mapped as the description of
         // nomenclatures and prices; each owner needs its own entity type.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.LocalizableString",
+            "Raltefen.Connector.Domain.Entities.PaymentMethod.Description#LocalizableString",
             typeof(LocalizableString),
             baseEntityType,
             sharedClrType: true);
