@@ -62,12 +62,12 @@ internal class QuickGroupLocalizationConfiguration
     }
 
     /// <summary>
-    /// The dependent's GroupId points at the principal's Id: one text per group, required on both
+    /// The dependent's Id points at the principal's Id: one text per group, required on both
     /// sides, owned, and deleted along with the group.
     /// </summary>
     public static RuntimeForeignKey AddQuickGroupRelationship(RuntimeEntityType declaringEntityType, RuntimeEntityType principalEntityType)
     {
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("GroupId") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
