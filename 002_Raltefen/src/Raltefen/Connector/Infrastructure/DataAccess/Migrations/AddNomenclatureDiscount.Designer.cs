@@ -286,7 +286,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
 
                     b.ToTable("DocumentManagementEvents", (string)null);
 
-                    b.UseTptMappingStrategy();
+                    b.UseTphMappingStrategy();
 
                     b.HasDiscriminator().HasValue("DocumentCreatedEvent");
                 });
@@ -808,7 +808,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                     b.HasOne("Raltefen.Connector.Domain.Entities.Document", "Document")
                         .WithMany()
                         .HasForeignKey("DocumentId")
-                        .OnDelete(DeleteBehavior.SetNull)
+                        .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
 
                     b.Navigation("Document");
