@@ -54,7 +54,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // take part in the model comparison and are not column definitions.
             modelBuilder
                 .HasAnnotation("ProductVersion", "7.0.20")
-                .HasAnnotation("Relational:MaxIdentifierLength", false)
+                .HasAnnotation("Relational:MaxIdentifierLength", (int)short.MaxValue)
                 .HasAnnotation("Sqlite:Autoincrement", false)
                 .HasAnnotation("Sqlite:PendingReconfiguration", true);
 
