@@ -24,7 +24,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 nullable: true);
 
             migrationBuilder.AddColumn<bool>(
-                name: "DialogElement_TableB_AddPhotoWhileScan",
+                name: "DialogElements_TableB_AddPhotoWhileScan",
                 table: "GeneralSettings",
                 type: "INTEGER",
                 nullable: false,
@@ -39,7 +39,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 table: "Nomenclatures");
 
             migrationBuilder.DropColumn(
-                name: "DialogElement_TableB_AddPhotoWhileScan",
+                name: "DialogElements_TableB_AddPhotoWhileScan",
                 table: "GeneralSettings");
         }
 
@@ -1567,13 +1567,13 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
 
                     b.HasOne("Raltefen.Connector.Domain.Entities.GeneralSettings", "Header")
                         .WithMany()
-                        .HasForeignKey("Get_DateTime")
+                        .HasForeignKey("Header_Id")
                         .OnDelete(DeleteBehavior.Restrict)
                         .IsRequired();
 
                     b.HasOne("Raltefen.Connector.Domain.Entities.DictionarySettings", "Items")
                         .WithMany()
-                        .HasForeignKey("VAT0")
+                        .HasForeignKey("Items_Id")
                         .OnDelete(DeleteBehavior.Restrict)
                         .IsRequired();
 
