@@ -56,6 +56,24 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                     // unchecked and unindexed lookups.
                     table.PrimaryKey("PK_ReturnSellDocuments", x => x.Id);
                 });
+
+            migrationBuilder.AddColumn<Guid>(
+                name: "UsedInReturnDocumentUid",
+                table: "Vouchers",
+                type: "TEXT",
+                nullable: true);
+
+            migrationBuilder.CreateIndex(
+                name: "IX_Vouchers_UsedInReturnDocumentUid",
+                table: "Vouchers",
+                column: "UsedInReturnDocumentUid");
+
+            migrationBuilder.AddForeignKey(
+                name: "FK_Vouchers_ReturnSellDocuments_UsedInReturnDocumentUid",
+                table: "Vouchers",
+                column: "UsedInReturnDocumentUid",
+                principalTable: "ReturnSellDocuments",
+                principalColumn: "Id");
         }
 
         /// <inheritdoc />
@@ -63,6 +81,18 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
         {
             // Down removes the table together with every stored return document. Rolling back past
             // this migration loses that data, and nothing copies it elsewhere.
+            migrationBuilder.DropForeignKey(
+                name: "FK_Vouchers_ReturnSellDocuments_UsedInReturnDocumentUid",
+                table: "Vouchers");
+
+            migrationBuilder.DropIndex(
+                name: "IX_Vouchers_UsedInReturnDocumentUid",
+                table: "Vouchers");
+
+            migrationBuilder.DropColumn(
+                name: "UsedInReturnDocumentUid",
+                table: "Vouchers");
+
             migrationBuilder.DropTable(
                 name: "ReturnSellDocuments");
         }
