@@ -39,7 +39,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 name: "FK_receipt_item_extensions_product_variations_SelectedProductVariationId",
                 table: "receipt_item_extensions",
                 column: "SelectedProductVariationId",
-                principalTable: "receipt_item_extensions",
+                principalTable: "product_variations",
                 principalColumn: "Id",
                 onDelete: ReferentialAction.Restrict);
         }
