@@ -158,8 +158,8 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                     b.Property<Guid>("NumberSequenceCode")
                         .HasColumnType("TEXT");
 
-                    b.Property<Guid>("UsageNumberSequenceNo")
-                        .HasColumnType("TEXT");
+                    b.Property<long>("UsageNumberSequenceNo")
+                        .HasColumnType("INTEGER");
 
                     b.HasKey("NumberSequenceNo");
 
@@ -522,8 +522,8 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                                 .IsRequired()
                                 .HasColumnType("TEXT");
 
-                            b1.Property<Guid>("NumberSequenceNo")
-                                .HasColumnType("TEXT");
+                            b1.Property<long>("NumberSequenceNo")
+                                .HasColumnType("INTEGER");
 
                             b1.HasKey("SeedMonthNo");
 
@@ -604,8 +604,8 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                             b1.Property<DateTime?>("ExpiresOn")
                                 .HasColumnType("TEXT");
 
-                            b1.Property<Guid>("SalesFamilyNo")
-                                .HasColumnType("TEXT");
+                            b1.Property<long>("SalesFamilyNo")
+                                .HasColumnType("INTEGER");
 
                             b1.Property<string>("Value")
                                 .IsRequired()
@@ -629,8 +629,8 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                             b1.Property<int>("DurationType")
                                 .HasColumnType("INTEGER");
 
-                            b1.Property<Guid>("SalesFamilyNo")
-                                .HasColumnType("TEXT");
+                            b1.Property<long>("SalesFamilyNo")
+                                .HasColumnType("INTEGER");
 
                             b1.HasKey("ExtenderNo");
 
