@@ -365,7 +365,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                     LastValue = table.Column<long>(type: "INTEGER", nullable: false),
                     LastDate = table.Column<DateTime>(type: "TEXT", nullable: true),
                     Datetime = table.Column<DateTime>(type: "TEXT", nullable: false),
-                    UsageNumberSequenceNo = table.Column<Guid>(type: "TEXT", nullable: false)
+                    UsageNumberSequenceNo = table.Column<long>(type: "INTEGER", nullable: false)
                 },
                 constraints: table =>
                 {
@@ -396,7 +396,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 columns: table => new
                 {
                     SeedMonthNo = table.Column<Guid>(type: "TEXT", nullable: false),
-                    NumberSequenceNo = table.Column<Guid>(type: "TEXT", nullable: false),
+                    NumberSequenceNo = table.Column<long>(type: "INTEGER", nullable: false),
                     Month = table.Column<string>(type: "TEXT", nullable: false)
                 },
                 constraints: table =>
