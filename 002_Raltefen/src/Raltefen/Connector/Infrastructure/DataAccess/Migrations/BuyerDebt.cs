@@ -41,9 +41,9 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                     table.Column<decimal>(type: "TEXT", precision: 19, scale: 2, nullable: false),
                     table.Column<string>(type: "TEXT", nullable: false),
                     table.Column<DateTime>(type: "TEXT", nullable: false),
-                    table.Column<int>(type: "TEXT", nullable: false),
+                    table.Column<int>(type: "INTEGER", nullable: false),
                     table.Column<Guid>(type: "TEXT", nullable: true),
-                    table.Column<int>(type: "TEXT", nullable: true),
+                    table.Column<int>(type: "INTEGER", nullable: true),
                     table.Column<Guid>(type: "TEXT", nullable: true),
                     table.Column<string>(type: "TEXT", nullable: true));
             }
