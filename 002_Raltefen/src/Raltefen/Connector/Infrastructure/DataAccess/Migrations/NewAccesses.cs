@@ -292,8 +292,8 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             migrationBuilder.AddForeignKey(
                 name: "FK_UserRole_User_UserModelId1",
                 table: "UserRole",
-                column: "Id",
-                principalTable: "Message",
+                column: "UserModelId1",
+                principalTable: "User",
                 principalColumn: "Id");
 
             // No onDelete is given, so deleting a User while a UserRole row still points to it is
