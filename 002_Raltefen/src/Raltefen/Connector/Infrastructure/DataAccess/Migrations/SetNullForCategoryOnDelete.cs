@@ -14,7 +14,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // here and added again below with the new rule.
             migrationBuilder.DropForeignKey(
                 name: "FK_CategoryArticleLinks_Categories_CategoryId",
-                table: "Categories");
+                table: "CategoryArticleLinks");
 
             migrationBuilder.DropForeignKey(
                 name: "FK_ItemComponents_Articles_ComponentArticleId",
@@ -46,7 +46,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // referencing column to null instead of being refused.
             migrationBuilder.AddForeignKey(
                 name: "FK_CategoryArticleLinks_Categories_CategoryId",
-                table: "Categories",
+                table: "CategoryArticleLinks",
                 column: "CategoryId",
                 principalTable: "Categories",
                 principalColumn: "Id",
@@ -57,7 +57,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 name: "FK_ItemComponents_Articles_ComponentArticleId",
                 table: "ItemComponents",
                 column: "ComponentArticleId",
-                principalTable: "Categories",
+                principalTable: "Articles",
                 principalColumn: "Id",
                 onDelete: ReferentialAction.SetNull);
         }
@@ -69,7 +69,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // earlier rules.
             migrationBuilder.DropForeignKey(
                 name: "FK_CategoryArticleLinks_Categories_CategoryId",
-                table: "Categories");
+                table: "CategoryArticleLinks");
 
             migrationBuilder.DropForeignKey(
                 name: "FK_ItemComponents_Articles_ComponentArticleId",
@@ -97,7 +97,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // delete that leaves dangling rows then fails.
             migrationBuilder.AddForeignKey(
                 name: "FK_CategoryArticleLinks_Categories_CategoryId",
-                table: "Categories",
+                table: "CategoryArticleLinks",
                 column: "CategoryId",
                 principalTable: "Categories",
                 principalColumn: "Id",
@@ -108,7 +108,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 name: "FK_ItemComponents_Articles_ComponentArticleId",
                 table: "ItemComponents",
                 column: "ComponentArticleId",
-                principalTable: "Categories",
+                principalTable: "Articles",
                 principalColumn: "Id",
                 onDelete: ReferentialAction.Restrict);
         }
