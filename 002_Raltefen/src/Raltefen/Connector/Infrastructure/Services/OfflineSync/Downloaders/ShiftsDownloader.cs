@@ -87,7 +87,8 @@ internal class ShiftsDownloader : IShiftsDownloader {
         var newShifts = new List<Shift>();
         var oldShifts = new List<Shift>();
         
-        foreach (var remoteShift in remoteShifts) {
+        // Closed shifts are handled first so that local shifts closed remotely no longer count as open.
+        foreach (var remoteShift in remoteShifts.OrderBy(x => x.ClosedDate == null)) {
 
             // Remote ids are mapped to local ids before lookup, because the local dictionary is
             // keyed by the local ShiftId.
@@ -127,6 +128,7 @@ internal class ShiftsDownloader : IShiftsDownloader {
                 var closedEmployee = await GetOrCachedEmployee(new EmployeeId(remoteShift.ClosedBy.Id), cashbox.Company, ct);
 
                 shift.Close(new ClientDateTime(remoteShift.ClosedDate.Value), totalSales,closedEmployee);
+                hasOnClose = localShifts.Any(x => x.ClosedDate == null) || newShifts.Any(x => x.ClosedDate == null);
             }
         }
         
