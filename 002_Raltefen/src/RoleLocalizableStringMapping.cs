@@ -79,7 +79,7 @@ internal class RoleLocalizableStringMapping
     {
         // The cascade delete, unique and required flags with ownership make this record live and
         // die with its Role.
-        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("prefer_bacon")! },
+        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("Id")! },
             roleEntityType.FindKey(new[] { roleEntityType.FindProperty("Id")! })!,
             roleEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
