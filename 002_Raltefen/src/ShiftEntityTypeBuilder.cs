@@ -96,8 +96,8 @@ internal class ShiftEntityTypeBuilder
             beforeSaveBehavior: Microsoft.EntityFrameworkCore.Metadata.PropertySaveBehavior.Save,
             valueConverter: new ShiftNumberConverter());
 
-        // Non-nullable here although its foreign key uses SetNull on delete; deleting a referenced
-        // supervisor then has no null to assign.
+        // Non-nullable; its foreign key uses Restrict on delete, so deleting a supervisor still
+        // referenced by a shift is refused.
         var supervisorId = runtimeEntityType.AddProperty(
             "SupervisorId",
             typeof(EmployeeId),
@@ -200,7 +200,7 @@ internal class ShiftEntityTypeBuilder
         var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("SupervisorId") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
-            deleteBehavior: DeleteBehavior.SetNull);
+            deleteBehavior: DeleteBehavior.Restrict);
 
         declaringEntityType.AddNavigation("Supervisor", runtimeForeignKey, onDependent: true, typeof(Employee), typeof(Shift).GetProperty("Supervisor", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly), typeof(Shift).GetField("<Supervisor>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly), propertyAccessMode: PropertyAccessMode.Field);
         return runtimeForeignKey;
