@@ -10,7 +10,7 @@ using Microsoft.EntityFrameworkCore.Metadata;
 
 /// <summary>
 /// Address owned by a Store. The same Address CLR type is registered once per owner as a
-/// shared-type entity, all under one model name.
+/// shared-type entity, each under a model name of its own.
 /// </summary>
 internal class StoreAddressModel
 {
@@ -19,7 +19,7 @@ internal class StoreAddressModel
         // sharedClrType lets this Address mapping coexist with the warehouse and company ones on
         // the same CLR type.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.Address",
+            "Raltefen.Connector.Domain.Entities.Store.Address#Address",
             typeof(Address),
             baseEntityType,
             sharedClrType: true);
