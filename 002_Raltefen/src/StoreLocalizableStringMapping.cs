@@ -78,7 +78,7 @@ internal class StoreLocalizableStringMapping
     {
         // Required, unique and owned with cascade delete: the record is created, loaded and
         // removed together with its Store.
-        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("AddressCountryCode")! },
+        var runtimeForeignKey = localizableStringEntityType.AddForeignKey(new[] { localizableStringEntityType.FindProperty("Id")! },
             storeEntityType.FindKey(new[] { storeEntityType.FindProperty("Id")! })!,
             storeEntityType,
             deleteBehavior: DeleteBehavior.Cascade,
