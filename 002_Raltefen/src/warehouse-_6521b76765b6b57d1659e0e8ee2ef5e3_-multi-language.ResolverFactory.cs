@@ -17,7 +17,7 @@ internal class WarehouseLocalizableStringConfiguration
     public static RuntimeEntityType CreateWarehouseLocalizableStringEntity(RuntimeModel model, RuntimeEntityType baseEntityType = null)
     {
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.LocalizableString.Description#LocalizableString",
+            typeof(Warehouse).FullName + ".Name#LocalizableString",
             typeof(LocalizableString),
             baseEntityType,
             sharedClrType: true);
