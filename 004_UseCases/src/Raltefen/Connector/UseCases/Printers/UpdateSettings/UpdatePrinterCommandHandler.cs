@@ -17,6 +17,8 @@ internal class UpdatePrinterCommandHandler : ICommandHandler<UpdatePrinterComman
     public async Task<Result> Handle(UpdatePrinterCommand request, CancellationToken cancellationToken)
     {
         var printer = await _printersRepository.GetById(request.Id, cancellationToken);
+        if (printer is null)
+            return Result.Failure("Принтер не найден");
         // Picks the settings object for the requested type; an unhandled type throws instead of
         // returning a failed result.
         PrinterSpecificSettings? printerSettings = request.PrinterType switch
