@@ -35,17 +35,17 @@ internal class GetWeightQueryHandler : IQueryHandler<GetWeightQuery, Quantity>
             return Result.Failure<Quantity>("Весы не найдены");
         }
         
-        // An unknown scale fails with a message, but a failed reading does not fail the query.
+        // An unknown scale fails with a message, and a failed reading fails the query too.
         return await _deviceHost.Execute<IWeightScale, Quantity>(ScaleDescriptorExtensions.ToDescriptor(scale),
             async (x, ct) =>
             {
                 var weightResult = await x.GetWeight(WeightTimeout, ct);
-                // A failed reading is logged as a warning and returned as Quantity.Zero, so
-                // callers cannot tell it from a real empty scale.
+                // A failed reading is logged as a warning and returned as a failure, so
+                // callers can tell it from a real empty scale.
                 if (weightResult.IsFailure)
                 {
                     _logger.LogWarning("Ошибка получения веса: {Error}", weightResult.Error);
-                    return Quantity.Zero;
+                    return weightResult;
                 }
 
                 return weightResult;
