@@ -127,7 +127,7 @@ public class KnownModule : INotifyPropertyChanged
     public void SetLatestVersion(ModuleUpdate update)
     {
         LatestUpdate = update;
-        LatestVersion = update.Version.ToString(update.Version.Revision > 0 ? 4 : 3);
+        LatestVersion = update.Version.ToString(update.Version.Revision > 0 ? 4 : update.Version.Build >= 0 ? 3 : 2);
         // Read after LatestUpdate is assigned, so HasUpdate reflects the new server version.
         if (HasUpdate)
             CurrentOperation = "✨ Доступно обновление";
