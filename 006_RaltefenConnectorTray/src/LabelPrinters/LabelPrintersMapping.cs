@@ -21,7 +21,8 @@ internal class LabelPrintersMapping : Profile
         CreateMap<LabelRowDto, LabelRow>()
             .ForMember(d => d.Height, m => m.MapFrom(s => new Domain.ValueObjects.Percent(s.HeightInPercent)))
             .ForMember(d => d.Cells, m => m.MapFrom(s => s.Cells))
-            .ReverseMap();
+            .ReverseMap()
+            .ForMember(d => d.HeightInPercent, m => m.MapFrom(s => s.Height.Value));
 
         // Width is built as a Percent from WidthInPercent, so whatever Percent enforces applies to
         // values coming from clients.
