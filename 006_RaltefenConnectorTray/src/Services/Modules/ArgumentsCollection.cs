@@ -46,7 +46,7 @@ internal class ArgumentsCollection : List<(string Key, string Value)>
     }
 
     /// <summary>
-    /// Tokens are runs of non-space, non-quote characters or whole quoted spans. Only tokens
+    /// Tokens are runs of non-space characters and quoted spans, so key="a b" is one token. Only tokens
     /// containing '=' are kept, split at the first '=', so "a=b=c" gives key "a" and value "b=c".
     /// Tokens without '=' are dropped.
     /// </summary>
@@ -54,7 +54,7 @@ internal class ArgumentsCollection : List<(string Key, string Value)>
     {
         var argumentsCollection = new ArgumentsCollection();
 
-        string pattern = @"[^\s""]+|""[^""]*""";
+        string pattern = @"(?:[^\s""]|""(?:\\""|[^""])*"")+";
 
         foreach (Match arg in Regex.Matches(commandLine, pattern))
         {
@@ -75,6 +75,10 @@ internal class ArgumentsCollection : List<(string Key, string Value)>
             {
                 string name = argValue.Substring(0, separatorIndex);
                 string value = argValue.Substring(separatorIndex + 1);
+                if (value.StartsWith("\"") && value.EndsWith("\"") && value.Length >= 2)
+                {
+                    value = value.Substring(1, value.Length - 2);
+                }
 
                 argumentsCollection.Add(name, value);
             }
