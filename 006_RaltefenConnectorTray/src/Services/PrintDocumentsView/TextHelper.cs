@@ -172,7 +172,7 @@ internal class TextHelper
         
         var result = firstColumn.PadRight(firstColParams, fillChar) +
                      secondColumn.PadLeft(secondColParams, fillChar);
-        result = result + thirdColumn.PadLeft(SymbolsCount(style) - result.Length, fillChar);
+        result = result + thirdColumn.PadLeft(Math.Max(0, SymbolsCount(style) - result.Length), fillChar);
 
         return result;
     }
