@@ -83,8 +83,8 @@ internal class TicketPrintBuilder
 
     public void AddLeftAlign(string value, TextStyleType textStyle = TextStyleType.None)
     {
-        // Wraps at regular width whatever the style, since no style reaches the splitter.
-        foreach (var line in _textHelper.SplitByLines2(value))
+        // Wraps at the width of the given style.
+        foreach (var line in _textHelper.SplitByLines2(value, textStyle))
         {
             AddTextInternal(line, textStyle);
         }
