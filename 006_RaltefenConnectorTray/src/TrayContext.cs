@@ -79,6 +79,10 @@ internal class TrayContext : ApplicationContext, IUserNotificator
             new ToolStripMenuItem("Выход", null, Exit, "EXIT")
         });
 
+        // Create the menu handle on the UI thread now so InvokeOnUIThread can marshal calls
+        // before the menu is first shown.
+        _ = _trayIcon.ContextMenuStrip.Handle;
+
         // Exiting the WinForms message loop also stops the host, so the web server shuts down
         // along with the UI.
         Application.ApplicationExit += (_, _) => applicationLifetime.StopApplication();
