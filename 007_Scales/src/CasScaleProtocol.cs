@@ -75,8 +75,12 @@ class CasScaleProtocol
             return Result.Failure<WeightReading>("Не найден STX в ответе");
         }
         // Frame layout after STX: stability flag ('S' means stable), a status byte ('-' negative,
-        // 'F' fault), then six ASCII weight characters. If STX lies late in the buffer these
-        // offsets can run past its end.
+        // 'F' fault), then six ASCII weight characters. If STX lies late in the buffer the
+        // reply is rejected.
+        if (indexOfSTX + 2 >= responseData.Length)
+        {
+            return Result.Failure<WeightReading>("Неполный ответ после STX");
+        }
         var idx = indexOfSTX + 1;
         var isStable = responseData[idx] == (byte)'S';
 
@@ -89,9 +93,13 @@ class CasScaleProtocol
                 "Весы сообщили о неисправности (Fault)");
         }
 
-        // Take(6) quietly returns fewer bytes when the frame is cut short, so the parse can then
-        // see a truncated number.
+        // Take(6) quietly returns fewer bytes when the frame is cut short, so such a frame is
+        // rejected.
         var weightBytes = responseData.Skip(idx + 2).Take(6).ToArray();
+        if (weightBytes.Length < 6)
+        {
+            return Result.Failure<WeightReading>("Неполное поле веса в ответе");
+        }
         var text = Encoding.ASCII.GetString(weightBytes).Trim();
 
         // InvariantCulture keeps '.' as the decimal separator whatever the host locale.
