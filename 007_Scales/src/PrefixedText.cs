@@ -35,7 +35,14 @@ internal class PrefixedText : ValueBase<string>
         stream.Read(lengthBuffer, 0, 2);
         var length = BitConverter.ToUInt16(lengthBuffer, 0);
         var textBuffer = new byte[length];
-        stream.Read(textBuffer, 0, length);
+        var offset = 0;
+        while (offset < length)
+        {
+            var read = stream.Read(textBuffer, offset, length - offset);
+            if (read == 0)
+                break;
+            offset += read;
+        }
         return new PrefixedText(Encoding.GetEncoding(1251).GetString(textBuffer));
     }
 }
