@@ -15,10 +15,10 @@ public class WeightData {
     public byte Division { get => division; init => division = value; }
 
     /// <summary>
-    /// Division maps to a gram factor; 0 and 3 both give 100, and unknown values fall back to 1.
+    /// Division maps to a gram factor; 0 gives 0.1, 3 gives 100, and unknown values fall back to 1.
     /// </summary>
     public decimal GramCoefficient => Division switch {
-        0 => 100,
+        0 => 0.1m,
         1 => 1,
         2 => 10,
         3 => 100,
