@@ -205,6 +205,8 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
                                                    Result<SimpleResponse> result = await SendSimpleCommand(session, command, ct);
                                                    if (result.IsFailure)
                                                        return Result.Failure(result.Error);
+                                                   if (!result.Value.IsSuccess())
+                                                       return Result.Failure($"Весы не выполнили команду {command.CommandName}. Код ошибки: {result.Value.Code}");
                                                }
 
                                                return Result.Success();
