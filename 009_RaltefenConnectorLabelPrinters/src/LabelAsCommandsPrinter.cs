@@ -171,7 +171,7 @@ public class LabelAsCommandsPrinter : ILabelPrinter
                 // separate edge drawing below.
                 if (borders == CellBorders.All)
                 {
-                    graphics.DrawRectangle(Pens.Black, 0, 0, areaSize.Width, areaSize.Height);
+                    graphics.DrawRectangle(Pens.Black, 0, 0, areaSize.Width.Value - 1, areaSize.Height.Value - 1);
                     _commands.AddRange(_protocol.Image(position, bitmap));
                     return;
                 }
