@@ -28,17 +28,19 @@ internal static class MonochromeBitmap
             ToBitsFromArgb(bitmap, rectangle, bits, bitmapData.Stride);
         }
 
-        // Padding bytes after the whole pixel bytes are set to white (0xFF) so they print nothing
-        // after inversion; with integer division a width that is not a multiple of 8 loses its
-        // partial last byte to padding as well.
-        int actualBytesPerRow = bitmap.Width / 8;
-        if (bitmapData.Stride <= actualBytesPerRow)
+        // Padding bytes after the pixel bytes, and the bits past the width in a partial last
+        // byte, are set to white so they print nothing after inversion; the byte count rounds up
+        // so a width that is not a multiple of 8 keeps its partial last byte.
+        int actualBytesPerRow = (bitmap.Width + 7) / 8;
+        if (bitmapData.Stride * 8 <= bitmap.Width)
         {
             return bits;
         }
 
         for (var row = 0; row < bitmap.Height; row++)
         {
+            if (bitmap.Width % 8 != 0)
+                bits[row * bitmapData.Stride + actualBytesPerRow - 1] |= (byte)(0xFF >> (bitmap.Width % 8));
             for (var col = actualBytesPerRow; col < bitmapData.Stride; col++)
             {
                 bits[row * bitmapData.Stride + col] = 0xFF;
