@@ -47,7 +47,7 @@ internal sealed class TsplProtocolWriter : ILabelProtocolWriter
 	public void BeginLabel()
 	{
 		this.AddCommands($"SIZE {this._paper.Width},{this._paper.Height}"
-				, $"GAP {this._paper.Gap},{this._paper.Gap}"
+				, $"GAP {this._paper.Gap},{new Dot(0)}"
 				, "CLS"
 				);
 	}
