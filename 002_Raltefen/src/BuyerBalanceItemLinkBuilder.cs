@@ -83,7 +83,7 @@ internal class BuyerBalanceItemLinkBuilder
 
         runtimeEntityType.AddServiceProperty(
             "ProxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("ProxyLazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         // The key equals the foreign key, so one link at most per balance entry.
