@@ -76,7 +76,7 @@ internal class CompanyUserEntityBuilder
 
         runtimeEntityType.AddServiceProperty(
             "ProxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("ProxyLazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         // A composite key allows one row per pair, so adding the same pair twice fails when it is
