@@ -79,8 +79,8 @@ internal class CashboxSettingsModelBuilder
         lastSetting.AddAnnotation("Relational:ColumnName", StringLookup.a(7673));
 
         runtimeEntityType.AddServiceProperty(
-            "EntityFrameworkLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("EntityFrameworkLazyLoader", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.DeclaredOnly)!,
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.DeclaredOnly)!,
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         // A key on the owner's Id allows at most one settings record for each register.
