@@ -141,8 +141,8 @@ internal class KnownScaleEntityConfiguration
         // Gives the lazy-loading proxy a place to hold its loader. It is a service property, not a
         // mapped column.
         runtimeEntityType.AddServiceProperty(
-            "CreationLazyLoader",
-            typeof(IProxyLazyLoader).GetProperty("CreationLazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            "LazyLoader",
+            typeof(IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
             fieldInfo: null,
             PropertyAccessMode.PreferField);
 
