@@ -33,8 +33,8 @@ internal class StoreAddressModel
             valueConverter: new StoreIdConverter());
 
         var lazyLoader = runtimeEntityType.AddServiceProperty(
-            "Loader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("Loader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
         var key = runtimeEntityType.AddKey(
             new[] { storeId });
