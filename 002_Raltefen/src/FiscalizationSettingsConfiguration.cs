@@ -52,8 +52,8 @@ internal class FiscalizationSettingsConfiguration
         // Service property through which the proxy lazy loader is injected; its name has to match
         // the one declared on IProxyLazyLoader.
         runtimeEntityType.AddServiceProperty(
-            "jKM1pdV7Yg",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("jKM1pdV7Yg", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
         var key = runtimeEntityType.AddKey(
             new[] { id });
