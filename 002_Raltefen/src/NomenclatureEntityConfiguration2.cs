@@ -47,8 +47,8 @@ internal class NomenclatureEntityConfiguration2
             fieldInfo: typeof(LocalizableString).GetField("<DescriptionLang2>k__BackingField", BindingFlags.NonPublic | BindingFlags.DeclaredOnly | BindingFlags.Instance));
         // Lets lazy-loading proxies inject their loader into owned instances.
         runtimeEntityType.AddServiceProperty(
-            "_proxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("_proxyLazyLoader", BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance));
         // The key is the owner's Id alone, so each nomenclature has at most one description row.
         var key = runtimeEntityType.AddKey(
             new[] { id });
