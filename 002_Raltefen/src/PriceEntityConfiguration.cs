@@ -46,8 +46,8 @@ internal class PriceEntityConfiguration
             fieldInfo: typeof(LocalizableString).GetField("<DescriptionLang2>k__BackingField", BindingFlags.NonPublic | BindingFlags.DeclaredOnly | BindingFlags.Instance));
         // Lets lazy-loading proxies inject their loader into owned instances.
         runtimeEntityType.AddServiceProperty(
-            "_proxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("_proxyLazyLoader", BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.DeclaredOnly | BindingFlags.Instance));
         // Keyed solely by the owner's Id, so one description per price.
         var key = runtimeEntityType.AddKey(
             new[] { id });
