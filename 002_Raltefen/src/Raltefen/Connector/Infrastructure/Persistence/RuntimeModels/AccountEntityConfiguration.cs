@@ -78,11 +78,11 @@ namespace Raltefen.Connector.Infrastructure.Persistence.RuntimeModels
                 propertyInfo: typeof(Account).GetProperty("UsesCredit", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
                 fieldInfo: typeof(Account).GetField("<UsesCredit>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
-            // Loader is the lazy-loading proxy's service slot, filled in by EF Core and never
+            // LazyLoader is the lazy-loading proxy's service slot, filled in by EF Core and never
             // mapped to a column.
             runtimeEntityType.AddServiceProperty(
-                "Loader",
-                typeof(IProxyLazyLoader).GetProperty("Loader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+                "LazyLoader",
+                typeof(IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
                 fieldInfo: null,
                 propertyAccessMode: PropertyAccessMode.PreferField);
 
