@@ -18,7 +18,7 @@ internal class CompanyAddressModel
     {
         // sharedClrType allows this third Address mapping on the same CLR type.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.Address",
+            "Raltefen.Connector.Domain.Entities.Company.Address#Address",
             typeof(Address),
             baseEntityType,
             sharedClrType: true);
