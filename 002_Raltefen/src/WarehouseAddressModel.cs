@@ -18,7 +18,7 @@ internal class WarehouseAddressModel
     {
         // sharedClrType lets this mapping coexist with the store and company Address mappings.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.Address",
+            "Raltefen.Connector.Domain.Entities.Warehouse.Address#Address",
             typeof(Address),
             baseEntityType,
             sharedClrType: true);
