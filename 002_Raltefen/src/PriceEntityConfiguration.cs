@@ -19,7 +19,7 @@ internal class PriceEntityConfiguration
         // sharedClrType is true since LocalizableString is also mapped for nomenclatures and
         // payment methods, each as a separate entity type.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.LocalizableString",
+            "Raltefen.Connector.Domain.Entities.Price.Description#LocalizableString",
             typeof(LocalizableString),
             baseEntityType,
             sharedClrType: true);
