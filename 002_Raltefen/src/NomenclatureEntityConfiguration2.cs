@@ -20,7 +20,7 @@ internal class NomenclatureEntityConfiguration2
         // payment methods and prices, so each owner gets its own entity type over the same CLR
         // type.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.LocalizableString",
+            "Raltefen.Connector.Domain.Entities.Nomenclature.Description#LocalizableString",
             typeof(LocalizableString),
             baseEntityType,
             sharedClrType: true);
