@@ -21,7 +21,7 @@ internal class AccountLocalizationConfiguration
         // Registers a shared-type entity named after Account so LocalizableString can map
         // separately under each owner.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.Entities.Account",
+            "Raltefen.Connector.Domain.Entities.Account.Accounts#LocalizableString",
             typeof(LocalizableString),
             baseEntityType,
             sharedClrType: true);
