@@ -31,7 +31,7 @@ internal class UserModelConfiguration
 
     /// <summary>
     /// Defines the many-to-many navigation from User to Company through the join entity. The join
-    /// entity's UserId property and User's Id key must already exist, or the null-forgiving lookups
+    /// entity's CompanyAccessID property and User's Id key must already exist, or the null-forgiving lookups
     /// fail at model build time.
     /// </summary>
     public static Microsoft.EntityFrameworkCore.Metadata.RuntimeSkipNavigation CreateUserCompaniesSkipNavigation(Microsoft.EntityFrameworkCore.Metadata.RuntimeEntityType declaringEntityType, Microsoft.EntityFrameworkCore.Metadata.RuntimeEntityType targetEntityType, Microsoft.EntityFrameworkCore.Metadata.RuntimeEntityType joinEntityType)
@@ -39,7 +39,7 @@ internal class UserModelConfiguration
         // Access goes straight to the compiler-generated backing field of the non-public
         // UsersToCompanies property, so lazy-loading proxies are not triggered while EF fills the
         // collection.
-        Microsoft.EntityFrameworkCore.Metadata.RuntimeSkipNavigation usersToCompanies = declaringEntityType.AddSkipNavigation("UsersToCompanies", targetEntityType, joinEntityType.FindForeignKey(new[] { joinEntityType.FindProperty("UserId")! }, declaringEntityType.FindKey(new[] { declaringEntityType.FindProperty("Id")! })!, declaringEntityType)!, true, false, typeof(global::System.Collections.Generic.List<global::Raltefen.Connector.Domain.Entities.Company>), typeof(global::Raltefen.Connector.Domain.Entities.User).GetProperty("UsersToCompanies", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly), typeof(global::Raltefen.Connector.Domain.Entities.User).GetField("<UsersToCompanies>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly), Microsoft.EntityFrameworkCore.PropertyAccessMode.Field, false);
+        Microsoft.EntityFrameworkCore.Metadata.RuntimeSkipNavigation usersToCompanies = declaringEntityType.AddSkipNavigation("UsersToCompanies", targetEntityType, joinEntityType.FindForeignKey(new[] { joinEntityType.FindProperty("CompanyAccessID")! }, declaringEntityType.FindKey(new[] { declaringEntityType.FindProperty("Id")! })!, declaringEntityType)!, true, false, typeof(global::System.Collections.Generic.List<global::Raltefen.Connector.Domain.Entities.Company>), typeof(global::Raltefen.Connector.Domain.Entities.User).GetProperty("UsersToCompanies", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly), typeof(global::Raltefen.Connector.Domain.Entities.User).GetField("<UsersToCompanies>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly), Microsoft.EntityFrameworkCore.PropertyAccessMode.Field, false);
         var inverse2 = targetEntityType.FindSkipNavigation("UsersToCompanies");
         // The inverse navigation on Company may be created before or after this one; linking both
         // sides only when it exists lets either creation order work.
