@@ -45,7 +45,7 @@ internal class ClientDateTimeModel
     RuntimeEntityType declaringEntityType,
     RuntimeEntityType principalEntityType)
   {
-    var fk = (IReadOnlyList<RuntimeProperty>) new[] {declaringEntityType.FindProperty("PriceListId")};
+    var fk = (IReadOnlyList<RuntimeProperty>) new[] {declaringEntityType.FindProperty("Id")};
     // Deleting the principal cascades to this row; the foreign key is required, and both ends are
     // unique.
     RuntimeForeignKey runtimeForeignKey = declaringEntityType.AddForeignKey(fk, principalEntityType.FindKey(new RuntimeProperty[1]{principalEntityType.FindProperty("Id")}), principalEntityType, DeleteBehavior.Cascade, true, true, true, true);
