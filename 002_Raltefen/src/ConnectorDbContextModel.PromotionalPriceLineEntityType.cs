@@ -44,8 +44,8 @@ internal class PromotionalPriceClientDateTimeModel
     RuntimeEntityType declaringEntityType,
     RuntimeEntityType principalEntityType)
   {
-    var fk = (IReadOnlyList<RuntimeProperty>) new[] {declaringEntityType.FindProperty("ParentId")};
-    // ParentId must already be a property of the declaring type, or FindProperty returns null;
+    var fk = (IReadOnlyList<RuntimeProperty>) new[] {declaringEntityType.FindProperty("Id")};
+    // Id must already be a property of the declaring type, or FindProperty returns null;
     // deleting the parent cascades to these rows.
     RuntimeForeignKey runtimeForeignKey = declaringEntityType.AddForeignKey(fk, principalEntityType.FindKey(new RuntimeProperty[1]{principalEntityType.FindProperty("Id")}), principalEntityType, DeleteBehavior.Cascade, true, true, true, true);
     // The navigation is accessed through its backing field only, so EF bypasses the Parent
