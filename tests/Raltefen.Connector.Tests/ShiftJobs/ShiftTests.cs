@@ -60,6 +60,26 @@ public class ShiftTests : IAsyncLifetime
         Assert.NotNull(Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!["closedDate"]);
     }
 
+    // The shift open here was closed at the back end and the next one opened there: a sync takes both.
+    [Fact]
+    public async Task A_sync_closes_the_shift_closed_at_the_back_end_and_takes_the_one_opened_there()
+    {
+        var opened = await _connector.Send(new OpenShiftCommand(Connector.CashboxId, new ClientDateTime(DateTimeOffset.Now.AddHours(-2)), new PositiveMoney(100)));
+        var cashier = new JsonObject { ["id"] = "e0000000-0000-4000-8000-000000000001", ["name"] = "Айгуль Сатпаева" };
+        var closedThere = Assert.Single(_connector.RemoteList("shifts"), x => x!["id"]!.ToString() == opened.Value.Value.ToString())!;
+        closedThere["closedDate"] = DateTimeOffset.Now.AddHours(-1);
+        closedThere["closedBy"] = cashier;
+        _connector.RemoteList("shifts").Add(new JsonObject { ["id"] = Guid.NewGuid().ToString(), ["cashboxId"] = Connector.CashboxId.Value.ToString(),
+            ["number"] = closedThere["number"]!.GetValue<long>() + 1, ["openedDate"] = DateTimeOffset.Now, ["openedBy"] = cashier.DeepClone() });
+
+        var synced = await _connector.Send(new SyncShiftsCommand(Connector.CashboxId));
+        var last = await _connector.Send(new GetLastShiftQuery(Connector.CashboxId));
+
+        Assert.True(opened.IsSuccess && synced.IsSuccess, synced.IsFailure ? synced.Error : null);
+        Assert.NotEqual(opened.Value, last.Value.Id);
+        Assert.Null(last.Value.ClosedDate);
+    }
+
     // Closing a shift with its fiscal shift closes the cashbox's fiscal shift at the back end's
     // fiscal service, which answers the closed one's id (its report prints by it) and opens the next.
     [Fact]
