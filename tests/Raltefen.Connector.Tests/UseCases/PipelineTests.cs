@@ -153,4 +153,36 @@ public class PipelineTests
         Assert.Equal("Для совершения операции нужна лицензия на данную кассу", cashbox.Message);
         Assert.DoesNotContain("NomenclatureRepository.GetById", _log);
     }
+
+    // The lock step's service: work under one key that locks a second key from two parallel tasks
+    // still runs them one at a time.
+    [Fact]
+    public async Task Two_parallel_locks_of_one_key_taken_under_another_key_run_one_at_a_time()
+    {
+        using var mutex = new KeyedMutexService();
+        int inside = 0, most = 0;
+        Task Child() => mutex.LockAsync("B", async () =>
+        {
+            most = Math.Max(most, Interlocked.Increment(ref inside));
+            await Task.Delay(50);
+            Interlocked.Decrement(ref inside);
+        }, default);
+
+        await mutex.LockAsync("A", () => Task.WhenAll(Child(), Child()), default);
+
+        Assert.Equal(1, most);
+    }
+
+    // A lock of the key a try-lock holds, taken inside its work, runs at once instead of waiting.
+    [Fact]
+    public async Task A_lock_of_the_key_a_try_lock_holds_runs_inside_its_work()
+    {
+        using var mutex = new KeyedMutexService();
+        var ran = false;
+
+        var nested = mutex.TryLockAsync("A", () => mutex.LockAsync("A", () => { ran = true; return Task.CompletedTask; }, default), default);
+
+        Assert.Same(nested, await Task.WhenAny(nested, Task.Delay(5000)));
+        Assert.True(await nested && ran);
+    }
 }
