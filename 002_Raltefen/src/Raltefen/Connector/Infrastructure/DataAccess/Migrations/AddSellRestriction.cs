@@ -52,7 +52,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // database actually holds.
             modelBuilder
                 .HasAnnotation("ProductVersion", "6.0.5")
-                .HasAnnotation("Relational:MaxIdentifierLength", false)
+                .HasAnnotation("Relational:MaxIdentifierLength", (int)short.MaxValue)
                 .HasAnnotation("Annotation3", false)
                 .HasAnnotation("Sqlite:Autoincrement", true);
 
