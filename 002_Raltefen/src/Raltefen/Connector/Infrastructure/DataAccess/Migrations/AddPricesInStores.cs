@@ -110,7 +110,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
             // Sqlite:Autoincrement flag is read by the SQLite provider when creating integer keys.
             modelBuilder
                 .HasAnnotation("ProductVersion", "9.0.12")
-                .HasAnnotation("Relational:MaxIdentifierLength", false)
+                .HasAnnotation("Relational:MaxIdentifierLength", (int)short.MaxValue)
                 .HasAnnotation(StringLookup.a(493319), false)
                 .HasAnnotation("Sqlite:Autoincrement", true);
 
