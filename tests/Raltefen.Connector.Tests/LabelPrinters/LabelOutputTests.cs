@@ -29,9 +29,25 @@ public class LabelOutputTests
             graphics.FillRectangle(Brushes.Black, 0, 0, 3, 2);
         }
 
-        // One whole byte per row (10 / 8), padded to a 4-byte stride; the two pixels of the
-        // partial byte go to padding.
+        // Two bytes per row, the second holding the two white pixels past the first eight, padded
+        // to a 4-byte stride.
         Assert.Equal(new byte[] { 0x1F, 0xFF, 0xFF, 0xFF, 0x1F, 0xFF, 0xFF, 0xFF }, MonochromeBitmap.ToBits(bitmap));
+    }
+
+    [Fact]
+    public void Image_bits_keep_the_pixels_of_a_partial_last_byte_and_whiten_the_bits_past_the_width()
+    {
+        using var bitmap = new Bitmap(10, 1);
+        using (var graphics = Graphics.FromImage(bitmap))
+        {
+            graphics.Clear(Color.White);
+            graphics.FillRectangle(Brushes.Black, 0, 0, 3, 1);
+            graphics.FillRectangle(Brushes.Black, 9, 0, 1, 1);
+        }
+
+        // Pixel 8 white and pixel 9 black in the high bits of the second byte; its other six bits
+        // lie past the width and are white.
+        Assert.Equal(new byte[] { 0x1F, 0xBF, 0xFF, 0xFF }, MonochromeBitmap.ToBits(bitmap));
     }
 
     private static int CountBlack(Bitmap bitmap)
