@@ -32,7 +32,7 @@ public class LabelJobsTests(TrayProgram program)
     });
 
     [Theory]
-    [InlineData(1, "BITMAP ", new[] { "SIZE 58 mm,40 mm", "GAP 2 mm,2 mm", "CLS", "BITMAP", "BITMAP", "BITMAP", "PRINT 1,1" })]
+    [InlineData(1, "BITMAP ", new[] { "SIZE 58 mm,40 mm", "GAP 2 mm,0", "CLS", "BITMAP", "BITMAP", "BITMAP", "PRINT 1,1" })]
     [InlineData(2, "Q", new[] { "^O0", "^D0", "^C1", "^P1", "^Q40,2", "^W58", "^L", "Q", "Q", "Q", "E" })]
     public async Task Raw_output_sends_each_label_as_its_setup_the_border_text_and_barcode_bitmaps_and_print(int protocol, string imageCommand, string[] label)
     {
