@@ -95,6 +95,15 @@ public class ScaleJobsTests
     }
 
     [Fact]
+    public async Task A_weight_read_from_a_scale_that_does_not_answer_gives_the_connection_error_not_zero()
+    {
+        await using var host = await JobHost.Start();
+        var id = await Save(host, ScaleModel.MertechCASM, ScaleStandInProcess.FreePort());
+
+        Assert.Equal("Не удалось отправить ENQ: " + ConnectionError, Error(await Call(host, (c, _) => c.GetWeight(id, default))));
+    }
+
+    [Fact]
     public async Task Set_tare_changes_what_the_stand_in_reports_next()
     {
         using var standIn = await ScaleStandInProcess.Start();
