@@ -45,7 +45,7 @@ internal class CompanyUserEntityBuilder
         // apart from others using the same type. Values are read and written through the indexer
         // by property name.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.Entities.Users.User",
+            "UserCompanies",
             typeof(Dictionary<string, object>),
             owner,
             sharedClrType: true,
@@ -76,7 +76,7 @@ internal class CompanyUserEntityBuilder
 
         runtimeEntityType.AddServiceProperty(
             "ProxyLazyLoader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("ProxyLazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
             propertyAccessMode: PropertyAccessMode.PreferField);
 
         // A composite key allows one row per pair, so adding the same pair twice fails when it is
@@ -115,7 +115,7 @@ internal class CompanyUserEntityBuilder
     /// </summary>
     public static RuntimeForeignKey AddCompanyForeignKey(RuntimeEntityType declaringEntityType, RuntimeEntityType principalEntityType)
     {
-        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("UserId") },
+        var runtimeForeignKey = declaringEntityType.AddForeignKey(new[] { declaringEntityType.FindProperty("Id") },
             principalEntityType.FindKey(new[] { principalEntityType.FindProperty("Id") }),
             principalEntityType,
             deleteBehavior: DeleteBehavior.Cascade,

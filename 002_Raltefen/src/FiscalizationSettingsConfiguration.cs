@@ -35,10 +35,10 @@ internal class FiscalizationSettingsConfiguration
             afterSaveBehavior: PropertySaveBehavior.Throw,
             valueConverter: new CashboxIdConverter());
         runtimeEntityType.AddProperty(
-            "CompanyId",
+            "CashboxUniqueNumber",
             typeof(string),
-            propertyInfo: typeof(FiscalizationSettings).GetProperty("CompanyId", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
-            fieldInfo: typeof(FiscalizationSettings).GetField("CompanyId", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            propertyInfo: typeof(FiscalizationSettings).GetProperty("CashboxUniqueNumber", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly),
+            fieldInfo: typeof(FiscalizationSettings).GetField("<CashboxUniqueNumber>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly));
         runtimeEntityType.AddProperty(
             "IntegrationSystem",
             typeof(IntegrationSystem),
@@ -52,8 +52,8 @@ internal class FiscalizationSettingsConfiguration
         // Service property through which the proxy lazy loader is injected; its name has to match
         // the one declared on IProxyLazyLoader.
         runtimeEntityType.AddServiceProperty(
-            "jKM1pdV7Yg",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("jKM1pdV7Yg", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
         var key = runtimeEntityType.AddKey(
             new[] { id });

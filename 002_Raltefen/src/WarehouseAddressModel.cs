@@ -18,7 +18,7 @@ internal class WarehouseAddressModel
     {
         // sharedClrType lets this mapping coexist with the store and company Address mappings.
         var runtimeEntityType = model.AddEntityType(
-            "Raltefen.Connector.Domain.ValueObjects.Address",
+            "Raltefen.Connector.Domain.Entities.Warehouse.Address#Address",
             typeof(Address),
             baseEntityType,
             sharedClrType: true);
@@ -32,8 +32,8 @@ internal class WarehouseAddressModel
             valueConverter: new WarehouseIdConverter());
 
         var lazyLoader = runtimeEntityType.AddServiceProperty(
-            "Loader",
-            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("Loader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            "LazyLoader",
+            typeof(Microsoft.EntityFrameworkCore.Proxies.Internal.IProxyLazyLoader).GetProperty("LazyLoader", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly));
 
         var key = runtimeEntityType.AddKey(
             new[] { warehouseId });
