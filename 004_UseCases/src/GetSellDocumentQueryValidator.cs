@@ -9,14 +9,14 @@ using FluentValidation;
 /// employee has access to a store its warehouse serves.
 /// </summary>
 internal class
-    GetSellDocumentQueryHandler : AbstractQueryValidator<GetSellDocumentQuery, Raltefen.Connector.UseCases.Sells.GetById.Dtos.SellDocumentEntityDto>
+    GetSellDocumentQueryValidator : AbstractQueryValidator<GetSellDocumentQuery, Raltefen.Connector.UseCases.Sells.GetById.Dtos.SellDocumentEntityDto>
 {
     private readonly IEmployeesRepository _employeesRepository;
     private readonly IEmployeeContext _employeeContext;
     private readonly ISellDocumentsRepository _documentsRepository;
     private readonly IWarehousesRepository _warehousesRepository;
 
-    public GetSellDocumentQueryHandler(IEmployeesRepository employeesRepository, IEmployeeContext employeeContext,
+    public GetSellDocumentQueryValidator(IEmployeesRepository employeesRepository, IEmployeeContext employeeContext,
         ISellDocumentsRepository documentsRepository, IWarehousesRepository warehousesRepository)
     {
         _employeesRepository = employeesRepository;

@@ -6,8 +6,8 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Raltefen.Connector.UseCases.Sells.GetById;
 
 /// <summary>
-/// Binds this query to its handler, registered scoped so each request scope gets its own handler
+/// Binds this query to its validator, registered scoped so each request scope gets its own validator
 /// instance.
 /// </summary>
-[ServiceRegistration(typeof(GetSellDocumentQueryHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(GetSellDocumentQueryValidator), ServiceLifetime.Scoped, 0)]
 public record GetSellDocumentQuery(DocumentId DocumentId) : IQuery<SellDocumentEntityDto>;
