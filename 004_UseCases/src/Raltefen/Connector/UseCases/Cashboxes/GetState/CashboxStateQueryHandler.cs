@@ -5,7 +5,7 @@ using Raltefen.Connector.UseCases.Services.OfflineSync;
 namespace Raltefen.Connector.UseCases.Cashboxes.GetState;
 
 /// <summary>
-/// The state of a register (validated by GetCashboxStateQueryHandler): the operations waiting in
+/// The state of a register (validated by GetCashboxStateQueryValidator): the operations waiting in
 /// the offline queue, and online when none is waiting.
 /// </summary>
 internal class CashboxStateQueryHandler : IQueryHandler<GetCashboxStateQuery, CashboxStateDto>

@@ -10,5 +10,5 @@ namespace Raltefen.Connector.UseCases.Cashboxes.GetState;
 /// <summary>
 /// Registered with scoped lifetime, so one instance is created per dependency injection scope.
 /// </summary>
-[ServiceRegistration( typeof(GetCashboxStateQueryHandler), ServiceLifetime.Scoped, 0 )]
+[ServiceRegistration( typeof(GetCashboxStateQueryValidator), ServiceLifetime.Scoped, 0 )]
 public record GetCashboxStateQuery( CashboxId CashboxId ) : IQuery<CashboxStateDto>;

@@ -4,14 +4,14 @@ using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.UseCases.Cashboxes.GetState;
 
 /// <summary>
-/// Despite its name, this type validates the query. CashboxId must be non-null, and the register
+/// Validates the query. CashboxId must be non-null, and the register
 /// must exist before the base pipeline continues.
 /// </summary>
-internal class GetCashboxStateQueryHandler : AbstractQueryValidator<GetCashboxStateQuery, CashboxStateDto>
+internal class GetCashboxStateQueryValidator : AbstractQueryValidator<GetCashboxStateQuery, CashboxStateDto>
 {
     private readonly ICashboxesRepository _cashboxesRepository;
 
-    public GetCashboxStateQueryHandler( ICashboxesRepository cashboxesRepository )
+    public GetCashboxStateQueryValidator( ICashboxesRepository cashboxesRepository )
     {
         _cashboxesRepository = cashboxesRepository;
         RuleFor( x => x.CashboxId )
