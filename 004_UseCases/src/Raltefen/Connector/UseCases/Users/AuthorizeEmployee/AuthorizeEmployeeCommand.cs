@@ -6,7 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Raltefen.Connector.UseCases.Users.AuthorizeEmployee;
 
 /// <summary>
-/// The command is tied to AuthorizeEmployeeHandler2 with a scoped lifetime.
+/// The command is tied to AuthorizeEmployeeCommandValidator with a scoped lifetime.
 /// </summary>
-[ServiceRegistration(typeof(AuthorizeEmployeeHandler2), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(AuthorizeEmployeeCommandValidator), ServiceLifetime.Scoped, 0)]
 public record AuthorizeEmployeeCommand(CompanyId CompanyId) : ICommand<Employee>;

@@ -9,13 +9,13 @@ using FluentValidation;
 /// Checks a command before it is handled: the company id must be non-empty, the signed-in user must
 /// exist and the requested company must be found.
 /// </summary>
-internal class AuthorizeEmployeeHandler2 : AbstractQueryValidator<AuthorizeEmployeeCommand, Raltefen.Connector.Domain.Entities.Employee>
+internal class AuthorizeEmployeeCommandValidator : AbstractQueryValidator<AuthorizeEmployeeCommand, Raltefen.Connector.Domain.Entities.Employee>
 {
     private readonly ICompaniesRepository companiesRepository;
     private readonly IUsersRepository usersRepository;
     private readonly IEmployeeContext employeeContext;
 
-    public AuthorizeEmployeeHandler2(ICompaniesRepository companiesRepository, IUsersRepository usersRepository, IEmployeeContext employeeContext)
+    public AuthorizeEmployeeCommandValidator(ICompaniesRepository companiesRepository, IUsersRepository usersRepository, IEmployeeContext employeeContext)
     {
         this.companiesRepository = companiesRepository;
         this.usersRepository = usersRepository;
