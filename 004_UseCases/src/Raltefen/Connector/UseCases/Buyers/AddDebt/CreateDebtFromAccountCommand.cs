@@ -9,10 +9,10 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Raltefen.Connector.UseCases.Buyers.AddDebt;
 
 /// <summary>
-/// Resolved per scope, so one handler instance serves one request scope. PositiveMoney keeps zero
+/// Resolved per scope, so one validator instance serves one request scope. PositiveMoney keeps zero
 /// and negative sums out, and IIdempotentCommand marks it safe to repeat.
 /// </summary>
-[ServiceRegistration(typeof(CreateDebtFromAccountHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(CreateDebtFromAccountCommandValidator), ServiceLifetime.Scoped, 0)]
 public record CreateDebtFromAccountCommand(
     BuyerId BuyerId,
     AccountId AccountId,

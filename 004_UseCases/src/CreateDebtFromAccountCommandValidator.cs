@@ -11,12 +11,12 @@ using FluentValidation;
 /// Checks run in order (buyer, then account, then balance), and the first failure's message is
 /// returned.
 /// </summary>
-internal class CreateDebtFromAccountHandler : ValidationBehavior<CreateDebtFromAccountCommand>
+internal class CreateDebtFromAccountCommandValidator : ValidationBehavior<CreateDebtFromAccountCommand>
 {
 	private readonly IBuyersRepository _buyersRepository;
 	private readonly IAccountsRepository _accountsRepository;
 
-	public CreateDebtFromAccountHandler(IBuyersRepository buyersRepository, IAccountsRepository accountsRepository)
+	public CreateDebtFromAccountCommandValidator(IBuyersRepository buyersRepository, IAccountsRepository accountsRepository)
 	{
 		_buyersRepository = buyersRepository;
 		_accountsRepository = accountsRepository;
