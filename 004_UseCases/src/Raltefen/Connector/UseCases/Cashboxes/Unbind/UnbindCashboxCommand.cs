@@ -7,5 +7,5 @@ namespace Raltefen.Connector.UseCases.Cashboxes.Unbind;
 /// <summary>
 /// Unbinds the register from this installation; the precondition check runs first.
 /// </summary>
-[ServiceRegistration(typeof(UnbindCashboxPreconditionHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(UnbindCashboxCommandValidator), ServiceLifetime.Scoped, 0)]
 public record UnbindCashboxCommand(CashboxId CashboxId) : ICommand;

@@ -8,13 +8,13 @@ using Raltefen.Connector.UseCases.Services.OfflineSync;
 /// Runs before the unbind handler. It stops the command if the register is missing, still has an
 /// open shift, or any sync event is pending.
 /// </summary>
-internal class UnbindCashboxPreconditionHandler : ValidationBehavior<UnbindCashboxCommand>
+internal class UnbindCashboxCommandValidator : ValidationBehavior<UnbindCashboxCommand>
 {
     private readonly ICashboxesRepository _cashboxesRepository;
     private readonly IShiftsRepository     _shiftsRepository;
     private readonly ISyncQueueService     _syncQueueService;
 
-    public UnbindCashboxPreconditionHandler( ICashboxesRepository cashboxesRepository,
+    public UnbindCashboxCommandValidator( ICashboxesRepository cashboxesRepository,
                                              IShiftsRepository     shiftsRepository,
                                              ISyncQueueService     syncQueueService )
     {
