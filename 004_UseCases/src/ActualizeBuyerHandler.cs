@@ -29,7 +29,7 @@ internal class ActualizeBuyerHandler : ICommandHandler<ActualizeByIdCommand, Buy
 
 		var current = await _buyersRepository.GetById(request.BuyerId, cancellationToken);
 
-		// The `!` assumes the buyer exists; ActualizeByIdPreconditionHandler fails for unknown
+		// The `!` assumes the buyer exists; ActualizeByIdCommandValidator fails for unknown
 		// ids.
 		var syncResult = await _downloader.SyncBuyer(current!, cancellationToken);
 		if (syncResult.IsFailure)

@@ -9,5 +9,5 @@ namespace Raltefen.Connector.UseCases.Buyers.ActualizeById;
 /// <summary>
 /// Asks to refresh one buyer from the server; success carries that Buyer.
 /// </summary>
-[ServiceRegistration(typeof(ActualizeByIdPreconditionHandler), ServiceLifetime.Scoped, 0)]
+[ServiceRegistration(typeof(ActualizeByIdCommandValidator), ServiceLifetime.Scoped, 0)]
 public record ActualizeByIdCommand(BuyerId BuyerId) : ICommand<Buyer>;

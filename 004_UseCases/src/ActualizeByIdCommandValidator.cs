@@ -9,11 +9,11 @@ using FluentValidation;
 /// <summary>
 /// Fails with a not-found message when the buyer id is unknown, before the base check runs.
 /// </summary>
-internal class ActualizeByIdPreconditionHandler : AbstractQueryValidator<ActualizeByIdCommand, Buyer>
+internal class ActualizeByIdCommandValidator : AbstractQueryValidator<ActualizeByIdCommand, Buyer>
 {
 	private readonly IBuyersRepository _repository;
 
-	public ActualizeByIdPreconditionHandler(IBuyersRepository repository)
+	public ActualizeByIdCommandValidator(IBuyersRepository repository)
 	{
 		_repository = repository;
 	}
