@@ -6,10 +6,10 @@ using Microsoft.Extensions.DependencyInjection;
 namespace Raltefen.Connector.UseCases.CustomerDisplays.UpdateSettings
 {
     /// <summary>
-    /// Registers UpdateSettingsValidationHandler for this command, so name and existence checks run
+    /// Registers UpdateSettingsCommandValidator for this command, so name and existence checks run
     /// before the handler.
     /// </summary>
-    [ServiceRegistration(typeof(UpdateSettingsValidationHandler), ServiceLifetime.Scoped, 0)]
+    [ServiceRegistration(typeof(UpdateSettingsCommandValidator), ServiceLifetime.Scoped, 0)]
     public record UpdateSettingsCommand(
           Guid Id
         , string Name

@@ -4,11 +4,11 @@ using Raltefen.Connector.Domain.Specifications;
 
 namespace Raltefen.Connector.UseCases.CustomerDisplays.UpdateSettings
 {
-    internal class UpdateSettingsValidationHandler : ValidationBehavior<UpdateSettingsCommand>
+    internal class UpdateSettingsCommandValidator : ValidationBehavior<UpdateSettingsCommand>
     {
         private readonly IKnownCustomerDisplaysRepository _repository;
 
-        public UpdateSettingsValidationHandler(
+        public UpdateSettingsCommandValidator(
             IKnownCustomerDisplaysRepository repository)
         {
             _repository = repository;
