@@ -1,18 +1,16 @@
 using System.ComponentModel.DataAnnotations;
 
 namespace Raltefen.Contracts.Base;
-
 /// <summary>
-/// Skip and Take are range-checked to be non-negative; Take may be zero.
+/// Представление для входящих параметров пагинации
 /// </summary>
-public record PagingViewQueryRequest<TCriteria>(
-    TCriteria Criteria,
-
-    [Range(0, int.MaxValue), Required]
-    int Skip,
-
-    [Range(0, int.MaxValue), Required]
-    int Take,
+/// <param name="Skip">Количество пропущенных записей</param>
+/// <param name="Take">Размер страницы</param>
+/// <param name="OrderBy">Поля для сортировки</param>
+/// <param name="IsAscending">true - по возрастанию, false - по убыванию</param>
+public record PagingViewQueryRequest(
+    [Required, Range(0, int.MaxValue)] int Skip,
+    [Required, Range(0, int.MaxValue)] int Take,
     string OrderBy,
     bool IsAscending
-);
+    );
