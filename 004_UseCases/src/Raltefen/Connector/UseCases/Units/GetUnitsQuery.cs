@@ -27,7 +27,6 @@ internal class GetUnitsQueryHandler : IQueryHandler<GetUnitsQuery, Unit[]>
     /// </summary>
     public async Task<Result<Unit[]>> Handle(GetUnitsQuery request, CancellationToken cancellationToken)
     {
-        var hz = await _units.GetAll(cancellationToken);
-        return hz;
+        return await _units.GetAll(cancellationToken);
     }
 }
