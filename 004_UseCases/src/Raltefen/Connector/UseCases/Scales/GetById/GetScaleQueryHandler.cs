@@ -22,11 +22,11 @@ class GetScaleQueryHandler : IQueryHandler<GetScaleQuery, KnownScale>
 
     public async Task<Result<KnownScale>> Handle(GetScaleQuery query, CancellationToken cancellationToken)
     {
-        var o = await knownScalesRepository.GetById(query.Id , cancellationToken);
+        var scale = await knownScalesRepository.GetById(query.Id , cancellationToken);
         // A missing scale yields a successful result holding null, so callers must check the
         // value.
-        if(o == null) return Result.Success<KnownScale>(null!);
+        if(scale == null) return Result.Success<KnownScale>(null!);
         // A found scale is converted to a successful result.
-        return (Result<KnownScale>)o;
+        return (Result<KnownScale>)scale;
     }
 }
