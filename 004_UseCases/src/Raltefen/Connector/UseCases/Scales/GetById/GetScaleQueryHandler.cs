@@ -27,6 +27,6 @@ class GetScaleQueryHandler : IQueryHandler<GetScaleQuery, KnownScale>
         // value.
         if(scale == null) return Result.Success<KnownScale>(null!);
         // A found scale is converted to a successful result.
-        return (Result<KnownScale>)scale;
+        return scale;
     }
 }
