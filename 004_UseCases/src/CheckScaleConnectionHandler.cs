@@ -23,8 +23,6 @@ internal class CheckScaleConnectionHandler : IQueryHandler<CheckScaleConnectionQ
         // The false flag passed to the factory is kept as given; its meaning sits in
         // ScaleConnectionFactory.
         using var connection = ScaleConnectionFactory.CreateConnection(request.ScaleSpecificSettings, false, _loggerFactory);
-        var result = await connection.Connect(cancellationToken);
-        
-        return result;
+        return await connection.Connect(cancellationToken);
     }
 }
