@@ -4,11 +4,11 @@ using CSharpFunctionalExtensions;
 namespace Raltefen.Connector.Infrastructure.Services.Devices;
 
 /// <summary>
-/// Gives serialized access to one shared device of type T0, keyed by its settings T1.
+/// Gives serialized access to one shared device of type TDevice, keyed by its settings TDescriptor.
 /// </summary>
-internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisposable where T0 : class, IDisposable
+internal abstract class DeviceHostBase<TDevice, TDescriptor> : IDeviceHost<TDevice, TDescriptor>, IAsyncDisposable where TDevice : class, IDisposable
 {
-    public async Task<Result<T>> Execute<T>(T1 t1, Func<T0, CancellationToken, Task<Result<T>>> fn, CancellationToken cancellationToken)
+    public async Task<Result<T>> Execute<T>(TDescriptor descriptor, Func<TDevice, CancellationToken, Task<Result<T>>> action, CancellationToken cancellationToken)
     {
         // One caller at a time: creating, swapping and using the device all happen under this
         // lock. A cancelled wait throws before entering try, so Release is not called for a lock
@@ -16,9 +16,9 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         await semaphore.WaitAsync(cancellationToken);
         try
         {
-            EnsureDevice(t1);
+            EnsureDevice(descriptor);
 
-            return await fn(device, cancellationToken);
+            return await action(device, cancellationToken);
         }
         finally
         {
@@ -26,14 +26,14 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         }
     }
 
-    public async Task<Result> Execute(T1 t1, Func<T0, CancellationToken, Task<Result>> fn, CancellationToken cancellationToken)
+    public async Task<Result> Execute(TDescriptor descriptor, Func<TDevice, CancellationToken, Task<Result>> action, CancellationToken cancellationToken)
     {
         await semaphore.WaitAsync(cancellationToken);
         try
         {
-            EnsureDevice(t1);
+            EnsureDevice(descriptor);
 
-            return await fn(device, cancellationToken);
+            return await action(device, cancellationToken);
         }
         finally
         {
@@ -41,36 +41,36 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         }
     }
 
-    public Task<Result<T>> Execute<TCapability, T>(T1 t1, Func<TCapability, CancellationToken, Task<Result<T>>> fn, string errorCapabilityNotSupported, CancellationToken cancellationToken) where TCapability : class
+    public Task<Result<T>> Execute<TCapability, T>(TDescriptor descriptor, Func<TCapability, CancellationToken, Task<Result<T>>> action, string errorCapabilityNotSupported, CancellationToken cancellationToken) where TCapability : class
     {
-        return Execute<T>(t1, (device, ct) =>
+        return Execute<T>(descriptor, (device, ct) =>
         {
             // A device lacking the capability yields a failed Result instead of an exception, and
-            // fn is not called.
+            // action is not called.
             return device is not TCapability capability
                 ? Task.FromResult(Result.Failure<T>(errorCapabilityNotSupported))
-                : fn(capability, ct);
+                : action(capability, ct);
         }, cancellationToken);
     }
 
-    public Task<Result> Execute<TCapability>(T1 t1, Func<TCapability, CancellationToken, Task<Result>> fn, string errorCapabilityNotSupported, CancellationToken cancellationToken) where TCapability : class
+    public Task<Result> Execute<TCapability>(TDescriptor descriptor, Func<TCapability, CancellationToken, Task<Result>> action, string errorCapabilityNotSupported, CancellationToken cancellationToken) where TCapability : class
     {
-        return Execute(t1, (device, ct) =>
+        return Execute(descriptor, (device, ct) =>
         {
             return device is not TCapability capability
                 ? Task.FromResult(Result.Failure(errorCapabilityNotSupported))
-                : fn(capability, ct);
+                : action(capability, ct);
         }, cancellationToken);
     }
 
-    public async Task<T> Execute<T>(T1 t1, Func<T0, T> fn, CancellationToken cancellationToken)
+    public async Task<T> Execute<T>(TDescriptor descriptor, Func<TDevice, T> action, CancellationToken cancellationToken)
     {
         await semaphore.WaitAsync(cancellationToken);
         try
         {
-            EnsureDevice(t1);
+            EnsureDevice(descriptor);
 
-            return fn(device);
+            return action(device);
         }
         finally
         {
@@ -78,14 +78,14 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         }
     }
 
-    public async Task Execute(T1 t1, Action<T0> fn, CancellationToken cancellationToken)
+    public async Task Execute(TDescriptor descriptor, Action<TDevice> action, CancellationToken cancellationToken)
     {
         await semaphore.WaitAsync(cancellationToken);
         try
         {
-            EnsureDevice(t1);
+            EnsureDevice(descriptor);
 
-            fn(device);
+            action(device);
         }
         finally
         {
@@ -111,18 +111,18 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         }
     }
 
-    private void EnsureDevice(T1 t1)
+    private void EnsureDevice(TDescriptor descriptor)
     {
         // Recreates the device when none exists or the settings differ from those it was built
-        // with. Equals is called on the incoming settings, so a null t1 throws here.
-        if (device == null || !t1.Equals(deviceKey))
+        // with. Equals is called on the incoming settings, so a null descriptor throws here.
+        if (device == null || !descriptor.Equals(deviceKey))
         {
             // The old device is disposed before its replacement is created, so two instances never
             // hold the hardware at once. If CreateDevice throws, device still points at the
             // disposed instance and deviceKey is unchanged.
             device?.Dispose();
-            device = CreateDevice(t1);
-            deviceKey = t1;
+            device = CreateDevice(descriptor);
+            deviceKey = descriptor;
         }
     }
 
@@ -133,9 +133,9 @@ internal abstract class DeviceHostBase<T0, T1> : IDeviceHost<T0, T1>, IAsyncDisp
         semaphore.Dispose();
     }
 
-    protected abstract T0 CreateDevice(T1 a);
+    protected abstract TDevice CreateDevice(TDescriptor descriptor);
 
     private readonly SemaphoreSlim semaphore = new(1, 1);
-    private T0 device;
-    private T1 deviceKey;
+    private TDevice device;
+    private TDescriptor deviceKey;
 }
