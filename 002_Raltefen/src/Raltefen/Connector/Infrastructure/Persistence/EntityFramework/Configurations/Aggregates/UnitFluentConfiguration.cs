@@ -5,7 +5,7 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
 namespace Raltefen.Connector.Infrastructure.Persistence.EntityFramework.Configurations.Aggregates
 {
-    class UnitConfiguration2 : IEntityTypeConfiguration<Unit>
+    class UnitFluentConfiguration : IEntityTypeConfiguration<Unit>
     {
         public void Configure(EntityTypeBuilder<Unit> builder)
         {

@@ -8,7 +8,7 @@ namespace Raltefen.Connector.Infrastructure.Data.Configurations;
 /// Maps UniversalName to its own table, where every row needs an Id, a Name, a CreationDate and a
 /// Company.
 /// </summary>
-internal class UniversalNameConfiguration2 : IEntityTypeConfiguration<UniversalName>
+internal class UniversalNameFluentConfiguration : IEntityTypeConfiguration<UniversalName>
 {
     public void Configure(EntityTypeBuilder<UniversalName> builder)
     {

@@ -2,7 +2,7 @@ using Raltefen.Connector.Domain.Entities;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 
-internal class MoneyOperationDocumentConfiguration2 : IEntityTypeConfiguration<MoneyOperationDocument>
+internal class MoneyOperationDocumentFluentConfiguration : IEntityTypeConfiguration<MoneyOperationDocument>
 {
     public void Configure(EntityTypeBuilder<MoneyOperationDocument> builder)
     {

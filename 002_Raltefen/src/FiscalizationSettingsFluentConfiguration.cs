@@ -7,7 +7,7 @@ using Raltefen.Connector.Domain.Entities;
 /// Maps fiscal registration settings to their own table; enabling flag, integration system and
 /// cashbox number must always be present.
 /// </summary>
-internal class FiscalizationSettingsConfiguration2 : IEntityTypeConfiguration<FiscalizationSettings>
+internal class FiscalizationSettingsFluentConfiguration : IEntityTypeConfiguration<FiscalizationSettings>
 {
     public void Configure(EntityTypeBuilder<FiscalizationSettings> entityTypeBuilder)
     {
