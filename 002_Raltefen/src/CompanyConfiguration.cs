@@ -32,51 +32,51 @@ internal class CompanyConfiguration : IEntityTypeConfiguration<Company>
     }
 
     // The address has no column of its own besides its text, so it is kept as one JSON column.
-    private void ConfigureAddress(OwnedNavigationBuilder<Company, Address> obj) => obj.ToJson().ConfigureName(x => x.Text);
+    private void ConfigureAddress(OwnedNavigationBuilder<Company, Address> address) => address.ToJson().ConfigureName(x => x.Text);
     
-    private void ConfigureSettings(OwnedNavigationBuilder<Company, CompanySettings> obj)
+    private void ConfigureSettings(OwnedNavigationBuilder<Company, CompanySettings> settings)
     {
         // Each settings column is named "CompanyId" followed by the lowercased property name, so
         // AllowNegativeRemains maps to "CompanyIdallownegativeremains". Renaming a settings
         // property or the CompanyId type therefore renames its column and needs a migration.
-        obj.Property(x => x.AllowNegativeRemains)
+        settings.Property(x => x.AllowNegativeRemains)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.AllowNegativeRemains).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.IsVatPayer)
+        settings.Property(x => x.IsVatPayer)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.IsVatPayer).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.ShowBuyerInformation)
+        settings.Property(x => x.ShowBuyerInformation)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.ShowBuyerInformation).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.SimplifiedTaxRegime)
+        settings.Property(x => x.SimplifiedTaxRegime)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.SimplifiedTaxRegime).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.AllowSalesOnDebt)
+        settings.Property(x => x.AllowSalesOnDebt)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.AllowSalesOnDebt).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.UniversalPositionCost)
+        settings.Property(x => x.UniversalPositionCost)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.UniversalPositionCost).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.PriceRoundingType)
+        settings.Property(x => x.PriceRoundingType)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.PriceRoundingType).ToLowerInvariant())
             .IsRequired();
         // This is the only settings column without IsRequired, so it may hold null while every
         // other setting must have a value.
-        obj.Property(x => x.DebtFiscalizationMode)
+        settings.Property(x => x.DebtFiscalizationMode)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.DebtFiscalizationMode).ToLowerInvariant());
-        obj.Property(x => x.EnablePriceSettingInDocuments)
+        settings.Property(x => x.EnablePriceSettingInDocuments)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.EnablePriceSettingInDocuments).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.TrackCanceledPositions)
+        settings.Property(x => x.TrackCanceledPositions)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.TrackCanceledPositions).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.EnableWholesaleFeatures)
+        settings.Property(x => x.EnableWholesaleFeatures)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.EnableWholesaleFeatures).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.RequireCashRecountOnShiftClose)
+        settings.Property(x => x.RequireCashRecountOnShiftClose)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.RequireCashRecountOnShiftClose).ToLowerInvariant())
             .IsRequired();
-        obj.Property(x => x.ShowXinOnReceipt)
+        settings.Property(x => x.ShowXinOnReceipt)
             .HasColumnName(nameof(CompanyId) + nameof(CompanySettings.ShowXinOnReceipt).ToLowerInvariant())
             .IsRequired();
     }
