@@ -267,7 +267,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
     private async Task<Result<ScaleSettingsResponse>> ReadSettings(DeviceSession session, CancellationToken ct) =>
         await SendCommand<ScaleSettingsResponse>(session, new ReadSettingsCommand(), ct);
 
-    private async Task<Result> WriteSettings(DeviceSession session, ProtocolRecord request, CancellationToken ct) =>
+    private async Task<Result> WriteSettings(DeviceSession session, ScaleSettingsRequest request, CancellationToken ct) =>
         await SendSimpleCommand(session, new WriteSettingsCommand(request), ct);
 
     private async Task ChangePriceDigits(
@@ -293,7 +293,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
         // Only the price decimals, code type, barcode type and date formats are set to new values.
         // Every other field is copied back from what the scale returned, so writing this record
         // leaves those settings as they were.
-        var request = new ProtocolRecord
+        var request = new ScaleSettingsRequest
         {
             Status = priceUnitMultiplier.Code,
             Version = ScaleCodeType.Cast.Code,

@@ -58,9 +58,9 @@ internal sealed class ReadSettingsCommand : SinglePacketCommand
 /// </summary>
 internal sealed class WriteSettingsCommand : SinglePacketCommand
 {
-    private readonly ProtocolRecord _record;
+    private readonly ScaleSettingsRequest _record;
 
-    public WriteSettingsCommand(ProtocolRecord record) => _record = record;
+    public WriteSettingsCommand(ScaleSettingsRequest record) => _record = record;
 
     public override string CommandName => "Запись настроек";
     protected override byte Code => RlsCommandCode.WriteSettings;

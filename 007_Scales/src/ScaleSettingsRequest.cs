@@ -5,7 +5,7 @@ using Raltefen.Connector.Scales.Rls.Protocol;
 /// picks binary, text or raw encoding. Raw array fields are expected to hold exactly g bytes, and because this is a
 /// struct, copies share those arrays by reference.
 /// </summary>
-internal struct ProtocolRecord
+internal struct ScaleSettingsRequest
 {
     [ProtocolFieldAttribute(Order = 0, Length = 1, SerializerType = DataFormat.Binary)]
     public int Day { get; set; }
