@@ -23,37 +23,37 @@ internal struct ScaleSettingsRequest
     public int Minute { get; set; }
 
     [ProtocolField(Order = 5, Length = 2, SerializerType = DataFormat.Raw)]
-    public byte[] Prefix { get; set; }
+    public byte[] UnknownSettingsPart1Prefix { get; set; }
 
     [ProtocolField(Order = 6, Length = 1, SerializerType = DataFormat.Text)]
-    public bool UseLeadingZero { get; set; }
+    public bool HideBackgroundImageOnLabel { get; set; }
 
     [ProtocolField(Order = 7, Length = 2, SerializerType = DataFormat.Raw)]
-    public byte[] Checksum { get; set; }
+    public byte[] UnknownSettingsPart1BeforeDefaultLabel { get; set; }
 
     [ProtocolField(Order = 8, Length = 1, SerializerType = DataFormat.Text)]
-    public LabelIndexEnum.Settings LabelIndex { get; set; }
+    public LabelIndexEnum.Settings DefaultLabel { get; set; }
 
     [ProtocolField(Order = 9, Length = 1, SerializerType = DataFormat.Raw)]
-    public byte[] Sequence { get; set; }
+    public byte[] UnknownSettingsPart1BeforeDateFormat { get; set; }
 
     [ProtocolField(Order = 10, Length = 1, SerializerType = DataFormat.Text)]
     public RlsDateFormat DateFormat { get; set; }
 
     [ProtocolField(Order = 11, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsTwelveHour { get; set; }
+    public bool PrintWeightUnitOfUnitPrice { get; set; }
 
     [ProtocolField(Order = 12, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsUtc { get; set; }
+    public bool PrintWeightUnitOfWeight { get; set; }
 
     [ProtocolField(Order = 13, Length = 2, SerializerType = DataFormat.Raw)]
-    public byte[] Serial { get; set; }
+    public byte[] UnknownSettingsPart1Suffix { get; set; }
 
     [ProtocolField(Order = 14, Length = 1, SerializerType = DataFormat.Binary)]
-    public byte Status { get; set; }
+    public byte PriceDotPosition { get; set; }
 
     [ProtocolField(Order = 15, Length = 7, SerializerType = DataFormat.Raw)]
-    public byte[] Reserved { get; set; }
+    public byte[] UnknownSettingsPart2 { get; set; }
 
     [ProtocolField(Order = 16, Length = 1, SerializerType = DataFormat.Binary)]
     public byte Version { get; set; }
@@ -62,10 +62,10 @@ internal struct ScaleSettingsRequest
     public byte Flags { get; set; }
 
     [ProtocolField(Order = 18, Length = 8, SerializerType = DataFormat.Raw)]
-    public byte[] Label { get; set; }
+    public byte[] UnknownSettingsPart3 { get; set; }
 
     [ProtocolField(Order = 19, Length = 1, SerializerType = DataFormat.Binary)]
-    public bool IsValid { get; set; }
+    public bool PrintTimeInDates { get; set; }
 
     [ProtocolField(Order = 20, Length = 1, SerializerType = DataFormat.Binary)]
     public byte Channel { get; set; }
@@ -74,37 +74,37 @@ internal struct ScaleSettingsRequest
     public RlsYearFormat YearFormat { get; set; }
 
     [ProtocolField(Order = 22, Length = 6, SerializerType = DataFormat.Raw)]
-    public byte[] Code { get; set; }
+    public byte[] UnknownSettingsPart4BeforeBarcodePrice { get; set; }
 
     [ProtocolField(Order = 23, Length = 1, SerializerType = DataFormat.Text)]
-    public bool HasDecimal { get; set; }
+    public bool UseOriginalPriceInBarcode { get; set; }
 
     [ProtocolField(Order = 24, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsNegative { get; set; }
+    public bool PrintQuantity { get; set; }
 
     [ProtocolField(Order = 25, Length = 13, SerializerType = DataFormat.Raw)]
-    public byte[] Description { get; set; }
+    public byte[] UnknownSettingsPart4BeforeAutoAdjustPluName { get; set; }
 
     [ProtocolField(Order = 26, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsTared { get; set; }
+    public bool DoNotAdjustPluName { get; set; }
 
     [ProtocolField(Order = 27, Length = 30, SerializerType = DataFormat.Raw)]
-    public byte[] Name { get; set; }
+    public byte[] UnknownSettingsPart4BeforeAllowPrintZeroPrice { get; set; }
 
     [ProtocolField(Order = 28, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsStable { get; set; }
+    public bool DisablePrintZeroPrice { get; set; }
 
     [ProtocolField(Order = 29, Length = 8, SerializerType = DataFormat.Raw)]
-    public byte[] Unit { get; set; }
+    public byte[] UnknownSettingsPart4BeforeShowUnit { get; set; }
 
     [ProtocolField(Order = 30, Length = 1, SerializerType = DataFormat.Text)]
-    public bool IsOverload { get; set; }
+    public bool ShowUnitInTotalPriceAndUnitPrice { get; set; }
 
     /// <summary>
     /// Largest field at 156 bytes.
     /// </summary>
     [ProtocolField(Order = 31, Length = 156, SerializerType = DataFormat.Raw)]
-    public byte[] Payload { get; set; }
+    public byte[] UnknownSettingsPart4Suffix { get; set; }
 
     /// <summary>
     /// Has no field attribute, so it is not part of the record layout and is only reachable through
