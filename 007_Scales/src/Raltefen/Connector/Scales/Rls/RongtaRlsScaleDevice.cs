@@ -64,7 +64,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
             _logger.LogWarning("Не удалось закрыть RLS session: {Error}", result.Error);
     }
 
-    private async Task<Result<SimpleResponse>> SendSimpleCommand(DeviceSession session, ScaleCommand2 command, CancellationToken ct) =>
+    private async Task<Result<SimpleResponse>> SendSimpleCommand(DeviceSession session, RlsCommand command, CancellationToken ct) =>
         await this.SendCommand<SimpleResponse>(session, command, ct)
                   .TapIf(response => !response.IsSuccess(),
                          response => this._logger.LogError("Не удалось выполнить команду {CommandName}. Код ошибки: {ErrorCode}",
@@ -101,7 +101,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
     /// sent. When all packets succeed, the response parsed from the last packet is returned.
     /// </summary>
     private async Task<Result<TResponse>> SendCommand<TResponse>(DeviceSession session,
-                                                                 ScaleCommand2 command,
+                                                                 RlsCommand command,
                                                                  CancellationToken ct) where TResponse : class, new()
     {
         _logger.LogInformation("Отправка в весы команды {CommandName}", command.CommandName);
@@ -200,7 +200,7 @@ public class RongtaRlsScaleDevice : ILabelPrintingScale
                                                await SendSimpleCommand(session, new StartPluUploadCommand(), ct);
 
                                                PluPacketBatch batch = GetPluBatch(records);
-                                               foreach (ScaleCommand2 command in batch.GetCommands())
+                                               foreach (RlsCommand command in batch.GetCommands())
                                                {
                                                    Result<SimpleResponse> result = await SendSimpleCommand(session, command, ct);
                                                    if (result.IsFailure)

@@ -11,8 +11,8 @@ namespace Raltefen.Connector.Scales.Rls.Protocol;
 internal sealed class PluPacketBatch
 {
     private readonly ScaleFactor _priceFactor;
-    private readonly List<ScaleCommand2> _records = new();
-    private readonly List<ScaleCommand2> _hotKeys = new();
+    private readonly List<RlsCommand> _records = new();
+    private readonly List<RlsCommand> _hotKeys = new();
 
     public PluPacketBatch(ScaleFactor priceFactor) => _priceFactor = priceFactor;
 
@@ -30,5 +30,5 @@ internal sealed class PluPacketBatch
     public void AddHotKey(int id, int pluCode) =>
         _hotKeys.Add(new WriteHotKeyCommand(new HotKeyRecord { Key = (ushort)id, PluNumber = (uint)pluCode }));
 
-    public IEnumerable<ScaleCommand2> GetCommands() => _records.Concat(_hotKeys);
+    public IEnumerable<RlsCommand> GetCommands() => _records.Concat(_hotKeys);
 }

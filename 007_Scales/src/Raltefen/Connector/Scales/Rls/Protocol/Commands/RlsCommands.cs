@@ -20,7 +20,7 @@ internal static class RlsCommandCode
 /// <summary>
 /// A command that goes as one packet with the given content.
 /// </summary>
-internal abstract class SinglePacketCommand : ScaleCommand2
+internal abstract class SinglePacketCommand : RlsCommand
 {
     protected abstract byte Code { get; }
 
@@ -102,7 +102,7 @@ internal sealed class WriteHotKeyCommand : SinglePacketCommand
 /// pages. The record number is the template index in the high byte and the page in the low byte.
 /// Version 1 scales take the native SCR layout, version 0 the legacy one.
 /// </summary>
-internal sealed class PrintLabelCommand : ScaleCommand2
+internal sealed class PrintLabelCommand : RlsCommand
 {
     private readonly byte[] _scr;
     private readonly LabelIndexEnum.Template _index;

@@ -3,7 +3,7 @@ namespace Raltefen.Connector.Scales.Rls.Protocol;
 /// <summary>
 /// An RLS command: the packets it goes as within a session, and how its reply is read.
 /// </summary>
-internal abstract class ScaleCommand2
+internal abstract class RlsCommand
 {
     public abstract string CommandName { get; }
 
