@@ -5,7 +5,7 @@ using CSharpFunctionalExtensions;
 /// Command 0x75 with an empty body. Only reply code 0x76 is success, and the answer bytes are never
 /// read.
 /// </summary>
-internal class ConfirmCommand : ScaleCommand3<EmptyResponse>
+internal class ConfirmCommand : MassaKCommand<EmptyResponse>
 {
     public override byte Code => 0x75; //117
 

@@ -1,7 +1,7 @@
 using Raltefen.Connector.Scales.MassaK.DataContracts.Enums;
 using CSharpFunctionalExtensions;
 
-internal class FileUploadCommand : ScaleCommand3<FileDescriptor>
+internal class FileUploadCommand : MassaKCommand<FileDescriptor>
 {
   private readonly MassaKFileType fileType;
   private readonly byte[] content;

@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal class GetStatusCommand : ScaleCommand3<VoidResult>
+internal class GetStatusCommand : MassaKCommand<VoidResult>
 {
   public override byte Code => 145;
 

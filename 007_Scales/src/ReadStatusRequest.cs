@@ -4,7 +4,7 @@ using CSharpFunctionalExtensions;
 /// Works like WeightRequest, but success is code 16 and the reply carries only net weight, division
 /// and stability.
 /// </summary>
-internal class ReadStatusRequest : ScaleCommand3<ReadStatusRequest.StatusReading>
+internal class ReadStatusRequest : MassaKCommand<ReadStatusRequest.StatusReading>
 {
   public override byte Code => 160;
 

@@ -8,7 +8,7 @@ using CSharpFunctionalExtensions;
 /// Command 0xA1 is sent with an empty body; the reply code picks either a parsed tare weight and
 /// division or a Russian failure message.
 /// </summary>
-internal class ReadWeightCommand : ScaleCommand3<ReadWeightCommand.WeightResponse>
+internal class ReadWeightCommand : MassaKCommand<ReadWeightCommand.WeightResponse>
 {
     public override byte Code => 0xA1; //161
 

@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal class ResetScaleCommand : ScaleCommand3<VoidResult>
+internal class ResetScaleCommand : MassaKCommand<VoidResult>
 {
   private readonly uint _zero;
 

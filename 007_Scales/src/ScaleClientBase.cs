@@ -39,7 +39,7 @@ internal abstract class ScaleClientBase : IDisposable
     /// <param name="cancellationToken"> Токен отмены операции</param>
     /// <returns> Тип ответа</returns>
     protected async Task<Result<T>> ExecuteCommand<T>(
-        ScaleCommand3<T> fileCommand,
+        MassaKCommand<T> fileCommand,
         CancellationToken cancellationToken)
     {
         Logger.LogDebug($"Отправка в весы команды {fileCommand.GetType().Name}");

@@ -5,7 +5,7 @@ using CSharpFunctionalExtensions;
 /// <summary>
 /// Command 0x81 tells the scale which data types to send, packed into one 32-bit mask.
 /// </summary>
-internal class FileTypeSelectCommand : ScaleCommand3<VoidResult>
+internal class FileTypeSelectCommand : MassaKCommand<VoidResult>
 {
     public override byte Code => 0x81; //129
 

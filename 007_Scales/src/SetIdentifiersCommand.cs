@@ -1,7 +1,7 @@
 using CSharpFunctionalExtensions;
 using System.Text;
 
-internal class SetIdentifiersCommand : ScaleCommand3<VoidResult>
+internal class SetIdentifiersCommand : MassaKCommand<VoidResult>
 {
   private readonly string[] _numbers;
 

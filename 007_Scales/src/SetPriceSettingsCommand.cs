@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal class SetPriceSettingsCommand : ScaleCommand3<VoidResult>
+internal class SetPriceSettingsCommand : MassaKCommand<VoidResult>
 {
   private readonly DecimalPlaces _interval;
 

@@ -1,7 +1,7 @@
 using CSharpFunctionalExtensions;
 using System.Text;
 
-internal class SetTextCommand : ScaleCommand3<VoidResult>
+internal class SetTextCommand : MassaKCommand<VoidResult>
 {
   private readonly byte _parameter;
   private readonly string _value;

@@ -1,7 +1,7 @@
 using CSharpFunctionalExtensions;
 using System.Text;
 
-internal class ShowMessageCommand : ScaleCommand3<VoidResult>
+internal class ShowMessageCommand : MassaKCommand<VoidResult>
 {
   public const string Off = "OFF";
   public const string Lite = "LITE";

@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal class SyncClockCommand : ScaleCommand3<VoidResult>
+internal class SyncClockCommand : MassaKCommand<VoidResult>
 {
   private readonly DeviceStatus _settings;
 

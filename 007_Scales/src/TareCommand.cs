@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal class TareCommand : ScaleCommand3<VoidResult>
+internal class TareCommand : MassaKCommand<VoidResult>
 {
   /// <summary>
   /// The tare is sent as its UIntValue encoding and is 0 by default.

@@ -3,7 +3,7 @@ using CSharpFunctionalExtensions;
 /// <summary>
 /// Polls the current weight with one frame that has no payload.
 /// </summary>
-internal class WeightRequest : ScaleCommand3<WeightRequest.WeightReading>
+internal class WeightRequest : MassaKCommand<WeightRequest.WeightReading>
 {
   public override byte Code => 35;
 

@@ -1,6 +1,6 @@
 using CSharpFunctionalExtensions;
 
-internal abstract class ScaleCommand3<TResponse> : CommandBase
+internal abstract class MassaKCommand<TResponse> : CommandBase
 {
   /// <summary>
   /// Takes the reply code and payload. The implementations here turn unknown codes into failures.
