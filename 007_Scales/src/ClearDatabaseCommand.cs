@@ -1,7 +1,7 @@
 /// <summary>
 /// This wipes both goods and messages at once and expects a reply of 2 bytes.
 /// </summary>
-internal class ClearDatabaseCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class ClearDatabaseCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode => 0x18;
 

@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// The request carries the label format number, and the reply is read as LabelFontSettings.
 /// </summary>
-internal class GetLabelElementFontsCommand : ScaleCommand<LabelFontSettings>
+internal class GetLabelElementFontsCommand : ShtrihCommand<LabelFontSettings>
 {
     public override byte CommandCode => 0xA4;
     /// <summary>

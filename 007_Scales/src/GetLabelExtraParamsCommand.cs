@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// The caller must set LabelFormat before sending, because it is the only request field.
 /// </summary>
-internal class GetLabelExtraParamsCommand : ScaleCommand<LabelLayoutResponse>
+internal class GetLabelExtraParamsCommand : ShtrihCommand<LabelLayoutResponse>
 {
     /// <summary>
     /// The reply parses into LabelLayoutResponse with an expected length of 42 bytes.

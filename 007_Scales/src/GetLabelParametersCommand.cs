@@ -4,7 +4,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// This request also carries only the format byte, and the reply is the longest label reply here at
 /// 56 bytes.
 /// </summary>
-internal class GetLabelParametersCommand : ScaleCommand<LabelPositionSettings>
+internal class GetLabelParametersCommand : ShtrihCommand<LabelPositionSettings>
 {
     public override byte CommandCode => 0xA0;
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// This sends no arguments and expects a reply of 3 bytes.
 /// </summary>
-internal class GetPrintableFieldsCommand : ScaleCommand<PrintableFieldsResponse>
+internal class GetPrintableFieldsCommand : ShtrihCommand<PrintableFieldsResponse>
 {
     public override byte CommandCode => 0x7E;
 

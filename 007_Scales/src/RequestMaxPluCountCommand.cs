@@ -1,7 +1,7 @@
 /// <summary>
 /// The reply parses into PluLimits and is 4 bytes long.
 /// </summary>
-internal class RequestMaxPluCountCommand : ScaleCommand<PluLimits>
+internal class RequestMaxPluCountCommand : ShtrihCommand<PluLimits>
 {
     public override byte CommandCode => 0xD0;
 

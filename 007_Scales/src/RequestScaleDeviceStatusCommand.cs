@@ -1,7 +1,7 @@
 /// <summary>
 /// The 8-byte reply has to match the fields of ScaleDeviceStatusResponse.
 /// </summary>
-internal class RequestScaleDeviceStatusCommand : ScaleCommand<ScaleDeviceStatusResponse>
+internal class RequestScaleDeviceStatusCommand : ShtrihCommand<ScaleDeviceStatusResponse>
 {
     public override byte CommandCode => 0x3A;
 

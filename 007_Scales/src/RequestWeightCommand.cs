@@ -1,7 +1,7 @@
 /// <summary>
 /// This returns the weight only, in a 3-byte reply.
 /// </summary>
-internal class RequestWeightCommand : ScaleCommand<WeightInGramsResponse>
+internal class RequestWeightCommand : ShtrihCommand<WeightInGramsResponse>
 {
     public override byte CommandCode => 0x38;
 

@@ -1,7 +1,7 @@
 /// <summary>
 /// The 12-byte reply covers weight, price and cost together.
 /// </summary>
-internal class RequestWeightPriceCostCommand : ScaleCommand<WeighingItemResponse>
+internal class RequestWeightPriceCostCommand : ShtrihCommand<WeighingItemResponse>
 {
     public override byte CommandCode => 0x39;
 

@@ -4,7 +4,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// 0xA5 Записать шрифты элементов этикетки.
 /// </summary>
-internal class SetLabelFontsCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class SetLabelFontsCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <inheritdoc/>
     public override byte CommandCode => 0xA5;

@@ -4,7 +4,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// 0x71 Записать формат этикетки.
 /// </summary>
-internal class SetLabelFormatCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class SetLabelFormatCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <inheritdoc/>
     public override byte CommandCode => 0x71;

@@ -2,7 +2,7 @@ using System;
 using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 
 // 0xC1 (193) Загрузка символов валюты для экрана
-internal class LoadDisplayCurrencySymbols : ScaleCommand<ShtrihEmptyResponse>
+internal class LoadDisplayCurrencySymbols : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <summary>
     /// Each command sets ProtocolVersion to 2. Commands of the same wire shape must keep distinct
@@ -43,7 +43,7 @@ internal class LoadDisplayCurrencySymbols : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0xC0 (192) Загрузка графического изображения
-internal class LoadGraphicImage : ScaleCommand<ShtrihEmptyResponse>
+internal class LoadGraphicImage : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 192;
     public override string Description { get; } = "Загрузка графического изображения";
@@ -101,7 +101,7 @@ internal class LoadGraphicImage : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0xC2 (194) Загрузка символов валюты для печати
-internal class LoadPrintCurrencySymbols : ScaleCommand<ShtrihEmptyResponse>
+internal class LoadPrintCurrencySymbols : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 194;
     public override string Description { get; } = "Загрузка символов валюты для печати";
@@ -137,7 +137,7 @@ internal class LoadPrintCurrencySymbols : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0xA3 (163) Записать дополнительные параметры этикетки
-internal class SetLabelExtraParameters : ScaleCommand<ShtrihEmptyResponse>
+internal class SetLabelExtraParameters : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 163;
     public override string Description { get; } = "Записать дополнительные параметры этикетки";
@@ -334,7 +334,7 @@ internal class SetLabelExtraParameters : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0x77 (119) Записать префикс ШК
-internal class SetBarcodePrefix : ScaleCommand<ShtrihEmptyResponse>
+internal class SetBarcodePrefix : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 119;
     public override string Description { get; } = "Записать префикс ШК";
@@ -362,7 +362,7 @@ internal class SetBarcodePrefix : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0x73 (115) Записать тип префикса ШК
-internal class SetBarcodePrefixType : ScaleCommand<ShtrihEmptyResponse>
+internal class SetBarcodePrefixType : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 115;
     public override string Description { get; } = "Записать тип префикса ШК";
@@ -381,7 +381,7 @@ internal class SetBarcodePrefixType : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0x75 (117) Записать структуру ШК
-internal class SetBarcodeStructure : ScaleCommand<ShtrihEmptyResponse>
+internal class SetBarcodeStructure : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 117;
     public override string Description { get; } = "Записать структуру ШК";
@@ -401,7 +401,7 @@ internal class SetBarcodeStructure : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0x9A (154) Записать значение пользовательского текста
-internal class SetUserTextValue : ScaleCommand<ShtrihEmptyResponse>
+internal class SetUserTextValue : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 154;
     public override string Description { get; } = "Записать значение пользовательского текста";
@@ -429,7 +429,7 @@ internal class SetUserTextValue : ScaleCommand<ShtrihEmptyResponse>
 }
 
 // 0x22 (34) Записать дату
-internal class SetDate : ScaleCommand<ShtrihEmptyResponse>
+internal class SetDate : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 34;
     public override string Description { get; } = "Записать дату";
@@ -452,7 +452,7 @@ internal class SetDate : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0x24 (36) Записать формат отображения даты
-internal class SetDateDisplayFormat : ScaleCommand<ShtrihEmptyResponse>
+internal class SetDateDisplayFormat : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 36;
     public override string Description { get; } = "Записать формат отображения даты";
@@ -468,7 +468,7 @@ internal class SetDateDisplayFormat : ScaleCommand<ShtrihEmptyResponse>
 };
 
 // 0xB1 (177) Записать значение клавиши быстрого доступа
-internal class SetQuickKeyValue : ScaleCommand<ShtrihEmptyResponse>
+internal class SetQuickKeyValue : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode { get; } = 177;
     public override string Description { get; } = "Записать значение клавиши быстрого доступа";

@@ -4,7 +4,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// Sets where the scale places the decimal point; the byte is sent as given, with no range check on
 /// this side.
 /// </summary>
-internal class WriteDecimalPointPosition : ScaleCommand<ShtrihEmptyResponse>
+internal class WriteDecimalPointPosition : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode => 0x20;
     public override string Description => "Записать параметр \"Положение точки\"";

@@ -4,7 +4,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// Writes the whole label layout in one command; the field order numbers 1 to 28 set the order in
 /// which values are serialised, so renumbering changes the byte layout the scale reads.
 /// </summary>
-internal class WriteLabelParameters : ScaleCommand<ShtrihEmptyResponse>
+internal class WriteLabelParameters : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode => 0xA1;
     public override string Description => "Записать параметры этикетки";

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// Uploads several PLU records in one extended-format frame; the four-byte reply is read as the
 /// last PLU number.
 /// </summary>
-internal class WritePluBlockExtended : ScaleCommand<LastPluNumberResponse>
+internal class WritePluBlockExtended : ShtrihCommand<LastPluNumberResponse>
 {
     /// <summary>
     /// The block size is declared here, but nothing in this class checks PluItems against it or

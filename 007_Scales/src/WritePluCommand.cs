@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// Команда записи параметров ПЛУ.
 /// </summary>
-internal class WritePluCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class WritePluCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <summary>
     /// Field values travel in the order of each property's ShtrihField index, not in declaration

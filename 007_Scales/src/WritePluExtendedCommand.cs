@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// Команда записи параметров ПЛУ расширенного формата.
 /// </summary>
-internal class WritePluExtendedCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class WritePluExtendedCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <summary>
     /// Same field order as command 0x50 up to the price, then a packed label-format byte is

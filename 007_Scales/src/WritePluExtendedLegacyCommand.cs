@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// Команда записи параметров ПЛУ расширенного формата.
 /// </summary>
-internal class WritePluExtendedLegacyCommand : ScaleCommand<ShtrihEmptyResponse>
+internal class WritePluExtendedLegacyCommand : ShtrihCommand<ShtrihEmptyResponse>
 {
     /// <summary>
     /// Also uses command 0x57, but with a full Int32 price, no label-format byte, and a byte that

@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// Sends a single byte of flags choosing which fields the scale prints.
 /// </summary>
-internal class WritePrintableFields : ScaleCommand<ShtrihEmptyResponse>
+internal class WritePrintableFields : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode => 0x7F;
     public override string Description => "Записать печатаемые поля";

@@ -3,7 +3,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// <summary>
 /// Chooses how the scale shows the time; the byte is passed through unchanged.
 /// </summary>
-internal class WriteTimeDisplayFormat : ScaleCommand<ShtrihEmptyResponse>
+internal class WriteTimeDisplayFormat : ShtrihCommand<ShtrihEmptyResponse>
 {
     public override byte CommandCode => 0x23;
     public override string Description => "Записать формат отображения времени";

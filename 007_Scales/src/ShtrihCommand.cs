@@ -5,7 +5,7 @@ using Raltefen.Connector.Scales.Shtrih.Protocol.Attributes;
 /// Base for commands that carry the device admin password. Inherits the command code, name and data
 /// length contract from ScaleQueryCommandBase.
 /// </summary>
-internal abstract class ScaleCommand<T> : ScaleQueryCommandBase<T> where T : ShtrihResponse, new()
+internal abstract class ShtrihCommand<T> : ScaleQueryCommandBase<T> where T : ShtrihResponse, new()
 {
 	/// <summary>
 	/// Starts at a built-in default, so the password is set even when a caller never assigns
