@@ -17,7 +17,7 @@ internal struct BarcodeRecord : IRecordSource {
     /// </summary>
     public UShortValue TotalSize => (UShortValue)(ushort)new EncodedValue[] { Code, Value, Flags, FixedCapacity }
         .Where(segment => segment != null).OfType<EncodedValue>()
-        .SelectMany(segment => segment.GetBytes2()).Count();
+        .SelectMany(segment => segment.GetBytes()).Count();
 
     public TruncatedLong Code {
         get => code;

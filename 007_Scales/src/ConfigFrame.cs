@@ -31,7 +31,7 @@ internal struct ConfigFrame : IRecordSource
             // Excludes Version and itself but includes the fixed Width byte. With only Timestamp
             // set it is 6 + 1 = 7.
             var parts = new EncodedValue[] { Timestamp, Label, Width, Title, Subtitle, Note, Vendor, Model, Serial, Firmware, Owner, Location, Comment };
-            return (ushort)parts.Where(part => part != null).SelectMany(part => part.GetBytes2()).Count();
+            return (ushort)parts.Where(part => part != null).SelectMany(part => part.GetBytes()).Count();
         }
     }
 

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Encoded bytes are computed once, on the first GetBytes2 call, and cached. Callers share that
+/// Encoded bytes are computed once, on the first GetBytes call, and cached. Callers share that
 /// array.
 /// </summary>
 internal abstract class EncodedValue
@@ -17,7 +17,7 @@ internal abstract class EncodedValue
         bytes = new Lazy<byte[]>(ComputeBytes);
     }
 
-    public byte[] GetBytes2()
+    public byte[] GetBytes()
     {
         return bytes.Value;
     }

@@ -22,7 +22,7 @@ internal class MassaKFile {
         var bytes = new List<byte>();
         var header = BuildHeader(FileType, headerNumber);
         bytes.AddRange(Encoding.ASCII.GetBytes(header));
-        foreach (var record in records) { foreach (var segment in record.GetSegments()) { bytes.AddRange(segment.GetBytes2()); } }
+        foreach (var record in records) { foreach (var segment in record.GetSegments()) { bytes.AddRange(segment.GetBytes()); } }
         return bytes.ToArray();
     }
 

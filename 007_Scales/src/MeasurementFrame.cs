@@ -38,7 +38,7 @@ internal struct MeasurementFrame : IRecordSource
         get
         {
             var parts = new EncodedValue[] { PrefixLength, Flags, Code, Name, Serial, Counter, Reference, Status, Sequence, Mode, Unit, Date, Total, Comment, Checksum, Notes, Footer };
-            return (ushort)parts.Where(part => part != null).SelectMany(part => part.GetBytes2()).Count();
+            return (ushort)parts.Where(part => part != null).SelectMany(part => part.GetBytes()).Count();
         }
     }
 
@@ -49,7 +49,7 @@ internal struct MeasurementFrame : IRecordSource
             // Covers Flags through Checksum, excluding Notes and Footer, as a single byte. More
             // than 255 bytes wraps.
             var parts = new EncodedValue[] { Flags, Code, Name, Serial, Counter, Reference, Status, Sequence, Mode, Unit, Date, Total, Comment, Checksum };
-            return (byte)parts.Where(part => part != null).SelectMany(part => part.GetBytes2()).Count();
+            return (byte)parts.Where(part => part != null).SelectMany(part => part.GetBytes()).Count();
         }
     }
 

@@ -40,7 +40,7 @@ internal struct PluEntry : IRecordSource {
     /// Size counts the bytes that follow it, namely the data block, product number and text, but
     /// leaves out the PLU code and the size field itself.
     /// </summary>
-    public UShortValue Size => (UShortValue)(ushort)(((EncodedValue)LengthPrefixedData).GetBytes2().Length + (ProductNumber?.GetBytes2().Length ?? 0) + (Text?.GetBytes2().Length ?? 0));
+    public UShortValue Size => (UShortValue)(ushort)(((EncodedValue)LengthPrefixedData).GetBytes().Length + (ProductNumber?.GetBytes().Length ?? 0) + (Text?.GetBytes().Length ?? 0));
 
     public EncodedValue[] GetSegments() {
         // Null segments are dropped, so an unset product number or text adds no bytes.

@@ -13,7 +13,7 @@ internal class ResetScaleCommand : MassaKCommand<VoidResult>
   {
     return new CommandFrame[1]
     {
-      new CommandFrame(this.Code, new UIntValue(this._zero).GetBytes2())
+      new CommandFrame(this.Code, new UIntValue(this._zero).GetBytes())
     };
   }
 

@@ -31,7 +31,7 @@ internal struct SessionRecord : IRecordSource {
     /// field itself.
     /// </summary>
     public UShortValue TotalSize => (UShortValue)(ushort)new EncodedValue[] { Sequence, Reserved, Mode, Options, Capacity, Kind, Status, Checksum, Label }
-        .SelectMany(segment => segment.GetBytes2()).Count();
+        .SelectMany(segment => segment.GetBytes()).Count();
 
     public UShortValue Sequence { get; init; }
     public ByteValue Reserved { get; init; }

@@ -13,7 +13,7 @@ internal class TareCommand : MassaKCommand<VoidResult>
   {
     return new CommandFrame[1]
     {
-      new CommandFrame(this.Code, new UIntValue(this._tare).GetBytes2())
+      new CommandFrame(this.Code, new UIntValue(this._tare).GetBytes())
     };
   }
 
