@@ -37,7 +37,7 @@ internal sealed record OutgoingPacket(
     /// <summary>
     /// Always version 0 layout sent to address 1.
     /// </summary>
-    public static OutgoingPacket CreateCode14(byte[] content)
+    public static OutgoingPacket CreateHandshake(byte[] content)
     {
         return new OutgoingPacket(
             RlsProtocolVersion.Protocol0, 14, 1, 0, 0, FillWithNullBytes(content)

@@ -28,7 +28,7 @@ internal sealed class ProtocolSession
             return connectResult.ConvertFailure<DeviceSession>();
 
         var banner = PrinterConstants.BannerData.Banner;
-        var replyResult = await _exchange.Send(connection, OutgoingPacket.CreateCode14(banner), ct);
+        var replyResult = await _exchange.Send(connection, OutgoingPacket.CreateHandshake(banner), ct);
         if (replyResult.IsFailure)
             return replyResult.ConvertFailure<DeviceSession>();
 
