@@ -6,7 +6,7 @@ internal class CommandFrame
   /// <summary>
   /// Written first in every frame, ahead of the length field.
   /// </summary>
-  protected virtual byte[] Trailer => new byte[3]
+  protected virtual byte[] Header => new byte[3]
   {
     (byte) 248,
     (byte) 85,
@@ -64,7 +64,7 @@ internal class CommandFrame
     // The length counts the code byte plus payload, and the short cast holds only up to 32767.
     short val = (short) byteList1.Count;
     List<byte> byteList2 = new List<byte>();
-    byteList2.AddRange((IEnumerable<byte>) this.Trailer);
+    byteList2.AddRange((IEnumerable<byte>) this.Header);
     byteList2.AddRange((IEnumerable<byte>) BitConverter.GetBytes(val));
     byteList2.AddRange((IEnumerable<byte>) byteList1);
     byteList2.AddRange((IEnumerable<byte>) bytes);
