@@ -30,23 +30,23 @@ internal class CommandFrame
   /// </summary>
   private ushort Crc(byte[] data)
   {
-    ushort num1 = 0;
-    foreach (byte num2 in data)
+    ushort crc = 0;
+    foreach (byte dataByte in data)
     {
-      ushort num3 = 0;
-      ushort num4 = (ushort) ((uint) num1 >> 8 << 8);
+      ushort tableEntry = 0;
+      ushort highByte = (ushort) ((uint) crc >> 8 << 8);
       for (int index = 0; index < 8; ++index)
       {
-        // num4 holds the running value's high byte in bits 8–15, so bit 15 is tested each round.
-        if (((int) num4 ^ (int) num3) >= 32768)
-          num3 = (ushort) ((int) num3 << 1 ^ 4129);
+        // highByte holds the running value's high byte in bits 8–15, so bit 15 is tested each round.
+        if (((int) highByte ^ (int) tableEntry) >= 32768)
+          tableEntry = (ushort) ((int) tableEntry << 1 ^ 4129);
         else
-          num3 <<= 1;
-        num4 <<= 1;
+          tableEntry <<= 1;
+        highByte <<= 1;
       }
-      num1 = (ushort) ((int) num3 ^ (int) num1 << 8 ^ (int) num2);
+      crc = (ushort) ((int) tableEntry ^ (int) crc << 8 ^ (int) dataByte);
     }
-    return num1;
+    return crc;
   }
 
   /// <summary>
@@ -55,19 +55,19 @@ internal class CommandFrame
   /// </summary>
   public byte[] ToBytes()
   {
-    List<byte> byteList1 = new List<byte>()
+    List<byte> body = new List<byte>()
     {
       this.code
     };
-    byteList1.AddRange((IEnumerable<byte>) this.bytes);
-    byte[] bytes = this.GetBytes(byteList1.ToArray());
+    body.AddRange((IEnumerable<byte>) this.bytes);
+    byte[] crc = this.GetBytes(body.ToArray());
     // The length counts the code byte plus payload, and the short cast holds only up to 32767.
-    short val = (short) byteList1.Count;
-    List<byte> byteList2 = new List<byte>();
-    byteList2.AddRange((IEnumerable<byte>) this.Header);
-    byteList2.AddRange((IEnumerable<byte>) BitConverter.GetBytes(val));
-    byteList2.AddRange((IEnumerable<byte>) byteList1);
-    byteList2.AddRange((IEnumerable<byte>) bytes);
-    return byteList2.ToArray();
+    short length = (short) body.Count;
+    List<byte> frame = new List<byte>();
+    frame.AddRange((IEnumerable<byte>) this.Header);
+    frame.AddRange((IEnumerable<byte>) BitConverter.GetBytes(length));
+    frame.AddRange((IEnumerable<byte>) body);
+    frame.AddRange((IEnumerable<byte>) crc);
+    return frame.ToArray();
   }
 }
