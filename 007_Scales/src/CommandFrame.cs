@@ -8,9 +8,9 @@ internal class CommandFrame
   /// </summary>
   protected virtual byte[] Header => new byte[3]
   {
-    (byte) 248,
-    (byte) 85,
-    (byte) 206
+    248,
+    85,
+    206
   };
 
   public CommandFrame(byte code, byte[] bytes)
@@ -59,15 +59,15 @@ internal class CommandFrame
     {
       this.code
     };
-    body.AddRange((IEnumerable<byte>) this.bytes);
+    body.AddRange(this.bytes);
     byte[] crc = this.GetBytes(body.ToArray());
     // The length counts the code byte plus payload, and the short cast holds only up to 32767.
     short length = (short) body.Count;
     List<byte> frame = new List<byte>();
-    frame.AddRange((IEnumerable<byte>) this.Header);
-    frame.AddRange((IEnumerable<byte>) BitConverter.GetBytes(length));
-    frame.AddRange((IEnumerable<byte>) body);
-    frame.AddRange((IEnumerable<byte>) crc);
+    frame.AddRange(this.Header);
+    frame.AddRange(BitConverter.GetBytes(length));
+    frame.AddRange(body);
+    frame.AddRange(crc);
     return frame.ToArray();
   }
 }

@@ -29,10 +29,10 @@ internal class FileUploadCommand : MassaKCommand<FileDescriptor>
       {
         fileType
       };
-      byteList.AddRange((IEnumerable<byte>) BitConverter.GetBytes((short) fileChunks.Length));
-      byteList.AddRange((IEnumerable<byte>) BitConverter.GetBytes((short) (packages.Count + 1)));
-      byteList.AddRange((IEnumerable<byte>) BitConverter.GetBytes((short) source.Length));
-      byteList.AddRange((IEnumerable<byte>) source);
+      byteList.AddRange(BitConverter.GetBytes((short) fileChunks.Length));
+      byteList.AddRange(BitConverter.GetBytes((short) (packages.Count + 1)));
+      byteList.AddRange(BitConverter.GetBytes((short) source.Length));
+      byteList.AddRange(source);
       CommandFrame package = new CommandFrame(this.Code, byteList.ToArray());
       packages.Add(package);
     }

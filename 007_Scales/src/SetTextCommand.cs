@@ -38,7 +38,7 @@ internal class SetTextCommand : MassaKCommand<VoidResult>
     {
       this._parameter
     };
-    byteList.AddRange((IEnumerable<byte>) bytes);
+    byteList.AddRange(bytes);
     return new CommandFrame[1]
     {
       new CommandFrame(this.Code, byteList.ToArray())
