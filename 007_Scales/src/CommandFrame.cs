@@ -34,17 +34,17 @@ internal class CommandFrame
     foreach (byte dataByte in data)
     {
       ushort tableEntry = 0;
-      ushort highByte = (ushort) ((uint) crc >> 8 << 8);
+      ushort highByte = (ushort) (crc >> 8 << 8);
       for (int index = 0; index < 8; ++index)
       {
         // highByte holds the running value's high byte in bits 8–15, so bit 15 is tested each round.
-        if (((int) highByte ^ (int) tableEntry) >= 32768)
-          tableEntry = (ushort) ((int) tableEntry << 1 ^ 4129);
+        if ((highByte ^ tableEntry) >= 32768)
+          tableEntry = (ushort) (tableEntry << 1 ^ 4129);
         else
           tableEntry <<= 1;
         highByte <<= 1;
       }
-      crc = (ushort) ((int) tableEntry ^ (int) crc << 8 ^ (int) dataByte);
+      crc = (ushort) (tableEntry ^ crc << 8 ^ dataByte);
     }
     return crc;
   }
