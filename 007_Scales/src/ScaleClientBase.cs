@@ -145,9 +145,7 @@ internal abstract class ScaleClientBase : IDisposable
 
         var file = new FileUploadCommand(new MassaKFile(MassaKFileType.Products, records, 0));
 
-        var result = await ExecuteCommand<FileDescriptor>(file, cancellationToken);
-
-        return result;
+        return await ExecuteCommand<FileDescriptor>(file, cancellationToken);
     }
 
     /// <summary>
@@ -180,9 +178,7 @@ internal abstract class ScaleClientBase : IDisposable
 
         var file = new FileUploadCommand(new MassaKFile(MassaKFileType.PluAndBarcodes, records, 0));
 
-        var result = await ExecuteCommand<FileDescriptor>(file, cancellationToken);
-
-        return result;
+        return await ExecuteCommand<FileDescriptor>(file, cancellationToken);
     }
 
     /// <inheritdoc />
@@ -191,9 +187,7 @@ internal abstract class ScaleClientBase : IDisposable
         var file = new FileUploadCommand(
             new MassaKFile(MassaKFileType.LabelTemplates, records.OfType<IRecordSource>().ToArray(), 0));
 
-        var result = await ExecuteCommand<FileDescriptor>(file, cancellationToken);
-
-        return result;
+        return await ExecuteCommand<FileDescriptor>(file, cancellationToken);
     }
 
     /// <inheritdoc />
@@ -201,49 +195,37 @@ internal abstract class ScaleClientBase : IDisposable
     {
         var file = new MassaKFile(MassaKFileType.KeyboardLayout, records.OfType<IRecordSource>().ToArray(), 0);
 
-        var result = await ExecuteCommand<FileDescriptor>(new FileUploadCommand(file), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<FileDescriptor>(new FileUploadCommand(file), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> GetStatus(CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new GetStatusCommand(), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new GetStatusCommand(), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> SetPriceSettings(DecimalPlaces settings, CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new SetPriceSettingsCommand(settings), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new SetPriceSettingsCommand(settings), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> RequestFileTypes(MassaKFileType[] fileTypes, CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new FileTypeSelectCommand(fileTypes), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new FileTypeSelectCommand(fileTypes), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> SyncClock(DeviceStatus deviceStatus, CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new SyncClockCommand(deviceStatus), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new SyncClockCommand(deviceStatus), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> ShowMessage(BarcodeType type, string text, CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new ShowMessageCommand(type, text), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new ShowMessageCommand(type, text), cancellationToken);
     }
 
     /// <inheritdoc/>
@@ -270,25 +252,19 @@ internal abstract class ScaleClientBase : IDisposable
             new IRecordSource[] { records },
             1);
 
-        var result = await ExecuteCommand<FileDescriptor>(new FileUploadCommand(file), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<FileDescriptor>(new FileUploadCommand(file), cancellationToken);
     }
 
     /// <inheritdoc />
     public virtual async Task<Result> Tare(CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new TareCommand(0u), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new TareCommand(0u), cancellationToken);
     }
 
     /// <inheritdoc />
     public async Task<Result> ResetScale(CancellationToken cancellationToken)
     {
-        var result = await ExecuteCommand<VoidResult>(new ResetScaleCommand(0u), cancellationToken);
-
-        return result;
+        return await ExecuteCommand<VoidResult>(new ResetScaleCommand(0u), cancellationToken);
     }
 
     /// <inheritdoc />
