@@ -1,5 +1,6 @@
 using CSharpFunctionalExtensions;
 using FluentValidation;
+using Raltefen.Connector.Domain.Entities;
 using Raltefen.Connector.Domain.Repositories;
 using Raltefen.Connector.Domain.Specifications;
 using Raltefen.Connector.UseCases.Nomenclatures.Edit;
@@ -20,7 +21,7 @@ internal class EditNomenclatureValidator : ValidationBehavior<EditNomenclatureCo
         _employeeContext = employeeContext;
 
         RuleFor(x => x.NomenclatureId).NotNull().NotEmpty();
-        RuleFor(x => x.NameRu).NotEmpty().MinimumLength(3).MaximumLength(1000);
+        RuleFor(x => x.NameRu).NotEmpty().MinimumLength(Nomenclature.MinNameLength).MaximumLength(Nomenclature.MaxNameLength);
         // The Kazakh name must match the Russian name exactly.
         RuleFor(x => x.NameKk).Equal(x => x.NameRu);
 
