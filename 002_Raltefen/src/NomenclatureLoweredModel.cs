@@ -85,7 +85,7 @@ internal class NomenclatureLoweredModel
     /// </summary>
     public static void AddNomenclatureLoweredAnnotations(RuntimeEntityType runtimeEntityType)
     {
-        runtimeEntityType.AddAnnotation("Relational:TableName", "NomenclaturesLowered");
+        runtimeEntityType.AddAnnotation("Relational:TableName", "NomenclatureLowered");
         runtimeEntityType.AddAnnotation("Relational:ViewName", null);
         runtimeEntityType.AddAnnotation("Relational:Schema", null);
         runtimeEntityType.AddAnnotation("Relational:Schemas", null);

@@ -111,9 +111,9 @@ internal class NomenclatureEntityConfiguration
         runtimeEntityType.AddAnnotation("RelationalModel:FunctionName", null);
         runtimeEntityType.AddAnnotation("RelationalModel:Schema", null);
         runtimeEntityType.AddAnnotation("RelationalModel:SqlQuery", null);
-        // Table name differs from the entity name; existing data lives under this name, so it must
+        // The table is named after the entity, as NomenclatureLoweredConfiguration maps it; it must
         // match the store's schema.
-        runtimeEntityType.AddAnnotation("RelationalModel:TableName", "NomenclaturesLowered");
+        runtimeEntityType.AddAnnotation("RelationalModel:TableName", "NomenclatureLowered");
         runtimeEntityType.AddAnnotation("RelationalModel:ViewName", null);
         runtimeEntityType.AddAnnotation("RelationalModel:ViewSchema", null);
     }
