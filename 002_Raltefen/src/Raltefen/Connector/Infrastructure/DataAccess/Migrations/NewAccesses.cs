@@ -70,7 +70,7 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 name: "UserModelId2",
                 table: "UserRole");
 
-            // Any data in Permission.Id is lost. Down does not add this column back.
+            // Any data in Permission.Id is lost. Down adds the column back, but not its contents.
             migrationBuilder.DropColumn(
                 name: "Id",
                 table: "Permission");
@@ -258,14 +258,12 @@ namespace Raltefen.Connector.Infrastructure.DataAccess.Migrations
                 nullable: true);
 
 
-            // Adds Transaction.DiscountTotal as a nullable decimal with precision 19 and scale 2,
-            // stored as TEXT. Up never touches this column.
-            migrationBuilder.AddColumn<decimal>(
-                name: "DiscountTotal",
-                table: "Transaction",
+            // Restores Permission.Id, which Up dropped. Nullable, so restored rows start with no
+            // value here.
+            migrationBuilder.AddColumn<Guid>(
+                name: "Id",
+                table: "Permission",
                 type: "TEXT",
-                precision: 19,
-                scale: 2,
                 nullable: true);
 
             // The restored index names keep their old form even where the indexed column differs.
