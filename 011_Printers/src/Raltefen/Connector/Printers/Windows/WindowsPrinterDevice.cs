@@ -246,17 +246,23 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
 
     public void PrintText(string text, TextStyleType style)
     {
+        while (isPrinting)
+            Thread.Sleep(100);
         drawable.Enqueue(new TextPrintElement(text, fonts.GetFontForStyle(style)));
     }
 
     /// <summary>
-    /// The file printer's job runs on a thread-pool thread and this returns at once. Any other
-    /// printer blocks until Print returns.
+    /// The file printer's job runs on a thread-pool thread and this returns at once; it counts as
+    /// printing from here, so Dispose waits for it and the next cut, text or image waits until it
+    /// ends. Any other printer blocks until Print returns.
     /// </summary>
     public void KnifeCut(KnifeCutMode cutMode)
     {
         if (isFilePrinter)
         {
+            while (isPrinting)
+                Thread.Sleep(100);
+            isPrinting = true;
             ThreadPool.QueueUserWorkItem(PrintJobCallback);
             return;
         }
@@ -344,6 +350,8 @@ public class WindowsPrinterDevice : IPrinterDevice, IDisposable
     /// </summary>
     public void PrintImage(byte[] content)
     {
+        while (isPrinting)
+            Thread.Sleep(100);
         using var stream = new MemoryStream(content);
         using var source = new Bitmap(stream);
         source.SetResolution(resolution.X, resolution.Y);
