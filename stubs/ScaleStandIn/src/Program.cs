@@ -8,7 +8,8 @@
 // The Shtrih and RLS ports also accept TCP, which is what the connector's check-connection opens.
 // The connector's own serial transport raises DTR and RTS on opening, and a Linux pty has no modem
 // lines (the ioctl fails with ENOTTY), so it cannot open the other end of the socat pair.
-// Standard input takes "weight GRAMS" (new gross weight) and "state". Each PLU record received is
+// Standard input takes "weight GRAMS" (new gross weight), "refuse HEX" (the Shtrih command of that code
+// is answered from then on with error 123, not in this mode) and "state". Each PLU record received is
 // written to standard output as "PLU <model> <number> <name> <price>".
 using System.Net;
 using System.Net.Sockets;
@@ -47,6 +48,7 @@ while ((line = Console.ReadLine()) != null)
 {
     var parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
     if (parts.Length == 2 && parts[0] == "weight") state.Gross = int.Parse(parts[1]);
+    if (parts.Length == 2 && parts[0] == "refuse") state.Refused = Convert.ToInt32(parts[1], 16);
     if (parts.Length >= 1 && parts[0] == "state") Console.WriteLine(state);
 }
 
@@ -60,6 +62,7 @@ namespace ScaleStandIn
     {
         public volatile int Gross = 1250;
         public volatile int Tare;
+        public volatile int Refused = -1;
         public readonly List<string> Plus = new();
 
         public int Net => Gross - Tare;
@@ -229,6 +232,7 @@ namespace ScaleStandIn
 
         private byte[] Answer(byte cmd, byte[] fields)
         {
+            if (cmd == state.Refused) return new byte[] { cmd, 123 };
             switch (cmd)
             {
                 case 0xFC: // device type: protocol 1.4

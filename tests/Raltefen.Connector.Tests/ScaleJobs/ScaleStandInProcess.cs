@@ -57,6 +57,15 @@ public sealed class ScaleStandInProcess : IDisposable
         await Line($"gross {grams} ");
     }
 
+    /// <summary>
+    /// From now on the Shtrih command of this code is answered with an error; returns once it is taken.
+    /// </summary>
+    public async Task Refuse(byte command)
+    {
+        await _process.StandardInput.WriteLineAsync($"refuse {command:X2}\nstate");
+        await Line("gross ");
+    }
+
     private async Task Line(string start)
     {
         for (var i = 0; i < 200; i++)

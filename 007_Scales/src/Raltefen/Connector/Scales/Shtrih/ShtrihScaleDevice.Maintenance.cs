@@ -42,7 +42,7 @@ public partial class ShtrihScaleDevice
         var clearResult = await _scaleProtocol.Reset(ct);
         if (clearResult.IsFailure)
         {
-            return Result.Success();
+            return clearResult;
         }
 
         var timeout = TimeSpan.FromSeconds(10);
