@@ -154,13 +154,15 @@ public class ScaleJobsTests
         Assert.Equal("Данная модель весов не поддерживает загрузку товаров", Error(await Call(host, (c, _) => c.UploadPlu(mertech, upload, default))));
     }
 
-    [Fact]
-    public async Task A_plu_upload_to_a_shtrih_scale_that_refuses_to_clear_its_goods_fails()
+    [Theory]
+    [InlineData(0x18)] // the clear
+    [InlineData(0x12)] // the mode read while the clear is awaited
+    public async Task A_plu_upload_to_a_shtrih_scale_that_refuses_to_clear_its_goods_fails(byte command)
     {
         using var standIn = await ScaleStandInProcess.Start();
         await using var host = await JobHost.Start();
         var id = await Save(host, ScaleModel.ShtrihPrint, standIn.Shtrih);
-        await standIn.Refuse(0x18);
+        await standIn.Refuse(command);
 
         var upload = new UploadPluRequest { PluList = [new("2100017", "Сыр", 10, 17)] };
         Assert.Equal("Команда не реализуется в данном режиме", Error(await Call(host, (c, _) => c.UploadPlu(id, upload, default))));

@@ -56,7 +56,7 @@ public partial class ShtrihScaleDevice
             var statusResult = await _scaleProtocol.GetStatusCode(ct);
             if (statusResult.IsFailure)
             {
-                return Result.Success();
+                return Result.Failure(statusResult.Error);
             }
 
             var status = statusResult.Value;
