@@ -42,7 +42,7 @@ public partial class ShtrihScaleDevice
         var clearResult = await _scaleProtocol.Reset(ct);
         if (clearResult.IsFailure)
         {
-            return Result.Success();
+            return clearResult;
         }
 
         var timeout = TimeSpan.FromSeconds(10);
@@ -56,7 +56,7 @@ public partial class ShtrihScaleDevice
             var statusResult = await _scaleProtocol.GetStatusCode(ct);
             if (statusResult.IsFailure)
             {
-                return Result.Success();
+                return Result.Failure(statusResult.Error);
             }
 
             var status = statusResult.Value;
