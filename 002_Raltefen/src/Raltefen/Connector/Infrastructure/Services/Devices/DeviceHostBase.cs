@@ -118,9 +118,10 @@ internal abstract class DeviceHostBase<TDevice, TDescriptor> : IDeviceHost<TDevi
         if (device == null || !descriptor.Equals(deviceKey))
         {
             // The old device is disposed before its replacement is created, so two instances never
-            // hold the hardware at once. If CreateDevice throws, device still points at the
-            // disposed instance and deviceKey is unchanged.
+            // hold the hardware at once. If CreateDevice throws, device stays empty, so the next
+            // call creates a fresh one whatever its settings.
             device?.Dispose();
+            device = default;
             device = CreateDevice(descriptor);
             deviceKey = descriptor;
         }
