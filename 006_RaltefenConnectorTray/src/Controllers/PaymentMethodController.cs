@@ -32,9 +32,9 @@ public class PaymentMethodController : RaltefenControllerBase
 	{
 		var result = await this._mediator.Send(new GetPaymentMethodsQuery(new CashboxId(cashboxId)), ct);
 
-		// The return value of HandleResult is ignored, so a failed result is still mapped and
-		// returned with status 200.
-		HandleResult(result, out var response);
+		// A failed result is returned as its error; only a success is mapped.
+		if (!HandleResult(result, out var response))
+			return HandleResult(result);
 
 		var mappedResponse = this._mapper.Map<PaymentMethodShortDto[]>(response);
 
