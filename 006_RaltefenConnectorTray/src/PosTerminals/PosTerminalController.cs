@@ -58,8 +58,8 @@ public class PosTerminalController : RaltefenControllerBase
     {
         CreatePosTerminalCommand.WlanDto? wlanSettings = default;
 
-        // Wlan settings are passed on only for a Lan connection; for any other type they are
-        // dropped even if the request sends them, and a Lan request without them passes null.
+        // Wlan settings are passed on only for a WLAN connection; for any other type they are
+        // dropped even if the request sends them, and a WLAN request without them passes null.
         if (request.ConnectionType == (int)ConnectionType.WLAN && request.Wlan != null)
         {
             wlanSettings = new CreatePosTerminalCommand.WlanDto(
@@ -87,7 +87,7 @@ public class PosTerminalController : RaltefenControllerBase
     {
         UpdatePosTerminalSettingsCommand.WlanDto? wlanSettings = default;
 
-        // Same rule as on create: Wlan settings count only with a Lan connection.
+        // Same rule as on create: Wlan settings count only with a WLAN connection.
         if (request.ConnectionType == (int)ConnectionType.WLAN && request.Wlan != null)
         {
             wlanSettings = new UpdatePosTerminalSettingsCommand.WlanDto(
